@@ -1,0 +1,45 @@
+using SimpleModel;
+using PB;
+using UnityEngine;
+using Google.Protobuf;
+using Google.Protobuf.Collections;
+using FenvoVan.Data;
+using UGame.Base;
+using UGame.Resource;
+using FenvoVan;
+using Newtonsoft.Json;
+using UnityEngine.Rendering;
+using Framework.Extension;
+using UGame;
+
+/// <summary>
+/// Keys for kinds of game data. Values are implicit, so new members go at the end.
+/// </summary>
+public enum GDataType
+{
+    Default,
+    /// <summary>
+    /// 人物关系
+    /// </summary>
+    RelationShip,
+    /// <summary>
+    /// 交易积分
+    /// </summary>
+    TransactionPoint,
+    /// <summary>
+    /// 玩家自己角色衣服Id
+    /// </summary>
+    SelfClothesId,
+    /// <summary>
+    /// 案件入口信息 [ClueId, HasLook, Status, Priority]
+    /// </summary>
+    CaseEntrance,
+    /// <summary>
+    /// 案件信息
+    /// </summary>
+    Case,
+    /// <summary>
+    /// 线索
+    /// </summary>
+    Clue,
+}

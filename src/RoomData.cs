@@ -1,0 +1,9 @@
+/// <summary>
+/// Holds no state and only has an empty constructor.
+/// </summary>
+public class RoomData
+{
+	public RoomData()
+	{
+	}
+}
