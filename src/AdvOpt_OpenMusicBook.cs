@@ -1,4 +1,3 @@
-using Coffee.UIEffects;
 using MoreMountains.NiceVibrations;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Coffee.UIEffects;
 using MoreMountains.NiceVibrations;
 using UnityEngine;
 using UnityEngine.UI;

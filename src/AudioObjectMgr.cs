@@ -1,7 +1,6 @@
 using AssetBundles.Manager;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 // 音频对象管理器
 public class AudioObjectMgr : Singleton<AudioObjectMgr>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using PB;
 using Google.Protobuf.Collections;
-using Table;
 using Newtonsoft.Json;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using EasyUnity.XLua;
 using PB;
 using Google.Protobuf;
 

@@ -1,7 +1,5 @@
-using Table;
 using PB;
 using AssetBundles.Manager;
-using Table.TableLoadTool;
 
 public class AvgPlayHelp 
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using PB;
-using ThanksFramework;
 
 public class BodyDescription : MonoBehaviour
 {

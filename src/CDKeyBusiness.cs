@@ -1,9 +1,6 @@
 using PB;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using EasyUnity.Event;
-using EasyUnity.XLua;
-using EasyUnity.XLua.Global;
 
 /// <summary>
 /// Redeems a coupon code. Only the latest callback is kept, and it runs only on success, after the

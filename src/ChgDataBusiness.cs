@@ -3,9 +3,6 @@ using System.Linq;
 using PB;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using EasyUnity.Event;
-using EasyUnity.XLua;
-using EasyUnity.XLua.Global;
 
 /// <summary>
 /// Applies a story node's variable and item changes locally, and renames characters.

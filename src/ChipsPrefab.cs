@@ -1,4 +1,3 @@
-using Engine.Utility;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,4 +1,3 @@
-using FenvoVan.Purchase;
 using UnityEngine;
 
 /// <summary>

@@ -1,9 +1,6 @@
 using PB;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using EasyUnity.Event;
-using EasyUnity.XLua;
-using EasyUnity.XLua.Global;
 
 public class DailyQuestBusiness
 {

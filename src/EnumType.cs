@@ -235,6 +235,32 @@ public enum GameEventList
     /// 刷新界面
     /// </summary>
     Vip_Refresh = 100006,
+
+    // Second names of the events above, used by the code that fires them. Each takes the value
+    // of the event its listeners wait on.
+    AvgInUnitComplete = PlayStory_StageEnd,
+    AvgOutUnitComplete = PlayStory_EntryCurrent,
+    StoryActionLayoutAnimInComplete = PlayStory_StageEnd,
+    StoryActionLayoutAnimOutComplete = PlayStory_EntryCurrent,
+    GData_Change = PlayStory_ChangeValue,
+    ShowOptionCountDown = AvgOption_CountDownShowOrHide,
+    ShowOptionCountDownTime = AvgOption_CountDownProgress,
+
+    Mail_RedPointChange = Remind_Red_Mail,
+    Task_RedPointChanged = Remind_Red_Task,
+    Mine_RedPointChange = Remind_Red_Mine,
+    Mine_NewPointChange = Remind_New_Mine,
+    Head_RedPointChange = Remind_New_Head,
+    ImpRank_RedPointChanged = Remind_Red_Rank,
+    Room_RedPointChange = Remind_Red_Room,
+    ChapterAchievement_RedPoint = GameData_AchivementRemind,
+    Hall_FriendTipChanged = GameData_FriendRemind,
+    CardCollection_RedPoint = GameData_CollectionRemind,
+    Hall_MonitorTipChanged = GameData_UnattenedRemind,
+    VipStatusUpdate = GameData_ChangeVip,
+    FreshmanSignIn_RedPointChanged = FreshmanSignIn_Refresh,
+    ContinuousSign_RedPointChanged = ContinueSignIn_Refresh,
+    MonthCard_RedPointChanged = Vip_Refresh,
 }
 
 /// <summary>
@@ -266,6 +292,7 @@ public enum BookReadType
 public enum BookSouce
 {
     AVG,
+    Series = AVG,
     UGC,
     ExtraStory,
 }

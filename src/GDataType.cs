@@ -1,16 +1,10 @@
-using SimpleModel;
 using PB;
 using UnityEngine;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using FenvoVan.Data;
-using UGame.Base;
-using UGame.Resource;
-using FenvoVan;
 using Newtonsoft.Json;
 using UnityEngine.Rendering;
 using Framework.Extension;
-using UGame;
 
 /// <summary>
 /// Keys for kinds of game data. Values are implicit, so new members go at the end.

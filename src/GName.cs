@@ -1,6 +1,4 @@
-using KKSG;
 using System.Collections.Generic;
-using Foundation;
 using System.Collections;
 using Google.Protobuf.Collections;
 using PB;

@@ -1,7 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using TotalModel.Command;
-using TotalUIs.Nodes;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,4 +1,3 @@
-using ProtoBuf;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,6 @@
 using BestHTTP;
 using Script.Services;
 using Plugins.Scripts;
-using Script.Services.GameServices;
 using System.Collections.Generic;
 using UnityEngine;
 using static BestHTTP.HTTPRequest;

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Core;
 using DataTable;
-using Game.Logic;
-using LITJson;
 using UnityEngine;
 
 /// <summary>

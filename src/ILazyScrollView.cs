@@ -5,10 +5,7 @@ using UnityEngine.UI;
 using DragonU3DSDK.Asset;
 using DragonU3DSDK;
 using PB;
-using Dragon.UI;
 
-using FenvoVan;
-using FenvoVan.Purchase;
 
 /// <summary>
 /// Callbacks a LazyScrollView makes into its owner to build, fill, clear and scroll its rows.

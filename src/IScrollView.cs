@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using SimpleFramework.Deprecated;
 
 /// <summary>
 /// Owner callbacks for FixCountScrollView, which creates count items once and then reuses them.

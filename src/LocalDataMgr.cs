@@ -1,7 +1,5 @@
-using Script.Services.GameServices;
 using UnityEngine;
 using UnityEngine.Networking;
-using SimpleJson;
 using Plugins.Scripts;
 using Script.Services;
 

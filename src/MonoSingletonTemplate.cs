@@ -1,4 +1,3 @@
-using JetBrains.Annotations;
 using UnityEngine;
 
 public abstract class XMonoSingleton<T> : MonoBehaviour, ISingleton where T : XMonoSingleton<T>

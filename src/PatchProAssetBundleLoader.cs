@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using UnityEngine;
 using System.Collections;
 using UnityEngine.Networking;
-using GalteTra;
 
 /// <summary>
 /// Downloads asset bundles with BestHTTP and writes each response body to the request's LocalPath.

@@ -6,7 +6,6 @@ using System.Linq;
 using System;
 using System.Security.Cryptography;
 using ICSharpCode.SharpZipLib.Zip;
-using GalteTra;
 
 /// <summary>
 /// Owns one persistent "PatchLoader" GameObject that carries the three loader components. It relays

@@ -1,12 +1,10 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using Book;
 using DG.Tweening;
 using PB;
 using AssetBundles.Manager;
 using Spine.Unity;
-using Thinksquirrel.CShake;
 using Spine;
 using UnityEngine.EventSystems;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using Book;
 using DG.Tweening;
 using PB;
 using AssetBundles.Manager;

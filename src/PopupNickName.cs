@@ -1,5 +1,4 @@
 using BestHTTP;
-using Mythos.UI;
 using PB;
 using System;
 using System.Text.RegularExpressions;

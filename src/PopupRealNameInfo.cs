@@ -1,5 +1,4 @@
 using BestHTTP;
-using Mythos.UI;
 using UnityEngine;
 using UnityEngine.UI;
 

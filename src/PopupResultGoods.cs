@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using PB;
-using Game;
 using DG.Tweening;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using AssetBundles.Manager;
-using AssetBundles.Utility;
 using guide;
 using PB;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Quick;
 using quicksdk;
 using System;
 using UnityEngine;

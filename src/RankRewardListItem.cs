@@ -1,5 +1,4 @@
 using AssetBundles.Manager;
-using AssetBundles.Utility;
 using PB;
 using UnityEngine;
 using UnityEngine.UI;

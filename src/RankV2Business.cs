@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using LoveSdk.Unity;
-using LuaInterface;
 using PB;
-using PB.AvgBusiness;
 using Script.Services;
 using UnityEngine;
 

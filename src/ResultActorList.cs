@@ -1,4 +1,3 @@
-using Game;
 using PB;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,3 @@
-using Game;
 using PB;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,15 +1,11 @@
 using System;
 using DG.Tweening;
 using PB;
-using PB.AvgBusiness;
 using Google.Protobuf;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.PostProcessing;
-using LoveSdk.Unity;
-using LoveSdk.Core;
 using Script.Services;
-using LuaInterface;
 
 public class RomanticBusiness
 {

@@ -1,7 +1,5 @@
 using System;
-using LoveSdk.Unity;
 using PB;
-using PB.AvgBusiness;
 
 /// <summary>
 /// Each request kind keeps a single callback field, so overlapping requests of the same kind notify

@@ -1,6 +1,4 @@
-using LoveSdk.Unity;
 using PB;
-using PB.AvgBusiness;
 
 
 public class SettingBusiness

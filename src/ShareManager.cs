@@ -1,4 +1,3 @@
-using PB.BIProtocol;
 using PB;
 using UnityEngine;
 

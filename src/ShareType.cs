@@ -4,8 +4,6 @@ using System.IO;
 using Path = System.IO.Path;
 using Object = UnityEngine.Object;
 using UnityEngine.Networking;
-using UnityCommon;
-using QueueWork;
 
 /// <summary>
 /// 分享类型

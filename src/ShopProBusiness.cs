@@ -1,7 +1,5 @@
 using System;
-using LoveSdk.Unity;
 using PB;
-using PB.AvgBusiness;
 using Script.Services;
 using UnityEngine;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using PB;
 using DG.Tweening;
-using Game.AvgStory.Script;
 
 /// <summary>
 /// Serves both main and sub entry and exit calls the same way.

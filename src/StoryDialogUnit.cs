@@ -6,8 +6,6 @@ using System.Collections;
 using DG.Tweening;
 using AssetBundles;
 using AssetBundles.Manager;
-using Love.CharacterBodyOption;
-using SummerAdventure.Story;
 
 public class StoryDialogUnit : AvgModuleBase, IStoryUnitTranslate
 {

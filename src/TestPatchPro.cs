@@ -1,4 +1,3 @@
-using GalteTra;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

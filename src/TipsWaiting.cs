@@ -25,9 +25,8 @@ public class TipsWaiting : MonoBehaviour
         if (isWait)
         {
             time += Time.deltaTime * rate;
-            // time cycles through 0..3, so index 0..2 shows one to three dots. The `>` lets time
-            // reach exactly 3.0, which would make Substring ask for four characters.
-            if (time > strWait.Length)
+            // time cycles through 0..3, so index 0..2 shows one to three dots.
+            if (time >= strWait.Length)
             {
                 time -= strWait.Length;
             }

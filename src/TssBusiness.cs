@@ -3,7 +3,6 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using LitJson;
 using BrataRa.Tss;
-using LanviTor.Managers;
 
 /// <summary>
 /// This component holds no state or behaviour beyond its empty constructor.

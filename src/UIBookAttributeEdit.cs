@@ -1,7 +1,6 @@
 using PB;
 using UnityEngine;
 using UnityEngine.UI;
-using YxFramwork.Manager;
 
 /// <summary>
 /// 书籍制作的界面

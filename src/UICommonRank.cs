@@ -115,7 +115,7 @@ public class UICommonRank : MonoBehaviour
         if(!string.IsNullOrEmpty(m_rankRet.Thumbnail))
         {
             m_objMgr.SetImageValue(m_imgLastWeekCharacter, m_rankRet.ResSeriesName, m_rankRet.Thumbnail);
-            if (m_rankRet.Type == RankType.RankTypeWeek)
+            if (m_rankRet.Type == CharacterRankType.Week)
             {
                 m_txtLastWeekCharacterName.text = "NO.1 " + m_rankRet.CharacterName + "\n<size=24>上周守榜冠军</size>";
             }

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG;
 using DG.Tweening;
-using Module.Log;
 
 /// <summary>
 /// 每日任务界面

@@ -803,7 +803,7 @@ public class UIGatherCharacter : WindowBase, TabOptionDelegate, guide.GuideBase,
                          });
                     }
 
-                    if (itemData.Template.CharacterVoice.Type == PB.CharacterVoice.VoiceType.VoiceLocal)
+                    if (itemData.Template.CharacterVoice.Type == PB.ItemCharacterVoiceType.Avg)
                     {
                         StopCharAudio();
                         if (callback != null)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using YxFramwork.Manager;
 
 /// <summary>
 /// UGC 书籍制作主界面 文章管理界面

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using guide;
-using UnityEngine.Assertions;
 using AssetBundles.Manager;
 using DG.Tweening;
 
@@ -800,7 +799,7 @@ public class UIStoryView : WindowBase , GuideBase, GuideTouchPosition,IUIClickIn
             case PB.AvgStoryType.Input:
                 // An Input step with type Set_Name uses the dedicated naming unit. All other input
                 // types share inputStory.
-                if (curStoryData.InputFragment.Type == PB.AvgInputType.Set_Name)
+                if (curStoryData.InputFragment.Type == PB.TextInputType.SetName)
                 {
                     return setNameStory;
                 }

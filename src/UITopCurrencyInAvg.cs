@@ -2,7 +2,6 @@ using AssetBundles.Manager;
 using PB;
 using UnityEngine;
 using UnityEngine.UI;
-using Logger;
 
 public class UITopCurrencyInAvg : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using AssetBundles.Manager;
 using UnityEngine;
 using UnityEngine.UI;
-using Logger;
 
 /// 默认添加一个　UITopHeader的头部
 /// 该界面有返回按钮，回退代理，资源代理．

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using UnityStandardAssets.ImageEffects;
 
 /// <summary>
 /// Generic callback shapes with zero to three arguments, used by the auth interfaces below.

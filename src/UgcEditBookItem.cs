@@ -2,8 +2,6 @@ using BestHTTP;
 using PB;
 using UnityEngine;
 using UnityEngine.UI;
-using YxFramwork.Manager;
-using YxFramwork.Tools;
 
 /// <summary>
 /// Ugc书籍编辑中显示的某一本书

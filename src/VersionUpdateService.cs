@@ -4,9 +4,7 @@ using BestHTTP;
 using BrataRa.Tss;
 using UnityEngine.Networking;
 using Newtonsoft.Json;
-using LanviTor.Managers;
 using Script.Services;
-using SimpleJson;
 
 public class VersionUpdateService : UnitySingleton<VersionUpdateService> {
 	/// <summary>

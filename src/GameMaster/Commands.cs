@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RTC.Core.Extension;
-using Script.Services.GameServices;
 using UnityEngine;
 
 namespace GameMaster

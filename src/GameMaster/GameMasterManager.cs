@@ -1,11 +1,7 @@
-using ProtoBuf;
 using UnityEngine;
 
 using RTC;
 using RTC.Core;
-using RTC.Core.Command;
-using RTC.Core.Command.AttributeCommand;
-using RTC.Core.Command.Interface;
 using AssetBundles.Manager;
 namespace GameMaster
 {

@@ -73,6 +73,8 @@ namespace PB {
     /// Gdata数值 和策划沟通的配置表格Gdata表
     /// </summary>
     [pbr::OriginalName("GData")] Gdata = 0,
+    [pbr::OriginalName("GData", PreferredAlias = false)] GData = 0,
+    [pbr::OriginalName("GDataValue", PreferredAlias = false)] GDataValue = 0,
     /// <summary>
     /// 拥有的道具判断
     /// </summary>

@@ -61,6 +61,7 @@ namespace PB {
     [pbr::OriginalName("SendSMSFrequently")] SendSmsfrequently = 1011,
     [pbr::OriginalName("SendSMSOneDayLimit")] SendSmsoneDayLimit = 1012,
     [pbr::OriginalName("PictureCodeError")] PictureCodeError = 1013,
+    [pbr::OriginalName("IdentifyByPicError", PreferredAlias = false)] IdentifyByPicError = 1013,
     [pbr::OriginalName("SMSCodeExpire")] SmscodeExpire = 1014,
     [pbr::OriginalName("SMSCodeError")] SmscodeError = 1015,
     [pbr::OriginalName("RepeatBind")] RepeatBind = 1016,
@@ -164,6 +165,7 @@ namespace PB {
     [pbr::OriginalName("RankForbidDiscuss")] RankForbidDiscuss = 1503,
     [pbr::OriginalName("RankDiscussOverLength")] RankDiscussOverLength = 1504,
     [pbr::OriginalName("RankDiscussIllegal")] RankDiscussIllegal = 1505,
+    [pbr::OriginalName("ContentIlligal", PreferredAlias = false)] ContentIlligal = 1505,
     /// <summary>
     /// Coupon
     /// </summary>
@@ -201,13 +203,21 @@ namespace PB {
     /// Friend
     /// </summary>
     [pbr::OriginalName("FriendAlready")] FriendAlready = 2001,
+    [pbr::OriginalName("RepeatFriend", PreferredAlias = false)] RepeatFriend = 2001,
     [pbr::OriginalName("FriendNot")] FriendNot = 2002,
+    [pbr::OriginalName("NotFriend", PreferredAlias = false)] NotFriend = 2002,
     [pbr::OriginalName("FriendGetVoucherTimeMax")] FriendGetVoucherTimeMax = 2003,
+    [pbr::OriginalName("CountFull", PreferredAlias = false)] CountFull = 2003,
     [pbr::OriginalName("FriendNumExceedLimit")] FriendNumExceedLimit = 2004,
+    [pbr::OriginalName("FriendNumFull", PreferredAlias = false)] FriendNumFull = 2004,
     [pbr::OriginalName("FriendVoucherExpire")] FriendVoucherExpire = 2005,
+    [pbr::OriginalName("PrimogemExpire", PreferredAlias = false)] PrimogemExpire = 2005,
     [pbr::OriginalName("FriendAddIdIsSelf")] FriendAddIdIsSelf = 2006,
+    [pbr::OriginalName("NotAllowForbidden", PreferredAlias = false)] NotAllowForbidden = 2006,
     [pbr::OriginalName("FriendCurVoucherExceed")] FriendCurVoucherExceed = 2007,
+    [pbr::OriginalName("PrimogemFull", PreferredAlias = false)] PrimogemFull = 2007,
     [pbr::OriginalName("FriendUnlockUseFail")] FriendUnlockUseFail = 2008,
+    [pbr::OriginalName("FriendHelpUnlockFailed", PreferredAlias = false)] FriendHelpUnlockFailed = 2008,
     /// <summary>
     /// 编辑资料
     /// </summary>
@@ -278,8 +288,11 @@ namespace PB {
     /// Daily task
     /// </summary>
     [pbr::OriginalName("DailyTaskAlreadyGet")] DailyTaskAlreadyGet = 7001,
+    [pbr::OriginalName("DailyTaskRewarded", PreferredAlias = false)] DailyTaskRewarded = 7001,
     [pbr::OriginalName("DailyTaskNotFinish")] DailyTaskNotFinish = 7002,
+    [pbr::OriginalName("DailyTaskNotComplete", PreferredAlias = false)] DailyTaskNotComplete = 7002,
     [pbr::OriginalName("DailyTaskNotExist")] DailyTaskNotExist = 7003,
+    [pbr::OriginalName("DailyTaskNotFound", PreferredAlias = false)] DailyTaskNotFound = 7003,
     /// <summary>
     /// House
     /// </summary>
@@ -388,6 +401,7 @@ namespace PB {
   /// </summary>
   public enum CoinType {
     [pbr::OriginalName("Key")] Key = 0,
+    [pbr::OriginalName("Gold", PreferredAlias = false)] Gold = 0,
     [pbr::OriginalName("Diamond")] Diamond = 1,
     [pbr::OriginalName("Ticket")] Ticket = 2,
   }
@@ -408,6 +422,7 @@ namespace PB {
     /// 故事简介
     /// </summary>
     [pbr::OriginalName("BookInfo")] BookInfo = 0,
+    [pbr::OriginalName("EasBookList", PreferredAlias = false)] EasBookList = 0,
     /// <summary>
     /// 进行存档
     /// </summary>
@@ -478,6 +493,7 @@ namespace PB {
 
   public enum ChoiceConditionType {
     [pbr::OriginalName("ValueCompare")] ValueCompare = 0,
+    [pbr::OriginalName("Compare", PreferredAlias = false)] Compare = 0,
     /// <summary>
     /// 兄弟组合
     /// </summary>
@@ -490,6 +506,7 @@ namespace PB {
   /// </summary>
   public enum ChgRelation {
     [pbr::OriginalName("PlusAssign")] PlusAssign = 0,
+    [pbr::OriginalName("Addition", PreferredAlias = false)] Addition = 0,
     [pbr::OriginalName("SubtractionAssign")] SubtractionAssign = 1,
     /// <summary>
     /// 赋值

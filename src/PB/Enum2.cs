@@ -26,6 +26,7 @@ namespace PB {
     /// 无变化
     /// </summary>
     [pbr::OriginalName("NoChg")] NoChg = 0,
+    [pbr::OriginalName("NoFade", PreferredAlias = false)] NoFade = 0,
     /// <summary>
     /// 立即
     /// </summary>
@@ -53,6 +54,7 @@ namespace PB {
     /// 已解锁
     /// </summary>
     [pbr::OriginalName("Unlocked")] Unlocked = 0,
+    [pbr::OriginalName("Unknown", PreferredAlias = false)] Unknown = 0,
     /// <summary>
     /// 钻石系列购买的爱藏
     /// </summary>

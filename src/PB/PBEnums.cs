@@ -9,6 +9,9 @@ namespace PB
         /// schema, so edit the schema, not this file.
         /// </summary>
         [pbr::OriginalName("NpcSelect")] NpcSelect = 0,
+        [pbr::OriginalName("Npc", PreferredAlias = false)] Npc = 0,
+        [pbr::OriginalName("ActorSelect", PreferredAlias = false)] ActorSelect = 0,
+        [pbr::OriginalName("NpcList", PreferredAlias = false)] NpcList = 0,
         [pbr::OriginalName("PropSelect")] PropSelect = 1,
     }
 
@@ -43,6 +46,7 @@ namespace PB
         /// Values 0 to 5 are wire numbers; reordering breaks decoding of saved or received data.
         /// </summary>
         [pbr::OriginalName("NpcInStage")] NpcInStage = 0,
+        [pbr::OriginalName("Npc", PreferredAlias = false)] Npc = 0,
         [pbr::OriginalName("NpcOutStage")] NpcOutStage = 1,
         [pbr::OriginalName("Self")] Self = 2,
         [pbr::OriginalName("Feeling")] Feeling = 3,
@@ -57,6 +61,8 @@ namespace PB
         /// AdvanceOptionLogicType_UserSelect becomes UserSelect.
         /// </summary>
         [pbr::OriginalName("AdvanceOptionLogicType_UserSelect")] UserSelect = 0,
+        [pbr::OriginalName("Option", PreferredAlias = false)] Option = 0,
+        [pbr::OriginalName("Result", PreferredAlias = false)] Result = 0,
         [pbr::OriginalName("AdvanceOptionLogicType_Condition")] Condition = 1,
     }
 
@@ -67,6 +73,8 @@ namespace PB
         /// ShowType_TouchCharacter becomes ShowTypeTouchCharacter.
         /// </summary>
         [pbr::OriginalName("ShowType_CharacterBodyOption")] ShowTypeCharacterBodyOption = 0,
+        [pbr::OriginalName("ShowTypeGeneral", PreferredAlias = false)] ShowTypeGeneral = 0,
+        [pbr::OriginalName("ShowTypeSelection", PreferredAlias = false)] ShowTypeSelection = 0,
         [pbr::OriginalName("ShowType_TouchCharacter")] ShowTypeTouchCharacter = 1,
         [pbr::OriginalName("ShowType_ClickCharacter")] ShowTypeClickCharacter = 2,
         [pbr::OriginalName("ShowType_SpecialUiOption")] ShowTypeSpecialUiOption = 3,

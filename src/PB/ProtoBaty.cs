@@ -13,6 +13,8 @@ namespace PB {
     /// 完成
     /// </summary>
     [pbr::OriginalName("Finish")] Finish = 0,
+    [pbr::OriginalName("Noning", PreferredAlias = false)] Noning = 0,
+    [pbr::OriginalName("Continue", PreferredAlias = false)] Continue = 0,
     /// <summary>
     /// 开始
     /// </summary>
@@ -31,6 +33,7 @@ namespace PB {
     /// 旁白
     /// </summary>
     [pbr::OriginalName("Aside")] Aside = 0,
+    [pbr::OriginalName("Narrator", PreferredAlias = false)] Narrator = 0,
     /// <summary>
     /// 角色对话
     /// </summary>
@@ -125,6 +128,7 @@ namespace PB {
     /// 无
     /// </summary>
     [pbr::OriginalName("None")] None = 0,
+    [pbr::OriginalName("NoneBgmCmd", PreferredAlias = false)] NoneBgmCmd = 0,
     /// <summary>
     /// 立刻播放
     /// </summary>
@@ -165,6 +169,7 @@ namespace PB {
     /// 一起出现
     /// </summary>
     [pbr::OriginalName("In_Together")] InTogether = 0,
+    [pbr::OriginalName("Together", PreferredAlias = false)] Together = 0,
     /// <summary>
     /// 按字出现
     /// </summary>
@@ -183,6 +188,7 @@ namespace PB {
     /// 一起隐藏
     /// </summary>
     [pbr::OriginalName("Out_Together")] OutTogether = 0,
+    [pbr::OriginalName("Together", PreferredAlias = false)] Together = 0,
     /// <summary>
     /// 按行隐藏[上到下]
     /// </summary>
@@ -198,6 +204,8 @@ namespace PB {
   /// </summary>
   public enum BookOperateType {
     [pbr::OriginalName("Create")] Create = 0,
+    [pbr::OriginalName("AddBook", PreferredAlias = false)] AddBook = 0,
+    [pbr::OriginalName("Save", PreferredAlias = false)] Save = 0,
     [pbr::OriginalName("ModifyAttribute")] ModifyAttribute = 1,
   }
 

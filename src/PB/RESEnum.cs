@@ -38,6 +38,7 @@ namespace PB {
 	/// </summary>
 	public enum GameState {
 		[pbr::OriginalName("Game")] Game = 0,
+		[pbr::OriginalName("NotGet", PreferredAlias = false)] NotGet = 0,
 		[pbr::OriginalName("CdTime")] CdTime = 1,
 		[pbr::OriginalName("GetGift")] GetGift = 2,
 	}
@@ -84,6 +85,8 @@ namespace PB {
 		/// still arrives as that raw integer, so switches need a default branch.
 		/// </summary>
 		[pbr::OriginalName("NotAvailable")] NotAvailable = 0,
+		[pbr::OriginalName("ItRandomchest", PreferredAlias = false)] ItRandomchest = 0,
+		[pbr::OriginalName("None", PreferredAlias = false)] None = 0,
 		[pbr::OriginalName("GiftPackage")] GiftPackage = 4,
 		[pbr::OriginalName("CharacterGraph")] CharacterGraph = 5,
 		[pbr::OriginalName("CharacterVoice")] CharacterVoice = 6,
@@ -104,6 +107,7 @@ namespace PB {
 		[pbr::OriginalName("Activity")] Activity = 22,
 		[pbr::OriginalName("House")] House = 23,
 		[pbr::OriginalName("VipCard")] VipCard = 24,
+		[pbr::OriginalName("VIPCard", PreferredAlias = false)] VIPCard = 24,
 		[pbr::OriginalName("HeadImg")] HeadImg = 25,
 	}
 
@@ -136,6 +140,8 @@ namespace PB {
 
 	public enum NewStatus {
 		[pbr::OriginalName("NewOff")] NewOff = 0,
+		[pbr::OriginalName("NotNew", PreferredAlias = false)] NotNew = 0,
+		[pbr::OriginalName("NsRemove", PreferredAlias = false)] NsRemove = 0,
 		[pbr::OriginalName("NewOn")] NewOn = 1,
 	}
 
@@ -159,6 +165,7 @@ namespace PB {
 	/// </summary>
 	public enum OrderState {
 		[pbr::OriginalName("Geted")] Geted = 0,
+		[pbr::OriginalName("MBillNotifyCheckSuccess", PreferredAlias = false)] MBillNotifyCheckSuccess = 0,
 		[pbr::OriginalName("Success")] Success = 1,
 		[pbr::OriginalName("NotPay")] NotPay = 2,
 	}
@@ -169,6 +176,7 @@ namespace PB {
 		/// C# member is Pascal-cased, so lookup by name must use the attribute.
 		/// </summary>
 		[pbr::OriginalName("UnDefine")] UnDefine = 0,
+		[pbr::OriginalName("MStandard", PreferredAlias = false)] MStandard = 0,
 		[pbr::OriginalName("Midas")] Midas = 1,
 		[pbr::OriginalName("AppStore")] AppStore = 2,
 		[pbr::OriginalName("GooglePlay")] GooglePlay = 3,
@@ -237,6 +245,7 @@ namespace PB {
 		/// closed.
 		/// </summary>
 		[pbr::OriginalName("Nill")] Nill = 0,
+		[pbr::OriginalName("RsNo", PreferredAlias = false)] RsNo = 0,
 		[pbr::OriginalName("Close")] Close = 1,
 		[pbr::OriginalName("Open")] Open = 2,
 	}
@@ -271,6 +280,8 @@ namespace PB {
 		/// others, so do not compare these values by order.
 		/// </summary>
 		[pbr::OriginalName("NotOver")] NotOver = 0,
+		[pbr::OriginalName("Empty", PreferredAlias = false)] Empty = 0,
+		[pbr::OriginalName("Null", PreferredAlias = false)] Null = 0,
 		[pbr::OriginalName("Normal")] Normal = 1,
 		[pbr::OriginalName("Abnormal")] Abnormal = 2,
 		[pbr::OriginalName("Start")] Start = 3,
@@ -282,11 +293,14 @@ namespace PB {
 	/// </summary>
 	public enum TalkParamType {
 		[pbr::OriginalName("CompareDataParam")] CompareDataParam = 0,
+		[pbr::OriginalName("CompareData", PreferredAlias = false)] CompareData = 0,
 		[pbr::OriginalName("GName")] Gname = 1,
 	}
 
 	public enum TaskAwardGetStatus {
 		[pbr::OriginalName("NotGet")] NotGet = 0,
+		[pbr::OriginalName("None", PreferredAlias = false)] None = 0,
+		[pbr::OriginalName("Not", PreferredAlias = false)] Not = 0,
 		[pbr::OriginalName("Already")] Already = 1,
 	}
 
@@ -297,6 +311,8 @@ namespace PB {
 
 	public enum TextInputType {
 		[pbr::OriginalName("SetName")] SetName = 0,
+		[pbr::OriginalName("Name", PreferredAlias = false)] Name = 0,
+		[pbr::OriginalName("Custom", PreferredAlias = false)] Custom = 0,
 		[pbr::OriginalName("Answer")] Answer = 1,
 	}
 
@@ -321,6 +337,7 @@ namespace PB {
 
 	public enum UnlockType {
 		[pbr::OriginalName("Nothing")] Nothing = 0,
+		[pbr::OriginalName("UnlockNone", PreferredAlias = false)] UnlockNone = 0,
 		[pbr::OriginalName("Graphics")] Graphics = 1,
 		[pbr::OriginalName("VoiceSelect")] VoiceSelect = 2,
 		[pbr::OriginalName("PhotoFrame")] PhotoFrame = 3,

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using System.IO;
-using LuaInterface;
 using AssetBundles.Manager;
 
 namespace AssetBundles.Manager {
@@ -393,7 +392,7 @@ namespace AssetBundles.Manager {
             return assetPath;
         }
 
-        public AssetBundleLoadAssetOperation LoadAsset (string assetName, System.Type type, bool sync, string manifestName = "System") {
+        public AssetBundleLoadAssetOperation LoadAsset (string assetName, System.Type type, bool sync = true, string manifestName = "System") {
             string bundleName = GetBundleName (assetName, manifestName);
             return LoadAsset (bundleName, assetName, type, sync, manifestName);
         }

@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Text;
 using System.Threading;
-using cn.midavik.lib.util.log;
 using log4net;
 using Newtonsoft.Json;
 using quicksdk;

@@ -1,5 +1,4 @@
 using System;
-using Sensitive;
 
 //剧情播放时间
 namespace story.play

@@ -1,0 +1,140 @@
+// Stand-in for Unity's UI (engine not rebuilt): the event system types; events are delivered by ExecuteEvents, not by raycasts.
+using System;
+using System.Collections.Generic;
+using UnityEngine.Events;
+
+namespace UnityEngine.EventSystems
+{
+    public interface IEventSystemHandler { }
+    public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
+    public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData eventData); }
+    public interface IPointerUpHandler : IEventSystemHandler { void OnPointerUp(PointerEventData eventData); }
+    public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
+    public interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData eventData); }
+    public interface IBeginDragHandler : IEventSystemHandler { void OnBeginDrag(PointerEventData eventData); }
+    public interface IDragHandler : IEventSystemHandler { void OnDrag(PointerEventData eventData); }
+    public interface IEndDragHandler : IEventSystemHandler { void OnEndDrag(PointerEventData eventData); }
+    public interface ISubmitHandler : IEventSystemHandler { void OnSubmit(BaseEventData eventData); }
+
+    public class EventSystem : UIBehaviour
+    {
+        public static EventSystem current { get; set; }
+
+        protected override void OnEnable() { base.OnEnable(); current = this; }
+        protected override void OnDisable() { if (current == this) current = null; base.OnDisable(); }
+    }
+
+    public class BaseEventData
+    {
+        protected readonly EventSystem m_EventSystem;
+        public BaseEventData(EventSystem eventSystem) { m_EventSystem = eventSystem; }
+        public bool used { get; private set; }
+        public void Use() { used = true; }
+    }
+
+    public class PointerEventData : BaseEventData
+    {
+        public enum InputButton { Left = 0, Right = 1, Middle = 2 }
+
+        public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
+        public InputButton button { get; set; }
+        public Vector2 position { get; set; }
+        public Camera pressEventCamera { get; set; }
+        public List<GameObject> hovered = new List<GameObject>();
+    }
+
+    public static class ExecuteEvents
+    {
+        public delegate void EventFunction<T1>(T1 handler, BaseEventData eventData);
+
+        public static T ValidateEventData<T>(BaseEventData data) where T : class
+        {
+            T t = data as T;
+            if (t == null) throw new ArgumentException("Invalid type: " + data.GetType() + " passed to event expecting " + typeof(T));
+            return t;
+        }
+
+        public static EventFunction<IPointerClickHandler> pointerClickHandler { get; } = (h, d) => h.OnPointerClick(ValidateEventData<PointerEventData>(d));
+        public static EventFunction<IPointerDownHandler> pointerDownHandler { get; } = (h, d) => h.OnPointerDown(ValidateEventData<PointerEventData>(d));
+        public static EventFunction<IPointerUpHandler> pointerUpHandler { get; } = (h, d) => h.OnPointerUp(ValidateEventData<PointerEventData>(d));
+        public static EventFunction<IPointerEnterHandler> pointerEnterHandler { get; } = (h, d) => h.OnPointerEnter(ValidateEventData<PointerEventData>(d));
+        public static EventFunction<IPointerExitHandler> pointerExitHandler { get; } = (h, d) => h.OnPointerExit(ValidateEventData<PointerEventData>(d));
+        public static EventFunction<IBeginDragHandler> beginDragHandler { get; } = (h, d) => h.OnBeginDrag(ValidateEventData<PointerEventData>(d));
+        public static EventFunction<IDragHandler> dragHandler { get; } = (h, d) => h.OnDrag(ValidateEventData<PointerEventData>(d));
+        public static EventFunction<IEndDragHandler> endDragHandler { get; } = (h, d) => h.OnEndDrag(ValidateEventData<PointerEventData>(d));
+        public static EventFunction<ISubmitHandler> submitHandler { get; } = (h, d) => h.OnSubmit(d);
+
+        // Calls the function on every active, enabled component of target that implements T; true if one was found.
+        public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
+        {
+            if (target == null || !target.activeInHierarchy) return false;
+            var handlers = new List<T>();
+            foreach (Component c in target.GetComponents<Component>())
+            {
+                if (!(c is T)) continue;
+                Behaviour b = c as Behaviour;
+                if (b != null && !b.isActiveAndEnabled) continue;
+                handlers.Add((T)(object)c);
+            }
+            foreach (T h in handlers) functor(h, eventData);
+            return handlers.Count > 0;
+        }
+
+        // Walks from root up through its parents and executes on the first object that handles T; returns it.
+        public static GameObject ExecuteHierarchy<T>(GameObject root, BaseEventData eventData, EventFunction<T> callbackFunction) where T : IEventSystemHandler
+        {
+            for (Transform t = root == null ? null : root.transform; t != null; t = t.parent)
+                if (Execute(t.gameObject, eventData, callbackFunction)) return t.gameObject;
+            return null;
+        }
+    }
+
+    public enum EventTriggerType
+    {
+        PointerEnter = 0, PointerExit = 1, PointerDown = 2, PointerUp = 3, PointerClick = 4,
+        Drag = 5, Drop = 6, Scroll = 7, UpdateSelected = 8, Select = 9, Deselect = 10, Move = 11,
+        InitializePotentialDrag = 12, BeginDrag = 13, EndDrag = 14, Submit = 15, Cancel = 16
+    }
+
+    public class EventTrigger : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler, IPointerDownHandler, IPointerUpHandler,
+        IPointerClickHandler, IBeginDragHandler, IDragHandler, IEndDragHandler, ISubmitHandler
+    {
+        [Serializable] public class TriggerEvent : UnityEvent<BaseEventData> { }
+
+        [Serializable]
+        public class Entry
+        {
+            public EventTriggerType eventID = EventTriggerType.PointerClick;
+            public TriggerEvent callback = new TriggerEvent();
+        }
+
+        private List<Entry> m_Delegates;
+        public List<Entry> triggers
+        {
+            get { if (m_Delegates == null) m_Delegates = new List<Entry>(); return m_Delegates; }
+            set { m_Delegates = value; }
+        }
+
+        private void Execute(EventTriggerType id, BaseEventData eventData)
+        {
+            foreach (Entry e in triggers.ToArray())
+                if (e.eventID == id && e.callback != null) e.callback.Invoke(eventData);
+        }
+
+        public virtual void OnPointerEnter(PointerEventData eventData) { Execute(EventTriggerType.PointerEnter, eventData); }
+        public virtual void OnPointerExit(PointerEventData eventData) { Execute(EventTriggerType.PointerExit, eventData); }
+        public virtual void OnPointerDown(PointerEventData eventData) { Execute(EventTriggerType.PointerDown, eventData); }
+        public virtual void OnPointerUp(PointerEventData eventData) { Execute(EventTriggerType.PointerUp, eventData); }
+        public virtual void OnPointerClick(PointerEventData eventData) { Execute(EventTriggerType.PointerClick, eventData); }
+        public virtual void OnBeginDrag(PointerEventData eventData) { Execute(EventTriggerType.BeginDrag, eventData); }
+        public virtual void OnDrag(PointerEventData eventData) { Execute(EventTriggerType.Drag, eventData); }
+        public virtual void OnEndDrag(PointerEventData eventData) { Execute(EventTriggerType.EndDrag, eventData); }
+        public virtual void OnSubmit(BaseEventData eventData) { Execute(EventTriggerType.Submit, eventData); }
+    }
+
+    // Raycasts for 2D physics objects; only its mask is kept (no physics picking headless).
+    public class Physics2DRaycaster : UIBehaviour
+    {
+        public LayerMask eventMask { get; set; } = -1;
+    }
+}
