@@ -242,7 +242,7 @@ public class AvgGameService : XMonoSingleton<AvgGameService>
         }
 
         // Restarts through the server; the local game is re-added only after a non-null response.
-        AvgPlayBusiness param = new AvgPlayBusiness();
+        PB.AvgPlayBusiness param = new PB.AvgPlayBusiness();
 
         param.StoryId = gameParam.storyData.StoryId;
         param.GameOperate = AvgGameOperate.ReStart;

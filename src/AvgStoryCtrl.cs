@@ -463,14 +463,14 @@ public class AvgStoryCtrl : Singleton<AvgStoryCtrl> {
     /// <returns><c>true</c>, if chg story next was checkeded, <c>false</c> otherwise.</returns>
     bool CheckAndChgStoryNext() {
         PlayEvent playEvent = StoryEventMgr.Instance.curPlayEvent;
-        AvgPlayBusiness param = null;
+        PB.AvgPlayBusiness param = null;
 
         //如果是跳过
         if(playEvent.mType == PlayEventType.UserSkip) {
-            param = new AvgPlayBusiness() { StoryId = playEvent.curStoryId, IsSkip = true };
+            param = new PB.AvgPlayBusiness() { StoryId = playEvent.curStoryId, IsSkip = true };
         } else if(mCurStory != null && IsAutoJumpSwitch(mCurStory)) {
             //如果是自动跳过
-            param = new AvgPlayBusiness() { StoryId = mCurStory.StoryId };
+            param = new PB.AvgPlayBusiness() { StoryId = mCurStory.StoryId };
         }
 
         if(param != null) {
@@ -550,7 +550,7 @@ public class AvgStoryCtrl : Singleton<AvgStoryCtrl> {
     /// avg 播放之前要通过http 请求获取信息
     /// </summary>
     /// <param name="storyData"></param>
-    private void RequestAvgBeforPlay(AvgStoryData storyData, AvgPlayBusiness param, bool isSkip) {
+    private void RequestAvgBeforPlay(AvgStoryData storyData, PB.AvgPlayBusiness param, bool isSkip) {
         BusinessMgr.Instance.avgPlayBusiness.RequestAvgPlay(storyData, param, (AvgPlayBusinessRet result) => {
             if(result != null) {
                 // The end status is stored on every pre-play response, including a null one, and
@@ -578,7 +578,7 @@ public class AvgStoryCtrl : Singleton<AvgStoryCtrl> {
     /// </summary>
     /// <param name="storyData"></param>执行该逻辑后要播放的StoryData
     /// <param name="requestParam"></param>
-    private bool IsAvgRequestBeforPlayStory(AvgStoryData storyData, out AvgPlayBusiness requestParam){
+    private bool IsAvgRequestBeforPlayStory(AvgStoryData storyData, out PB.AvgPlayBusiness requestParam){
         // A mini-game start request takes priority; the other triggers are checked only when that
         // one does not apply.
         requestParam = GetAvgGameRequestParam(storyData);
@@ -592,14 +592,14 @@ public class AvgStoryCtrl : Singleton<AvgStoryCtrl> {
     /// <summary>
     /// avg小游戏之前请求
     /// </summary>
-    private AvgPlayBusiness GetAvgGameRequestParam(AvgStoryData storyData)
+    private PB.AvgPlayBusiness GetAvgGameRequestParam(AvgStoryData storyData)
     {
         if (storyData.StoryType != AvgStoryType.AvgGame)
         {
             return null;
         }
 
-        AvgPlayBusiness playParam = new AvgPlayBusiness()
+        PB.AvgPlayBusiness playParam = new PB.AvgPlayBusiness()
         {
             StoryId = storyData.StoryId,
             GameOperate = AvgGameOperate.Start
@@ -624,9 +624,9 @@ public class AvgStoryCtrl : Singleton<AvgStoryCtrl> {
     /// 看服务器是否有逻辑需要开始播放之前先向服务器请求操作，如果存在则返回
     /// </summary>
     /// <returns></returns>
-    private AvgPlayBusiness GetOtherRequsetParam(AvgStoryData storyData)
+    private PB.AvgPlayBusiness GetOtherRequsetParam(AvgStoryData storyData)
     {
-        AvgPlayBusiness playBusiness = null;
+        PB.AvgPlayBusiness playBusiness = null;
         //动态数据
         bool hasDynamicData = (storyData.ChgDataList != null && storyData.ChgDataList.Count > 0);
         //章节进度
@@ -638,7 +638,7 @@ public class AvgStoryCtrl : Singleton<AvgStoryCtrl> {
         // line plays.
         if (hasDynamicData || chapterEnd || spUnlock)
         {
-            playBusiness = new AvgPlayBusiness()
+            playBusiness = new PB.AvgPlayBusiness()
             {
                 StoryId = storyData.StoryId,
             };

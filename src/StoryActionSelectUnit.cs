@@ -231,21 +231,21 @@ public class StoryActionSelectUnit : AvgModuleBase, IStoryUnitTranslate
 	{
 		if (curStoryData.ActionSelectData.Type == ActionSelectType.NpcSelect)
 		{
-			List<ActionNpcNode> npcList = curStoryData.ActionSelectData.NpcList.Repeated2List();
+			List<PB.ActionNpcNode> npcList = curStoryData.ActionSelectData.NpcList.Repeated2List();
 			// With a single option the confirm button is shown right away without the player
 			// tapping a node.
 			if (npcList.Count == 1)
 			{
-				ActionNpcNode npcNode = npcList[0];
+				PB.ActionNpcNode npcNode = npcList[0];
 				ShowSelectAction(npcNode.SelectContent, npcNode.CostDiamond);
 			}
 		}
 		else if (curStoryData.ActionSelectData.Type == ActionSelectType.PropSelect)
 		{
-			List<ActionPropNode> list = curStoryData.ActionSelectData.PropList.Repeated2List();
+			List<PB.ActionPropNode> list = curStoryData.ActionSelectData.PropList.Repeated2List();
 			if (list.Count == 1)
 			{
-				ActionPropNode node = list[0];
+				PB.ActionPropNode node = list[0];
 				ShowSelectAction(node.SelectContent, node.CostDiamond);
 			}
 		}
@@ -300,7 +300,7 @@ public class StoryActionSelectUnit : AvgModuleBase, IStoryUnitTranslate
 		if (curSelIndex == -1)
 			return;
 
-		AvgPlayBusiness business = new AvgPlayBusiness()
+		PB.AvgPlayBusiness business = new PB.AvgPlayBusiness()
 		{
 			StoryId = curStoryData.StoryId,
 			InputContent = string.Empty,

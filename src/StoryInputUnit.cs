@@ -123,7 +123,7 @@ public class StoryInputUnit : AvgModuleBase, IStoryUnitTranslate {
     /// </summary>
     void OnUserConformSetName (PrompResult selectResult) {
         if (selectResult == PrompResult.Conform) {
-            AvgPlayBusiness request = new AvgPlayBusiness () {
+            PB.AvgPlayBusiness request = new PB.AvgPlayBusiness () {
                 StoryId = curData.StoryId,
                 InputContent = inputAnswer.text,
                 SelectIndex = -1,
@@ -149,7 +149,7 @@ public class StoryInputUnit : AvgModuleBase, IStoryUnitTranslate {
     /// </summary>
     void OnUserConfirmSetAnswer (PrompResult selectResult) {
         if (selectResult == PrompResult.Conform) {
-            AvgPlayBusiness request = new AvgPlayBusiness () {
+            PB.AvgPlayBusiness request = new PB.AvgPlayBusiness () {
                 StoryId = curData.StoryId,
                 InputContent = inputAnswer.text,
                 SelectIndex = -1,

@@ -192,7 +192,7 @@ public class StoryOptionUnit : AvgModuleBase, IUIClickInfo {
         if (isTrigger || isTriggerByCounDown) return;
         isTrigger = true;
         isTriggerByCounDown = true;
-        AvgPlayBusiness request = new AvgPlayBusiness() {
+        PB.AvgPlayBusiness request = new PB.AvgPlayBusiness() {
             StoryId = curData.StoryId,
             InputContent = string.Empty,
             SelectIndex = -1,
@@ -294,7 +294,7 @@ public class StoryOptionUnit : AvgModuleBase, IUIClickInfo {
     {
         UIStoryView.Instance.selectIndex = selectIndex;
 
-        AvgPlayBusiness request = new AvgPlayBusiness()
+        PB.AvgPlayBusiness request = new PB.AvgPlayBusiness()
         {
             StoryId = curData.StoryId,
             InputContent = string.Empty,

@@ -280,7 +280,7 @@ public class StorySetNameUnit : AvgModuleBase, IStoryUnitTranslate {
         }
 
         if (selectResult == PrompResult.Conform) {
-            AvgPlayBusiness request = new AvgPlayBusiness () {
+            PB.AvgPlayBusiness request = new PB.AvgPlayBusiness () {
                 StoryId = curData.StoryId,
                 InputContent = inputName.text,
                 SelectIndex = -1,

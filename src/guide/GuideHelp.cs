@@ -48,7 +48,7 @@ namespace guide
             }
 
             // Reached only after HasOption() returned true.
-            OptionStoryData optionData = avgStoryData.OptionList;
+            PB.OptionStoryData optionData = avgStoryData.OptionList;
             return optionData.Options.Count;
         }
 
@@ -59,7 +59,7 @@ namespace guide
                 return false;
             }
 
-            OptionStoryData optionData = avgStoryData.OptionList;
+            PB.OptionStoryData optionData = avgStoryData.OptionList;
             foreach (var option in optionData.Options)
             {
                 // An option counts when it has condition data and a positive condition value.
@@ -78,7 +78,7 @@ namespace guide
                 return false;
             }
 
-            OptionStoryData optionData = avgStoryData.OptionList;
+            PB.OptionStoryData optionData = avgStoryData.OptionList;
             return optionData.IsRecursion;
         }
 

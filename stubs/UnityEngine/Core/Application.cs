@@ -123,7 +123,11 @@ namespace UnityEngine
         public static int width { get; private set; } = 1080;
         public static int height { get; private set; } = 1920;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
-        public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
+        public static void SetResolution(int w, int h, bool fullscreen)
+        {
+            width = w; height = h;
+            foreach (Object c in Engine.FindObjects(typeof(Canvas), true)) ((Canvas)c).Refresh();
+        }
     }
 
     public static class SystemInfo

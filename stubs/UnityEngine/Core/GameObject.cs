@@ -37,6 +37,11 @@ namespace UnityEngine
         public bool CompareTag(string t) { return tag == t; }
 
         public bool activeSelf { get { return m_activeSelf; } }
+        // Active through all parents; a prefab asset counts as active here (lookups), but not for activeInHierarchy (messages).
+        internal bool ActiveChain
+        {
+            get { for (Transform t = m_transform; t != null; t = t.m_parent) if (!t.m_gameObject.m_activeSelf) return false; return !m_destroyed; }
+        }
         public bool activeInHierarchy
         {
             get
@@ -149,14 +154,14 @@ namespace UnityEngine
         {
             List<T> r = new List<T>();
             for (Transform t = m_transform; t != null; t = t.m_parent)
-                if (includeInactive || t.m_gameObject.activeInHierarchy) Collect(t.m_gameObject, r);
+                if (includeInactive || t.m_gameObject.ActiveChain) Collect(t.m_gameObject, r);
             return r.ToArray();
         }
 
         // Pre-order walk of this object and its descendants; inactive subtrees skipped unless asked.
         internal static IEnumerable<GameObject> Walk(GameObject root, bool includeInactive)
         {
-            if (!includeInactive && !root.activeInHierarchy) yield break;
+            if (!includeInactive && !root.ActiveChain) yield break;
             Stack<Transform> stack = new Stack<Transform>();
             stack.Push(root.m_transform);
             while (stack.Count > 0)

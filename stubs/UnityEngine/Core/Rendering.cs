@@ -54,9 +54,9 @@ namespace UnityEngine
         RenderMode m_renderMode;
         float m_scaleFactor = 1f;
         Camera m_worldCamera;
-        public RenderMode renderMode { get { return m_renderMode; } set { m_renderMode = value; Refresh(); } }
-        public float scaleFactor { get { return m_scaleFactor; } set { m_scaleFactor = value; Refresh(); } }
-        public Camera worldCamera { get { return m_worldCamera; } set { m_worldCamera = value; Refresh(); } }
+        public RenderMode renderMode { get { return m_renderMode; } set { if (m_renderMode != value) { m_renderMode = value; Refresh(); } } }
+        public float scaleFactor { get { return m_scaleFactor; } set { if (m_scaleFactor != value) { m_scaleFactor = value; Refresh(); } } }
+        public Camera worldCamera { get { return m_worldCamera; } set { if (m_worldCamera != value) { m_worldCamera = value; Refresh(); } } }
         public bool overrideSorting { get; set; }
         public int sortingOrder { get; set; }
         public float planeDistance { get; set; } = 100f;
