@@ -1,7 +1,6 @@
 /// <summary>
 /// 清理石头的逻辑
 /// </summary>
-using EZFramework;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using MoreMountains.NiceVibrations;

@@ -1,4 +1,3 @@
-using EZFramework;
 using UnityEngine;
 using UnityEngine.UI;
 

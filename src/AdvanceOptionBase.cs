@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using ScriptTableDataUnity;
-using EZFramework;
 using PB;
 using AssetBundles.Manager;
 

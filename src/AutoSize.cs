@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
-using ScriptTableDataUnity;
 using DG.Tweening;
 
 public class AutoSize : MonoBehaviour

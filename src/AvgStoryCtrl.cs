@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using Utils;
 using DG.Tweening;
 using PB;
-using Framework;
 using Google.Protobuf.Collections;
 using story.play;
-using BestHTTP.SignalR.JsonEncoders;
    
 /// <summary>
 /// 剧情流程控制
@@ -630,9 +627,9 @@ public class AvgStoryCtrl : Singleton<AvgStoryCtrl> {
         //动态数据
         bool hasDynamicData = (storyData.ChgDataList != null && storyData.ChgDataList.Count > 0);
         //章节进度
-        bool chapterEnd = (storyData.OverType != ChapterOverType.None);
+        bool chapterEnd = (storyData.OverType != StoryOverType.NotOver);
         //特殊解锁
-        bool spUnlock = storyData.UnlockDataType != SpecialUnlockDataType.UnlockNone;
+        bool spUnlock = storyData.UnlockDataType != UnlockType.UnlockNone;
 
         // Any dynamic data change, chapter end or special unlock requires a server call before the
         // line plays.
@@ -767,7 +764,7 @@ public class AvgStoryCtrl : Singleton<AvgStoryCtrl> {
             return false;
         }
 
-        if(mCurStory.OverType != ChapterOverType.None) {
+        if(mCurStory.OverType != StoryOverType.NotOver) {
             return false;
         }
 

@@ -52,7 +52,7 @@ public class BookObjectMgr
     /// bundleCatchCount is the number of distinct bundles kept loaded before AutoUnloadBundle
     /// starts unloading one per load.
     /// </summary>
-    public static BookObjectMgr CreateWith(BookObjectType objectType, int bundleCatchCount)
+    public static BookObjectMgr CreateWith(BookObjectType objectType, int bundleCatchCount = 10)
     {
         BookObjectMgr objMgr = new BookObjectMgr();
         objMgr.InitWith(objectType, bundleCatchCount);
@@ -98,7 +98,7 @@ public class BookObjectMgr
         SetValueInternal(null, bookSeries, assetName, null, callback);
     }
 
-    public void SetImageValue(Image image, string bookSeries, string assetName, string defaultAsset)
+    public void SetImageValue(Image image, string bookSeries, string assetName, string defaultAsset = null)
     {
         SetValueInternal(image, bookSeries, assetName, defaultAsset, null);
     }

@@ -1,10 +1,8 @@
 using DG.Tweening;
-using Framework;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Utils;
 
 public class DataChange {
     public int index;

@@ -54,7 +54,7 @@ public class CharacterItemForGather : MonoBehaviour
     /// </summary>
     BookObjectMgr characterSpriteCatche;
 
-    CharacterInfo curCharacter;//当前角色数据
+    PB.CharacterInfo curCharacter;//当前角色数据
 
     int curBookId;
     // Use this for initialization
@@ -71,7 +71,7 @@ public class CharacterItemForGather : MonoBehaviour
         
     }
 
-    public void RefreshWithCharacterData(int bookId, CharacterInfo character, 
+    public void RefreshWithCharacterData(int bookId, PB.CharacterInfo character, 
         string resSeriesName, int index)
     {
         curBookId = bookId;
@@ -126,17 +126,17 @@ public class CharacterItemForGather : MonoBehaviour
 
 
         //浪漫
-        m_imgLangMan.gameObject.SetActive(curCharacter.RomanticState != RomanticState.Nill);
-        if (curCharacter.RomanticState != RomanticState.Nill)
+        m_imgLangMan.gameObject.SetActive(curCharacter.RomanticState != PB.RomanticState.Nill);
+        if (curCharacter.RomanticState != PB.RomanticState.Nill)
             characterSpriteCatche.SetImageValue(m_imgLangMan, resSeriesName, curCharacter.RomanticIcon);
         // Material is reset first because cards are refreshed in place; without it a card that was
         // once Close would stay gray.
         m_imgLangMan.material = null;
-        if (curCharacter.RomanticState == RomanticState.Close)
+        if (curCharacter.RomanticState == PB.RomanticState.Close)
         {
             m_imgLangMan.material = m_matGray;
         }
-        m_lockRomantic.SetActive(curCharacter.RomanticState == RomanticState.Close);
+        m_lockRomantic.SetActive(curCharacter.RomanticState == PB.RomanticState.Close);
     }
 
     /// <summary>

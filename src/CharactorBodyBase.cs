@@ -5,8 +5,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using PB;
-using ScriptTableDataUnity;
-using EZFramework;
 
 /// <summary>
 /// Base for screens where the player taps parts of a character. The empty virtual hooks are filled

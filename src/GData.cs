@@ -152,7 +152,7 @@ public class GData
             }
             Singleton<GameDataMgr>.Instance.gTipsMgr.CheckGTips(index, bookData.value, newValue);
 
-            if (bookData.chgEffect != GChgEffectType.None && newValue != bookData.value)
+            if (bookData.chgEffect != GChgEffectType.NoEffect && newValue != bookData.value)
             {
                 GameEventMgr.Instance.FireEvent(GameEventList.GData_Change, bookData.index, newValue, bookData.value);
             }

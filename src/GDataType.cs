@@ -3,8 +3,6 @@ using UnityEngine;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 using Newtonsoft.Json;
-using UnityEngine.Rendering;
-using Framework.Extension;
 
 /// <summary>
 /// Keys for kinds of game data. Values are implicit, so new members go at the end.

@@ -6,8 +6,6 @@ using ProtoMessage = Google.Protobuf.IMessage;
 using Script.Services.JPushWrapper;
 using UnityEngine;
 using Google.Protobuf;
-using Script.Tools;
-using DataTable;
 
 /// <summary>
 /// Process-wide store of player state; Initialize and ClearData reset it between sessions, and most

@@ -152,7 +152,7 @@ public class GameResult_1 : ComponentBase
             PB.ItemInstance diamond = GameDataMgr.Instance.coinItemMgr.GetItemInstance(111);
             string promptMessage = string.Format("缺少{0}个{1}，是否前往商城购买？", num, diamond.Template.Name);
             AvgPromp.OpenWith("确认", promptMessage, result => {
-                if (result == PrompResult.OK)
+                if (result == PrompResult.Conform)
                 {
                     UIShopPro.OpenWith(11, UIStoryView.AssetName, null);
                 }

@@ -21,7 +21,7 @@ class MiniGame_1001 : MiniGameBase, IPointerDownHandler, IPointerUpHandler
 
     private Transform itemRoot;
     private Transform itemSingle;
-    private UI.Extensions.UILineRenderer itemLineRenderer;
+    private UnityEngine.UI.Extensions.UILineRenderer itemLineRenderer;
 
     private int currentIndex = 0;
 
@@ -237,7 +237,7 @@ class MiniGame_1001 : MiniGameBase, IPointerDownHandler, IPointerUpHandler
         lineRect.anchorMin = Vector2.one / 2;
         lineRect.anchorMax = Vector2.one / 2;
         lineRect.pivot = Vector2.one / 2;
-        itemLineRenderer = lineGo.AddComponent<UI.Extensions.UILineRenderer>();
+        itemLineRenderer = lineGo.AddComponent<UnityEngine.UI.Extensions.UILineRenderer>();
         // An unparsable colour string falls back to green.
         var isSuccess = ColorUtility.TryParseHtmlString(gameConfig.lineColor, out var linelColor);
         if (isSuccess)

@@ -210,7 +210,7 @@ public class PatchProResourceService
         ReqVOList reqVOList = PrepareReqVOList(_reqList);
         // Refuses the patch when the total download size is at least free internal space plus 200
         // MiB. For example, with 1024 MiB free the limit is 1224 MiB.
-        if(reqVOList.totalSize >= QuasaRex.Instance.platformUtility.GetInternalFreeSpace() + 200L * 1024L * 1024L)
+        if(reqVOList.totalSize >= AppLove.Instance.platformUtility.GetInternalFreeSpace() + 200L * 1024L * 1024L)
         {
             PatchProUtilily.IOErrorMessage(reqVOList.fullDiskCallbackFun);
             return;
@@ -225,7 +225,7 @@ public class PatchProResourceService
     public void PatchBinaryWithoutDenpendencies(ReqVOList _reqList, PatchProBinaryLoader _loader)
     {
         ReqVOList reqVOList = PrepareReqVOList(_reqList);
-        if(reqVOList.totalSize >= QuasaRex.Instance.platformUtility.GetInternalFreeSpace() + 200L * 1024L * 1024L)
+        if(reqVOList.totalSize >= AppLove.Instance.platformUtility.GetInternalFreeSpace() + 200L * 1024L * 1024L)
         {
             PatchProUtilily.IOErrorMessage(reqVOList.fullDiskCallbackFun);
             return;

@@ -32,7 +32,7 @@ public class PatchSteps : MonoBehaviour
             // with no further action.
             if (errorCode > 0)
             {
-                UIPromp.OpenWith(UIPromp.PrompType.Confirm, titleString: "提示", content: "更新失败，请重试", callback: delegate (bool res)
+                UIPromp.OpenWith(UIPromp.PrompType.Confirm, title: "提示", msg: "更新失败，请重试", callBack: delegate (bool res)
                 {
                     if (res)
                     {
@@ -81,7 +81,7 @@ public class PatchSteps : MonoBehaviour
 
     private void OnPublicUpdateError(string msg)
     {
-        UIPromp.OpenWith(UIPromp.PrompType.Confirm, titleString: "提示", content: "检查更新失败，请重试", callback: delegate (bool res)
+        UIPromp.OpenWith(UIPromp.PrompType.Confirm, title: "提示", msg: "检查更新失败，请重试", callBack: delegate (bool res)
         {
             if (res)
             {
@@ -111,7 +111,7 @@ public class PatchSteps : MonoBehaviour
     private void OnGetSystemManifestError(string msg)
     {
         LoveLog.InfoFormat(LoveLogTag.StartGame, "[更新流程] 系统资源 更新失败  " + msg);
-        UIPromp.OpenWith(UIPromp.PrompType.Confirm, titleString: "提示", content: "下载失败，请重试", callback: delegate (bool res)
+        UIPromp.OpenWith(UIPromp.PrompType.Confirm, title: "提示", msg: "下载失败，请重试", callBack: delegate (bool res)
         {
             if (res)
             {
@@ -162,7 +162,7 @@ public class PatchSteps : MonoBehaviour
             if (!isWiFi)
             {
                 string sizeString = UIUtil.FileSizeToString(patchSize);
-                UIPromp.OpenWith(UIPromp.PrompType.ConfirmAndCandel, titleString: "提示", content: string.Format("需要更新资源才可以继续进行游戏。\n资源大小为{0}.(建议WIFI下载)", sizeString), callback: delegate (bool click)
+                UIPromp.OpenWith(UIPromp.PrompType.ConfirmAndCandel, title: "提示", msg: string.Format("需要更新资源才可以继续进行游戏。\n资源大小为{0}.(建议WIFI下载)", sizeString), callBack: delegate (bool click)
                 {
                     if (click)
                     {
@@ -212,7 +212,7 @@ public class PatchSteps : MonoBehaviour
         else
         {
             LoveLog.InfoFormat(LoveLogTag.StartGame, "[更新流程] Patch失败" + _vo.errorStr);
-            UIPromp.OpenWith(UIPromp.PrompType.Confirm, titleString: "提示", content: "下载失败，请重试", callback: delegate (bool res)
+            UIPromp.OpenWith(UIPromp.PrompType.Confirm, title: "提示", msg: "下载失败，请重试", callBack: delegate (bool res)
             {
                 if (res)
                 {

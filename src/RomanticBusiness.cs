@@ -3,8 +3,6 @@ using DG.Tweening;
 using PB;
 using Google.Protobuf;
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using UnityEngine.PostProcessing;
 using Script.Services;
 
 public class RomanticBusiness

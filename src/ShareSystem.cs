@@ -64,7 +64,7 @@ public class ShareSystem
         uiShare.ShareLinkWithAppIcon(_vo, _callback);
     }
 
-    public void SharePhotoWithContent(ShareInfoVO _vo, Callback _callback)
+    public void SharePhotoWithContent(ShareInfoVO _vo, Callback _callback = null)
     {
         uiShare.SharePhotoWithContent(_vo, _callback);
     }

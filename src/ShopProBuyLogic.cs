@@ -279,7 +279,7 @@ public class ShopProBuyLogic : XMonoSingleton<ShopProBuyLogic>
         string receipt = AppLove.Instance.paySystem.GetReceipt();
         string orderNumber = AppLove.Instance.paySystem.GetOrderNumber();
 
-        Singleton<BusinessMgr>.Instance.shopProBusiness.ShopQueryRequest(seq, receipt, orderNumber, RepairItemResponse, isRepair: true);
+        Singleton<BusinessMgr>.Instance.shopProBusiness.ShopQueryRequest(seq, receipt, orderNumber, RepairItemResponse, repairFlag: true);
     }
 
     private void RepairItemResponse (PB.ShopQueryItemRequestRet _response) {

@@ -104,7 +104,7 @@ public class StaticDataMgr : UnitySingleton<StaticDataMgr>
     private IEnumerator readFile(string fileName, Callback<byte[]> callback) {
         // The patch folder wins when set. On Android without it, the CSV sits inside the package,
         // where File cannot read it, so WWW is used.
-        string csvFolder = QuasaRex.Instance.patchSystem.GetStaticDataDir();
+        string csvFolder = AppLove.Instance.patchSystem.GetStaticDataDir();
         if (Application.platform == RuntimePlatform.Android && string.IsNullOrEmpty(csvFolder)) {
             string filePath = Path.Combine(BundleUtil.CsvStreamingAssetFolder, string.Format("{0}.csv", fileName));
             WWW www = new WWW(filePath);

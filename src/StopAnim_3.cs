@@ -269,10 +269,10 @@ public class StopAnim_3 : ComponentBase
             string msg_tips = string.Format("缺少{0}个{1}，是否前往商城购买？", diamondCount, coinName);
             AvgPromp.OpenWith("确认", msg_tips, (result) =>
             {
-                if (result == PrompResult.OK)
+                if (result == PrompResult.Conform)
                 {
                     // The shop opens only if the player confirms.
-                    UIShopPro.OpenWith(ShopPageInfo.Sheet_Diamond, UIStoryView.AssetName, null);
+                    UIShopPro.OpenWith((int)PB.ItemType.Diamond, UIStoryView.AssetName, null);
                 }
             }, UIStoryView.AssetName);
         }

@@ -62,7 +62,7 @@ public class StoryDialogUnit : AvgModuleBase, IStoryUnitTranslate
 
     private StoryOptionUnit optionStory { get { return UIStoryView.Instance.optionStory; } }
 
-    private AssetBundles.Manager.BookObjectMgr avgBgMgr = AssetBundles.Manager.BookObjectMgr.CreateWith(AssetBundles.Manager.BookObjectMgr.BookObjectType.GameObject,10);
+    private BookObjectMgr avgBgMgr = BookObjectMgr.CreateWith(BookObjectMgr.BookObjectType.GameObject,10);
 
     void Start()
     {

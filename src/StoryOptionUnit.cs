@@ -275,7 +275,7 @@ public class StoryOptionUnit : AvgModuleBase, IUIClickInfo {
 
                     if(result == PrompResult.Conform)
                     {
-                        UIShopPro.OpenWith(UIShopPro.PageType.AVG_CLOTH_EXCHANGE,UIStoryView.AssetName,null);   
+                        UIShopPro.OpenWith((int)PB.ItemType.ChoiceCoin,UIStoryView.AssetName,null);   
                     }
 
                 },UIStoryView.AssetName);

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using LitJson;
-using BrataRa.Tss;
 
 /// <summary>
 /// This component holds no state or behaviour beyond its empty constructor.

@@ -164,7 +164,7 @@ public class UIBookInfoTopBanner : MonoBehaviour
 
     public void OnClickRecord()
     {
-        UIBookRecordReset.OpenWith(bookInfo, UIBookInfo.AssetName);
+        UIBookSetting.OpenWith(bookInfo, UIBookInfo.AssetName);
     }
 
     void OnClickShare()

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ScriptTableDataUnity;
-using EZFramework;
 using PB;
 using UnityEngine.EventSystems;
 using MoreMountains.NiceVibrations;
@@ -135,7 +133,7 @@ public class UICharacterBodyOption : CharactorBodyBase
                 // after buying.
                 AvgPromp.OpenWith("确认", title, (result) =>
                 {
-                    if (result == PrompResult.Confirm)
+                    if (result == PrompResult.Conform)
                     {
                         UIShopPro.OpenWith(20, UIStoryView.AssetName);
                     }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using AssetBundles.Manager;
 using DG.Tweening;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using PB;
 using Object = UnityEngine.Object;

@@ -408,7 +408,7 @@ public class UILogin : WindowBase
         CheckEntryGConfig.Instance.Check((result) =>
             {
                 LoveLog.Info(LoveLogTag.Login, "请求配置成功" + result.ToString());
-                if (result == CheckEntryGConfig.GConfigState.Success)
+                if (result == CheckEntryGConfig.GConfigState.Succ)
                 {
                     callback();
                 }

@@ -17,7 +17,7 @@ public class UIProgressTips : WindowBase
     public RectTransform rootRt;
     CanvasGroup canvasGroup;
 
-    public static void OpenWith(string tips, TalkParamList paramList, string fromUi)
+    public static void OpenWith(string tips, PB.TalkParamList paramList, string fromUi)
     {
         WindowMgr.Instance.ShowWindow<UIProgressTips>("UIProgressTips", (window) =>
         {
@@ -33,7 +33,7 @@ public class UIProgressTips : WindowBase
     /// <summary>
     /// Theme is applied before text so the tip matches the current story's style.
     /// </summary>
-    public void InitWith(string tips, TalkParamList paramList)
+    public void InitWith(string tips, PB.TalkParamList paramList)
     {
         ThemeConfig themeConfig=this.GetComponent<ThemeConfig>();
         themeConfig.SetTheme(AvgStoryCtrl.Instance.themePrefix);

@@ -5,7 +5,6 @@ using DG.Tweening;
 using System.Collections.Generic;
 using Google.Protobuf.Collections;
 using PB;
-using FG;
 using UnityEngine.EventSystems;
 
 public class UIRoom : MonoBehaviour,IUIClickInfo

@@ -121,7 +121,7 @@ public class UIShopProBuySuccessPopup : WindowAnimator
         }
 
         // 逐个添加物品
-        List<ItemInstance> _list = _shows.Template.GiftPackage.Items;
+        IList<ItemInstance> _list = _shows.Template.GiftPackage.Items;
 
         foreach (ItemInstance item in _list)
         {

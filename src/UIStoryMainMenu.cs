@@ -330,7 +330,7 @@ public class UIStoryMainMenu : AvgModuleBase
 	{
         AfterClickMenu();
 
-		if (result == PrompResult.YES)
+		if (result == PrompResult.Conform)
 		{
 			PlayEvent pe = Singleton<StoryEventMgr>.Instance.GetEvent();
 			pe.mType = PlayEventType.ReRead;

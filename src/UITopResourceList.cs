@@ -98,19 +98,19 @@ public class UITopResourceList : MonoBehaviour
         // Any open shop window is destroyed first so the shop reopens on the requested tab instead
         // of its old state.
         WindowMgr.Instance.DestroyWindow(UIShopPro.AssetName, "NULL");
-        UIShopPro.OpenWith(TabType.Choice, "UITopHeader", shopCloseCallback);
+        UIShopPro.OpenWith((int)PB.ItemType.ChoiceCoin, "UITopHeader", shopCloseCallback);
     }
 
     void OnClickKeyBtn()
     {
         WindowMgr.Instance.DestroyWindow(UIShopPro.AssetName, "NULL");
-        UIShopPro.OpenWith(TabType.Key, "UITopHeader", shopCloseCallback);
+        UIShopPro.OpenWith((int)PB.ItemType.Key, "UITopHeader", shopCloseCallback);
     }
 
     void OnClickDiamondBtn()
     {
         WindowMgr.Instance.DestroyWindow(UIShopPro.AssetName, "NULL");
-        UIShopPro.OpenWith(TabType.Diamond, "UITopHeader", shopCloseCallback);
+        UIShopPro.OpenWith((int)PB.ItemType.Diamond, "UITopHeader", shopCloseCallback);
     }
 
     void ResetEffect()

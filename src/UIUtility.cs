@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// Generic callback shapes with zero to three arguments, used by the auth interfaces below.
 /// </summary>
 public delegate void Callback();
-public delegate void Callback<T>(T arg1);
+public delegate void Callback<T>(T obj);
 public delegate void Callback<T, U>(T arg1, U arg2);
 public delegate void Callback<T, U, V>(T arg1, U arg2, V arg3);
 

@@ -51,7 +51,7 @@ public class UiAvgLoading : WindowBase
     public void InitWith(AvgPlayParam param)
     {
         playParam = param;
-        Script.Singleton<AvgStoryCtrl>.Instance.avgPlayParam = param;
+        Singleton<AvgStoryCtrl>.Instance.avgPlayParam = param;
         // Start the fake progress before the request so the bar moves while waiting for the
         // server.
         this.BeginSimulateProgress();
@@ -65,7 +65,7 @@ public class UiAvgLoading : WindowBase
         // reply goes to PrepareDownload.
         if (playParam.readType == BookReadType.ReadType_ReadExtra)
         {
-            Script.Singleton<BusinessMgr>.Instance.avgBookBusiness.RequestReadExtraStory(playParam.ownerBookId, playParam.ownerChacracterId, playParam.bookId, playParam.chapterId, playParam.extraStoryType, playParam.bookSeriesName, playParam.enterAvgSource, (retData) =>
+            Singleton<BusinessMgr>.Instance.avgBookBusiness.RequestReadExtraStory(playParam.ownerBookId, playParam.ownerChacracterId, playParam.bookId, playParam.chapterId, playParam.extraStoryType, playParam.bookSeriesName, playParam.enterAvgSource, (retData) =>
             {
                 if (retData == null)
                 {
@@ -76,10 +76,10 @@ public class UiAvgLoading : WindowBase
                 PrepareDownload(playParam.bookSeriesName, retData, playParam.callback);
             });
         }
-        else if (playParam.readType == BookReadType.ReadType_ReadContinue || playParam.readType == BookReadType.ReadType_ReadNew)
+        else if (playParam.readType == BookReadType.ReadType_ReadContinue || playParam.readType == BookReadType.ReadType_ReadNewChapter)
         {
-            Script.Singleton<BusinessMgr>.Instance.avgBookBusiness.RequestReadAvgBook(playParam.bookId,
-            playParam.chapterId, Script.Singleton<AvgPLayRecord>.Instance.GetLastRecord(playParam.bookId, playParam.saveIndex),
+            Singleton<BusinessMgr>.Instance.avgBookBusiness.RequestReadAvgBook(playParam.bookId,
+            playParam.chapterId, Singleton<AvgPLayRecord>.Instance.GetLastRecord(playParam.bookId, playParam.saveIndex),
                 playParam.saveIndex, playParam.bookSeriesName, playParam.enterAvgSource,
                 (retData) =>
                 {
@@ -93,16 +93,16 @@ public class UiAvgLoading : WindowBase
 
                     // A new history entry is created only when starting a new read. Continuing
                     // keeps the existing record.
-                    if (playParam.readType == BookReadType.ReadType_ReadNew)
+                    if (playParam.readType == BookReadType.ReadType_ReadNewChapter)
                     {
                         HistoryKey key = new HistoryKey(playParam.saveIndex, playParam.bookId, playParam.chapterId);
-                        Script.Singleton<AvgPLayRecord>.Instance.CreateNewHistory(key);
+                        Singleton<AvgPLayRecord>.Instance.CreateNewHistory(key);
                     }
                 }, playParam.costType);
         }
         else if (playParam.readType == BookReadType.ReadType_ReReadBook)
         {
-            Script.Singleton<BusinessMgr>.Instance.avgBookBusiness.RequestBookReread(playParam.bookId,
+            Singleton<BusinessMgr>.Instance.avgBookBusiness.RequestBookReread(playParam.bookId,
             playParam.chapterId, playParam.saveIndex,
                 playParam.bookSeriesName, playParam.enterAvgSource,
                 (retData) =>
@@ -118,12 +118,12 @@ public class UiAvgLoading : WindowBase
                     // Rereading the whole book starts its history at chapter 1, whatever chapterId
                     // was passed.
                     HistoryKey key = new HistoryKey(playParam.saveIndex, playParam.bookId, 1);
-                    Script.Singleton<AvgPLayRecord>.Instance.CreateNewHistory(key);
+                    Singleton<AvgPLayRecord>.Instance.CreateNewHistory(key);
                 });
         }
         else if (playParam.readType == BookReadType.ReadType_ReReadChapter)
         {
-            Script.Singleton<BusinessMgr>.Instance.avgBookBusiness.RequestChapterReread(playParam.bookId,
+            Singleton<BusinessMgr>.Instance.avgBookBusiness.RequestChapterReread(playParam.bookId,
             playParam.chapterId, playParam.saveIndex,
                 playParam.bookSeriesName, playParam.enterAvgSource,
                 (retData) =>
@@ -140,7 +140,7 @@ public class UiAvgLoading : WindowBase
             // This entry is created when the request is sent, not in the reply, so it exists even
             // if the reply is null.
             HistoryKey key = new HistoryKey(playParam.saveIndex, playParam.bookId, playParam.chapterId);
-            Script.Singleton<AvgPLayRecord>.Instance.CreateNewHistory(key);
+            Singleton<AvgPLayRecord>.Instance.CreateNewHistory(key);
         }
     }
 
@@ -210,7 +210,7 @@ public class UiAvgLoading : WindowBase
         ReqVO titleVo = new ReqVO
         {
             ResourcesType = PatchProResourcesType.AssetBundle,
-            FilePathWithoutType = BundleUtil.GetPatchFilePath(BundleUtil.PublicManifestName, string.Format("theme{0}", Script.Singleton<AvgStoryCtrl>.Instance.themeId))
+            FilePathWithoutType = BundleUtil.GetPatchFilePath(BundleUtil.PublicManifestName, string.Format("theme{0}", Singleton<AvgStoryCtrl>.Instance.themeId))
         };
         reqListVo.reqList.Add(titleVo);
 
@@ -223,7 +223,7 @@ public class UiAvgLoading : WindowBase
         AddDownloadBundles(BundleUtil.PublicManifestName, chapterReList.PublicResList, ref reqListVo);
         AddVideos(bookSeriesName, chapterReList.VideoList, ref reqListVo);
 
-        bool isOpenAutoDownload = Script.Singleton<GameDataMgr>.Instance.SysSettingData.IsAutoDownload;
+        bool isOpenAutoDownload = Singleton<GameDataMgr>.Instance.SysSettingData.IsAutoDownload;
         bool isWifi = Script.Services.LoveSdkService.Instance.CheckNetworkIsWIFI();
         long downloadSize = AppLove.Instance.patchSystem.GetPatchSize(reqListVo);
 
@@ -241,8 +241,8 @@ public class UiAvgLoading : WindowBase
                         // Unticked leaves the setting off.
                         if (toggle)
                         {
-                            Script.Singleton<GameDataMgr>.Instance.SysSettingData.IsAutoDownload = toggle;
-                            Script.Singleton<BusinessMgr>.Instance.settingBusiness.ReqeustSetting(Script.Singleton<GameDataMgr>.Instance.SysSettingData, null);
+                            Singleton<GameDataMgr>.Instance.SysSettingData.IsAutoDownload = toggle;
+                            Singleton<BusinessMgr>.Instance.settingBusiness.ReqeustSetting(Singleton<GameDataMgr>.Instance.SysSettingData, null);
                         }
 
                         AppLove.Instance.patchSystem.PatchAssetBundle(reqListVo, true);
@@ -254,10 +254,10 @@ public class UiAvgLoading : WindowBase
                         WindowMgr.Instance.DestroyWindow(AssetName);
                         // Cancelling after entering from the guide sends the player home and
                         // clears the guide flag.
-                        if (Script.Singleton<BusinessMgr>.Instance.guideBusiness.m_enterAvgFromGuide == true)
+                        if (Singleton<BusinessMgr>.Instance.guideBusiness.m_enterAvgFromGuide == true)
                         {
                             UIManagePage.OpenWith(PageType.PageHome);
-                            Script.Singleton<BusinessMgr>.Instance.guideBusiness.m_enterAvgFromGuide = false;
+                            Singleton<BusinessMgr>.Instance.guideBusiness.m_enterAvgFromGuide = false;
                         }
                     }
                 }, AssetName);
@@ -271,7 +271,7 @@ public class UiAvgLoading : WindowBase
 
     private void AddGDataPrefabs2ResList()
     {
-        List<BookGlobalData> gEntrypoint = Script.Singleton<GameDataMgr>.Instance.gData.GetDataWithType(GDataType.TransactionPoint);
+        List<BookGlobalData> gEntrypoint = Singleton<GameDataMgr>.Instance.gData.GetDataWithType(GDataType.TransactionPoint);
         for (int i = 0; i < gEntrypoint.Count; i++)
         {
             var data = gEntrypoint[i];
@@ -282,7 +282,7 @@ public class UiAvgLoading : WindowBase
         }
         // For case entrances only the first entry's assets are fetched. For plain cases only
         // templateAsset1 is fetched.
-        List<BookGlobalData> caseTemplates = Script.Singleton<GameDataMgr>.Instance.gData.GetDataWithType(GDataType.CaseEntrance);
+        List<BookGlobalData> caseTemplates = Singleton<GameDataMgr>.Instance.gData.GetDataWithType(GDataType.CaseEntrance);
         if (caseTemplates.Count > 0)
         {
             var gCase = caseTemplates[0];
@@ -302,7 +302,7 @@ public class UiAvgLoading : WindowBase
             }
         }
 
-        List<BookGlobalData> caseTemplates2 = Script.Singleton<GameDataMgr>.Instance.gData.GetDataWithType(GDataType.Case);
+        List<BookGlobalData> caseTemplates2 = Singleton<GameDataMgr>.Instance.gData.GetDataWithType(GDataType.Case);
         for (int i = 0; i < caseTemplates2.Count; i++)
         {
             var gCase = caseTemplates2[i];
@@ -322,7 +322,7 @@ public class UiAvgLoading : WindowBase
         }
         for (int i = 0; i < cloths.Count; i++)
         {
-            var clothes = Script.Singleton<EditorStatic>.Instance.GetClothesWithId(cloths[i].CurrentClothId);
+            var clothes = Singleton<EditorStatic>.Instance.GetClothesWithId(cloths[i].CurrentClothId);
             if (null != clothes)
             {
                 AddAsset2ResList(clothes.asset);

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using BestHTTP;
-using BrataRa.Tss;
 using UnityEngine.Networking;
 using Newtonsoft.Json;
 using Script.Services;
@@ -15,7 +14,7 @@ public class VersionUpdateService : UnitySingleton<VersionUpdateService> {
 		StartCoroutine(RequestNetworkFile(versionListUrl, (string text, byte[] data)=> {
                         Dictionary<string, string> dic = JsonConvert.DeserializeObject<Dictionary<string, string>>(text);
                         string url = string.Empty;
-                        string channelId = BrataRaService.Instance.GetChannelId();
+                        string channelId = LoveSdkService.Instance.GetChannelId();
                         if(dic.ContainsKey(channelId))
                         {
                              url = dic[channelId];

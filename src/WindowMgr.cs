@@ -313,6 +313,11 @@ public class WindowMgr : MonoBehaviour
 
     #region 关闭窗口
 
+    public void DestroyWindow(WindowBase wnd)
+    {
+        DestroyWindow(wnd.mAssetName);
+    }
+
     /// <summary>
     /// Closes and destroys the window. If it was the current window, the one under it becomes
     /// current and is reloaded. Closing a window that is not open does nothing.

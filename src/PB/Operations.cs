@@ -77,7 +77,7 @@ namespace PB {
 
   #region Enums
   public enum CurencyType {
-    [pbr::OriginalName("RMB")] Rmb = 0,
+    [pbr::OriginalName("RMB")] RMB = 0,
   }
 
   #endregion

@@ -24,6 +24,12 @@ namespace UnityEngine
             if (n > 0) Array.Copy(data, 0, m_data, offsetSamples * channels, n);
             return true;
         }
+        public bool GetData(float[] data, int offsetSamples)
+        {
+            int n = Math.Min(data.Length, m_data.Length - offsetSamples * channels);
+            if (n > 0) Array.Copy(m_data, offsetSamples * channels, data, 0, n);
+            return true;
+        }
         internal override void OnCloned() { m_data = (float[])m_data.Clone(); }
     }
 

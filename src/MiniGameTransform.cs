@@ -1,0 +1,7 @@
+/// <summary>
+/// Placement of a mini-game UI node in a config; applied with Transform_Extend.SetPosition.
+/// </summary>
+public class MiniGameTransform
+{
+    public Point2 anchoredPosition = new Point2();
+}

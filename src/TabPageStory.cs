@@ -1,0 +1,6 @@
+/// <summary>
+/// Collection tab page of a character's extra stories.
+/// </summary>
+public class TabPageStory : TabPageCollection
+{
+}

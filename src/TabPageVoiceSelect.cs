@@ -1,0 +1,6 @@
+/// <summary>
+/// Collection tab page of a character's voices.
+/// </summary>
+public class TabPageVoiceSelect : TabPageCollection
+{
+}
