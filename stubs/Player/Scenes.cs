@@ -1,6 +1,9 @@
 // The host's part: builds the objects of the game's scenes in code, as the Unity scene files would hold them.
+using System.Collections.Generic;
+using AssetBundles.Manager;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 
 namespace Player
 {
@@ -14,6 +17,7 @@ namespace Player
         public static void Register(Settings settings)
         {
             Current = settings;
+            Engine.StreamingAssets = settings.DataFolder;
             Engine.Scenes[Login] = BuildLogin;
             Engine.Scenes[Main] = BuildMain;
         }
@@ -24,16 +28,74 @@ namespace Player
             new GameObject("EventSystem", typeof(EventSystem));
         }
 
-        /// Scene 1: the login and update scene.
+        /// Scene 1: the login and update scene: the app root, the window root and the update flow.
         static void BuildLogin()
         {
             BuildCommon();
+            if (AppLove.Instance != null)
+            {
+                // Back from the game (log out): the app root and the window root were kept.
+                new GameObject("Checkupdate", typeof(PatchSteps)).AddComponent<Checkupdate>().patchSteps =
+                    Object.FindObjectOfType<PatchSteps>();
+                return;
+            }
+
+            var root = new GameObject("AppRoot");
+            var config = root.AddComponent<GlobalConfigMgr>();
+            config.allAppUrls = new List<AppUrl>
+            {
+                new AppUrl
+                {
+                    key = Plugins.Scripts.GameVersion.GetAppEntranceBranch(Plugins.Scripts.GameVersion.Branch),
+                    accountUrl = Current.AccountUrl,
+                    urgentGConfigUrl = Current.CdnUrl,
+                    bundleCdnUrl = Current.CdnUrl,
+                    gameServerUrl = Current.GameServerUrl,
+                },
+            };
+            config.ResetGConfig();
+            root.AddComponent<AssetBundleManager>();
+            root.AddComponent<AppLove>();
+
+            var uiRoot = new GameObject("UIRoot", typeof(RectTransform));
+            var camera = new GameObject("UICamera", typeof(Camera));
+            camera.transform.SetParent(uiRoot.transform, false);
+            var canvas = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas), typeof(CanvasScaler));
+            canvas.transform.SetParent(uiRoot.transform, false);
+            var windows = new GameObject("Windows", typeof(RectTransform));
+            windows.transform.SetParent(canvas.transform, false);
+            var top = new GameObject("Top", typeof(RectTransform));
+            top.transform.SetParent(canvas.transform, false);
+            var shareRoot = new GameObject("shareRoot", typeof(RectTransform));
+            shareRoot.transform.SetParent(uiRoot.transform, false);
+            var uiShare = new GameObject("UIShare", typeof(RectTransform));
+            uiShare.transform.SetParent(shareRoot.transform, false);
+            var renderCanvas = new GameObject("UIShareRenderCanvas", typeof(RectTransform));
+            renderCanvas.transform.SetParent(uiShare.transform, false);
+            new GameObject("BookNameTxt", typeof(RectTransform), typeof(Text)).transform.SetParent(renderCanvas.transform, false);
+            Engine.FillSerializedFields(uiShare.AddComponent(typeof(AppLove).Assembly.GetType("UIShare")));
+            var windowMgr = uiRoot.AddComponent<WindowMgr>();
+            windowMgr.uiCamera = camera.GetComponent<Camera>();
+            windowMgr.canvas = canvas.GetComponent<Canvas>();
+            windowMgr.scaler = canvas.GetComponent<CanvasScaler>();
+            windowMgr.windowsParent = windows.transform;
+            windowMgr.topParent = top.transform;
+
+            var roundMsg = new GameObject("RoundMsg", typeof(RectTransform), typeof(Text));
+            roundMsg.transform.SetParent(top.transform, false);
+            roundMsg.AddComponent<RoundMsgService>().roundMsgText = roundMsg.GetComponent<Text>();
+            var touch = uiRoot.AddComponent<TouchEffect>();
+            touch.m_clickPrefab = Engine.CreatePrefab("ClickEffect", typeof(RectTransform));
+
+            var update = new GameObject("Checkupdate");
+            update.AddComponent<Checkupdate>().patchSteps = update.AddComponent<PatchSteps>();
         }
 
         /// Scene 2: the main scene.
         static void BuildMain()
         {
             BuildCommon();
+            new GameObject("MainScene").AddComponent<MainScene>();
         }
     }
 }

@@ -8,6 +8,10 @@ namespace Player
     {
         /// Base address of the stand-in server (stubs/GameServer); every URL the game gets is made from it.
         public string server = "http://127.0.0.1:8700/";
+        /// The data folder: the game's StreamingAssets (static data, manifests) as shipped with the app.
+        public string data = "data";
+
+        public string DataFolder { get { return System.IO.Path.GetFullPath(data); } }
 
         public string AccountUrl { get { return server.TrimEnd('/'); } }
         public string GameServerUrl { get { return server + "game/"; } }

@@ -1,6 +1,8 @@
-// Stand-in for Unity's Android Java bridge (engine not rebuilt): behaves as on a desktop player, where there is no Java VM:
-// calls do nothing and return default values.
+// Stand-in for Unity's Android Java bridge (engine not rebuilt; no Java VM here): object results are blank bridge
+// objects so call chains go on, a "...FreeSpace" query answers the free bytes of the disk the app's data is on, and
+// everything else does nothing and returns default values.
 using System;
+using System.IO;
 
 namespace UnityEngine
 {
@@ -8,12 +10,20 @@ namespace UnityEngine
     {
         public AndroidJavaObject(string className, params object[] args) { }
         public void Call(string methodName, params object[] args) { }
-        public T Call<T>(string methodName, params object[] args) { return default(T); }
+        public T Call<T>(string methodName, params object[] args) { return Answer<T>(methodName); }
         public void CallStatic(string methodName, params object[] args) { }
-        public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
-        public T Get<T>(string fieldName) { return default(T); }
-        public T GetStatic<T>(string fieldName) { return default(T); }
+        public T CallStatic<T>(string methodName, params object[] args) { return Answer<T>(methodName); }
+        public T Get<T>(string fieldName) { return Answer<T>(fieldName); }
+        public T GetStatic<T>(string fieldName) { return Answer<T>(fieldName); }
         public void Dispose() { }
+
+        static T Answer<T>(string name)
+        {
+            if (typeof(T) == typeof(AndroidJavaObject)) return (T)(object)new AndroidJavaObject(name);
+            if (typeof(T) == typeof(long) && name.EndsWith("FreeSpace"))
+                return (T)(object)new DriveInfo(Path.GetFullPath(Engine.PersistentDataPath)).AvailableFreeSpace;
+            return default(T);
+        }
     }
 
     public class AndroidJavaClass : AndroidJavaObject

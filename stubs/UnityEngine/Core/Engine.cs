@@ -27,7 +27,9 @@ namespace UnityEngine
             set { s_root = value; PlayerPrefs.Forget(); }
         }
         public static string DataPath { get { return Dir("Data"); } }
-        public static string StreamingAssetsPath { get { return Path.Combine(Dir("Data"), "StreamingAssets"); } }
+        /// Folder Application.streamingAssetsPath maps to, if the host sets it (default: Data/StreamingAssets under Root).
+        public static string StreamingAssets;
+        public static string StreamingAssetsPath { get { return StreamingAssets ?? Path.Combine(Dir("Data"), "StreamingAssets"); } }
         public static string PersistentDataPath { get { return Dir("Persistent"); } }
         public static string TemporaryCachePath { get { return Dir("Cache"); } }
         /// Resources.Load looks for files here (path + any extension).
