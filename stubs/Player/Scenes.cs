@@ -1,4 +1,5 @@
-// The host's part: builds the objects of the game's scenes in code, as the Unity scene files would hold them.
+// The host's part: builds the objects of the game's scenes in code, as the Unity scene files would hold them, and
+// (unless the settings say not to) taps the login window's enter button as the player would.
 using System.Collections.Generic;
 using AssetBundles.Manager;
 using UnityEngine;
@@ -20,6 +21,7 @@ namespace Player
             Engine.StreamingAssets = settings.DataFolder;
             Engine.Scenes[Login] = BuildLogin;
             Engine.Scenes[Main] = BuildMain;
+            AvgScene.Register(settings);
         }
 
         static void BuildCommon()
@@ -54,6 +56,10 @@ namespace Player
                 },
             };
             config.ResetGConfig();
+            // The servers of this run are the ones in the settings: a config that arrives from the
+            // server side (global_config.json, the account server's config) names none, so the
+            // run's addresses are put back each time one is applied.
+            config.OnValueChanged += config.ResetGConfig;
             root.AddComponent<AssetBundleManager>();
             root.AddComponent<AppLove>();
 
@@ -89,6 +95,13 @@ namespace Player
 
             var update = new GameObject("Checkupdate");
             update.AddComponent<Checkupdate>().patchSteps = update.AddComponent<PatchSteps>();
+
+            if (Current.enterGame)
+            {
+                var user = new GameObject("PlayerUser");
+                Object.DontDestroyOnLoad(user);
+                user.AddComponent<EnterGameTap>();
+            }
         }
 
         /// Scene 2: the main scene.
@@ -96,6 +109,22 @@ namespace Player
         {
             BuildCommon();
             new GameObject("MainScene").AddComponent<MainScene>();
+        }
+    }
+
+    /// The person at the screen, for a run without one: once a login window has finished its work
+    /// (logic-server login, patch) and shows its enter menu, taps its enter button once.
+    public class EnterGameTap : MonoBehaviour
+    {
+        UILogin tapped;
+
+        void Update()
+        {
+            UILogin login = Object.FindObjectOfType<UILogin>();
+            if (login == null || login == tapped || login._State != UILogin.State.Finshed) return;
+            tapped = login;
+            Debug.Log("Player: tapping " + login.controlMenu.btnEnter.name);
+            login.controlMenu.btnEnter.OnPointerClick(new PointerEventData(EventSystem.current) { button = PointerEventData.InputButton.Left });
         }
     }
 }

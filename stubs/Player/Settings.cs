@@ -10,6 +10,8 @@ namespace Player
         public string server = "http://127.0.0.1:8700/";
         /// The data folder: the game's StreamingAssets (static data, manifests) as shipped with the app.
         public string data = "data";
+        /// Whether the run taps the login window's enter button once it shows (as the player would).
+        public bool enterGame = true;
 
         public string DataFolder { get { return System.IO.Path.GetFullPath(data); } }
 
