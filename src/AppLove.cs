@@ -83,6 +83,7 @@ public class AppLove : MonoBehaviour
         }
         InitData();
         share = new ShareSystem();
+        UnitySingleton<Script.Services.JPushWrapper.JPushWrapper>.Instance.Initialize(false);
     }
 
     void OnDestroy()

@@ -206,5 +206,77 @@ namespace Game.Tests
             Tap();
             WaitForLine(102);
         }
+        [Fact]
+        public void ProbeExit()
+        {
+            Reply(PB.AvgBusiness.BookInfoC, new PB.BookInfoRet { Book = new PB.HotBooksData { BookId = BookId } });
+            StartLoggedIn();
+            Open(1);
+            WaitForLine(101);
+            Engine.Step();
+            UIStoryView.Instance.m_storyMainMenu.m_btnBack.onClick.Invoke();
+            Assert.True(Engine.RunUntil(() => UIStoryView.Instance == null || UIStoryView.Instance.IsDestroy, MaxFrames), "story view stays");
+            Engine.RunUntil(() => false, 100);
+            Assert.Equal(new int[0], server.Received.Select(r => r.MsgId).ToArray());
+        }
+        private PB.ReadBookRet RepoChapter()
+        {
+            return PB.ReadBookRet.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(RepoData, "server", "game", (int)PB.AvgBusiness.ReadBookC + ".bin")));
+        }
+
+        [Fact]
+        public void ProbeCountdown()
+        {
+            PB.ReadBookRet read = RepoChapter();
+            read.StoryPlay.StoryList.First(d => d.StoryId == 102).OptionList.Countdown = 1f;
+            Reply(PB.AvgBusiness.ReadBookC, read);
+            StartLoggedIn();
+            Open(1);
+            WaitForLine(101);
+            Tap();
+            WaitForLine(102);
+            WaitForLine(103);
+            PB.AvgPlayBusiness sent = server.Received.Where(r => r.MsgId == (int)PB.AvgBusiness.AvgPlayBusinessC)
+                .Select(r => PB.AvgPlayBusiness.Parser.ParseFrom(r.Payload)).First();
+            Assert.True(sent.IsCountdownTimeOut);
+        }
+
+        [Fact]
+        public void ProbeRelation()
+        {
+            PB.ReadBookRet read = RepoChapter();
+            read.GDataDesc = read.GDataDesc.Replace("\"chgEffect\":0", "\"chgEffect\":1").Replace("\"gDataType\":0", "\"gDataType\":1");
+            Reply(PB.AvgBusiness.ReadBookC, read);
+            StartLoggedIn();
+            Open(1);
+            WaitForLine(101);
+            Tap();
+            WaitForLine(102);
+            Choose(0);
+            WaitForLine(103);
+            UIChapterOver over = null;
+            Assert.True(Engine.RunUntil(() => (over = UIStoryView.Instance.chapterOver) != null && over.gameObject.activeInHierarchy, MaxFrames),
+                "no chapter-over panel");
+        }
+        [Fact]
+        public void ProbeLeave()
+        {
+            PB.AvgPlayBusinessRet play = PB.AvgPlayBusinessRet.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(RepoData, "server", "game", (int)PB.AvgBusiness.AvgPlayBusinessC + ".bin")));
+            play.StoryPlay.NextStoryId = 104;
+            play.StoryPlay.GDataValueList.Clear();
+            Reply(PB.AvgBusiness.AvgPlayBusinessC, play);
+            StartLoggedIn();
+            Open(1);
+            WaitForLine(101);
+            Tap();
+            WaitForLine(102);
+            Choose(0);
+            WaitForLine(104);
+            Assert.Equal(0, Singleton<GameDataMgr>.Instance.gData.GetValueWithIndex(1));
+            Tap();
+            UIChapterOver over = null;
+            Assert.True(Engine.RunUntil(() => (over = UIStoryView.Instance.chapterOver) != null && over.gameObject.activeInHierarchy, MaxFrames),
+                "no chapter-over panel");
+        }
     }
 }
