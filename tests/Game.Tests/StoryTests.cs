@@ -278,5 +278,44 @@ namespace Game.Tests
             Assert.True(Engine.RunUntil(() => (over = UIStoryView.Instance.chapterOver) != null && over.gameObject.activeInHierarchy, MaxFrames),
                 "no chapter-over panel");
         }
+        [Fact]
+        public void ProbeNext()
+        {
+            PB.AvgPlayBusinessRet play = PB.AvgPlayBusinessRet.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(RepoData, "server", "game", (int)PB.AvgBusiness.AvgPlayBusinessC + ".bin")));
+            play.StoryPlay.EndStatus.NextChapterId = 2;
+            Reply(PB.AvgBusiness.AvgPlayBusinessC, play);
+            StartLoggedIn();
+            Open(1);
+            WaitForLine(101);
+            Tap();
+            WaitForLine(102);
+            Choose(0);
+            WaitForLine(103);
+            Tap();
+            UIChapterOver over = null;
+            Assert.True(Engine.RunUntil(() => (over = UIStoryView.Instance.chapterOver) != null && over.gameObject.activeInHierarchy, MaxFrames),
+                "no chapter-over panel");
+            Engine.Step();
+            over.readNextButton.onClick.Invoke();
+            Assert.True(Engine.RunUntil(() => server.Received.Count(r => r.MsgId == (int)PB.AvgBusiness.ReadBookC) == 2, MaxFrames), "no read");
+            WaitForLine(101);
+            Assert.False(over.gameObject.activeSelf);
+            Tap();
+            WaitForLine(102);
+        }
+
+        [Fact]
+        public void ProbeSkip()
+        {
+            PB.ReadBookRet read = RepoChapter();
+            read.IsCanSkip = true;
+            Reply(PB.AvgBusiness.ReadBookC, read);
+            StartLoggedIn();
+            Open(1);
+            WaitForLine(101);
+            Engine.Step();
+            Assert.True(UIStoryView.Instance.OnSkipBtnClick());
+            WaitForLine(103);
+        }
     }
 }

@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using Google.Protobuf;
+using UnityEngine;
+
+namespace Game.Tests
+{
+    // One run of the game as the Player joins it: the stand-in server on a free loopback port with a copy of the
+    // repo's server data (a test replaces single replies), the Player's scenes, the repo's data as StreamingAssets.
+    internal sealed class GameRun : IDisposable
+    {
+        public readonly string Dir;
+        public readonly GameServer.Server Server;
+
+        public GameRun(bool enterGame = true)
+        {
+            Dir = Path.Combine(Path.GetTempPath(), "gamerun-" + Guid.NewGuid().ToString("N"));
+            Copy(Path.Combine(RepoData, "server"), Path.Combine(Dir, "server"));
+            File.Copy(Path.Combine(RepoData, "global_config.json"), Path.Combine(Dir, "global_config.json"));
+            Server = new GameServer.Server(Dir) { Log = TextWriter.Null };
+            Server.Start();
+            Engine.Reset();
+            Engine.Root = Path.Combine(Dir, "root");
+            Player.Scenes.Register(new Player.Settings { server = Server.BaseUrl, data = RepoData, enterGame = enterGame });
+        }
+
+        /// The repo's data folder, found from this source file's place.
+        public static string RepoData { get { return DataNextTo(); } }
+
+        static string DataNextTo([CallerFilePath] string source = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", "..", "data"));
+        }
+
+        /// The reply the game server gives to `code`.
+        public void Reply(PB.AvgBusiness code, IMessage reply)
+        {
+            File.WriteAllBytes(Path.Combine(Dir, "server", "game", (int)code + ".bin"), reply.ToByteArray());
+        }
+
+        /// An error code (and message) the game server gives to `code`.
+        public void Fail(PB.AvgBusiness code, PB.ErrorCode error, string message = "")
+        {
+            File.WriteAllText(Path.Combine(Dir, "server", "game", (int)code + ".err"), (int)error + " " + message);
+        }
+
+        /// The requests the game server got with `code`, oldest first.
+        public GameServer.ReceivedRequest[] Requests(PB.AvgBusiness code)
+        {
+            return Server.Received.Where(r => r.MsgId == (int)code).ToArray();
+        }
+
+        public bool Until(Func<bool> done, int frames = 300)
+        {
+            return Engine.RunUntil(done, frames);
+        }
+
+        /// Starts the game and runs it through sign-in and login to the home page.
+        public void StartToHome()
+        {
+            Engine.LoadScene(Player.Scenes.Login);
+            if (!Until(() => Page<UIPageHome>() != null, 600))
+                throw new Exception("home page not reached");
+        }
+
+        public T Window<T>(string assetName) where T : WindowBase
+        {
+            return WindowMgr.Instance == null ? null : WindowMgr.Instance.GetWindow(assetName) as T;
+        }
+
+        /// The active component T under the window root (a page, an item of a list).
+        public T Page<T>() where T : Component
+        {
+            if (WindowMgr.Instance == null) return null;
+            return WindowMgr.Instance.windowsParent.GetComponentsInChildren<T>().FirstOrDefault(c => c.gameObject.activeInHierarchy);
+        }
+
+        public void Dispose()
+        {
+            Engine.Reset();
+            Server.Dispose();
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+
+        static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+            foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
+        }
+    }
+}
