@@ -86,7 +86,7 @@ public class AdvanceOptionBase : MonoBehaviour, AdvanceOptionInterface
             rt.localScale = Vector3.one;
             rt.localEulerAngles = Vector3.zero;
 
-            var gt = instance.GetComponent<UIGameTimer>();
+            var gt = m_gameTimer = instance.GetComponent<UIGameTimer>();
             gt.InitTimer(duration, null, OnTimerOut);
             assetBundelManager.UnloadAssetBundleWithAssetName(assetName, "System");
         }

@@ -36,12 +36,14 @@ public class Checkupdate:MonoBehaviour
     {
         GameEventMgr.Instance.AddListener<gConfig_Response>(10005, AuthGetGConfigSucc);
         GameEventMgr.Instance.AddListener<bool>(10006, AuthGetGConfigFail);
+        GameEventMgr.Instance.AddListener(10008, ReLoginAtUpdateScene);
     }
 
     void OnDisable()
     {
         GameEventMgr.Instance.RemoveListener<gConfig_Response>(10005, AuthGetGConfigSucc);
         GameEventMgr.Instance.RemoveListener<bool>(10006, AuthGetGConfigFail);
+        GameEventMgr.Instance.RemoveListener(10008, ReLoginAtUpdateScene);
     }
 
     /// <summary>

@@ -237,8 +237,8 @@ public class PatchProResourceService
     }
 
     /// <summary>
-    /// Returns a font-filtered copy registered in allDict under the caller's GUID. allDict.Add
-    /// throws if that GUID is still pending.
+    /// Returns a font-filtered copy registered in allDict under the caller's GUID; a retry of a
+    /// list that failed replaces its entry.
     /// </summary>
     private ReqVOList PrepareReqVOList(ReqVOList _reqList)
     {
@@ -261,7 +261,7 @@ public class PatchProResourceService
         }
         // Must be registered before the second loop, because local hits complete at once and look
         // the list up in allDict by GUID.
-        allDict.Add(reqVOList.GUID, reqVOList);
+        allDict[reqVOList.GUID] = reqVOList;
         // Iterates the caller's list, not the copy, because completions remove items from the copy
         // while this loop runs.
         foreach (ReqVO item in _reqList.reqList)

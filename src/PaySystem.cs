@@ -68,8 +68,7 @@ public class PaySystem
 
     public string GetOrderNumber()
     {
-        OfficialUtility.GetOrderNumber();
-        return string.Empty;
+        return OfficialUtility.GetOrderNumber();
     }
 
     public string GetReceipt()

@@ -259,7 +259,7 @@ public class StopAnim_3 : ComponentBase
             // Shortfall shown to the player. A price of 10 with 3 held asks for 7.
             int diamondCount = retryPrice - Singleton<GameDataMgr>.Instance.coinItemMgr.GetItemCount(ItemType.Diamond);
 
-            ItemInstance instance = Singleton<GameDataMgr>.Instance.coinItemMgr.GetItemInstance((int)ItemType.Diamond);
+            ItemInstance instance = Singleton<GameDataMgr>.Instance.coinItemMgr.GetItemInstance(Singleton<GameDataMgr>.Instance.coinItemMgr.GetTemplateIdFromItemType(ItemType.Diamond));
             string coinName = string.Empty;
             if (instance != null)
             {

@@ -207,7 +207,7 @@ public class UIBookAttributeEdit : WindowBase
 		}
 
 		bookData.Theme = selectTheme;
-		bookData.Cover = selectCover;
+		bookData.Cover = selectCover ?? string.Empty;
 		
 		Singleton<BusinessMgr>.Instance.ugcMakerBusiness.RequestBookOperate(bookData, operateType, OnBookOperateResult);
 	}

@@ -142,7 +142,7 @@ public class UgcBookNode
 
 	private string GetUgcAssetFullPath()
 	{
-		string contentPath = string.Empty;
+		string contentPath = Path.Combine(UnityEngine.Application.persistentDataPath, "ugc_" + ugcBookData.BookId + ".json");
 		return contentPath;
 	}
 }

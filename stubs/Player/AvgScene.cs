@@ -1,7 +1,6 @@
 // The host's part: builds the story stage in code, as the Unity "avg_scene" and the "AvgRoot" prefab would hold it
 // (AvgMain with its pool root; AvgStageMgr with the background, actor, frame-animation and camera controllers), and
 // names the script of the books' background prefabs, which exist only in the editor's asset data.
-using System.Collections.Generic;
 using System.IO;
 using Newtonsoft.Json.Linq;
 using UnityEngine;

@@ -90,7 +90,9 @@ namespace Player
             var roundMsg = new GameObject("RoundMsg", typeof(RectTransform), typeof(Text));
             roundMsg.transform.SetParent(top.transform, false);
             roundMsg.AddComponent<RoundMsgService>().roundMsgText = roundMsg.GetComponent<Text>();
-            var touch = uiRoot.AddComponent<TouchEffect>();
+            // The touch effect layer is an object of its own: it is switched off and on (TouchEffect.Enable) by itself.
+            var touch = new GameObject("TouchEffect", typeof(RectTransform)).AddComponent<TouchEffect>();
+            touch.transform.SetParent(canvas.transform, false);
             touch.m_clickPrefab = Engine.CreatePrefab("ClickEffect", typeof(RectTransform));
 
             var update = new GameObject("Checkupdate");

@@ -16,8 +16,10 @@ namespace cn.sharesdk.unity3d
         public EventHandler shareHandler;
         private int nextReqID;
 
-        // No platform's app is installed on this machine.
-        public bool IsClientValid(PlatformType platform) { return false; }
+        // Whether the platforms' apps are installed: none on this machine. Only a test sets this.
+        public static bool ClientsInstalledForTests = false;
+
+        public bool IsClientValid(PlatformType platform) { return ClientsInstalledForTests; }
 
         public int ShareContent(PlatformType platform, ShareContent content)
         {

@@ -52,10 +52,7 @@ namespace Game.Tests
 
         static string DataFolder()
         {
-            for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
-                if (Directory.Exists(Path.Combine(d.FullName, "data", "AssetBundles")))
-                    return Path.Combine(d.FullName, "data");
-            throw new DirectoryNotFoundException("data/ folder not found above " + AppContext.BaseDirectory);
+            return GameRun.RepoData;
         }
 
         public static void Frames(int n)

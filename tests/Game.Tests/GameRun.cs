@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using Google.Protobuf;
 using UnityEngine;
@@ -75,6 +76,18 @@ namespace Game.Tests
         {
             if (WindowMgr.Instance == null) return null;
             return WindowMgr.Instance.windowsParent.GetComponentsInChildren<T>().FirstOrDefault(c => c.gameObject.activeInHierarchy);
+        }
+
+        /// A relaunch for the game's own statics (one test process runs many launches): the plain singletons (login,
+        /// game data, events, timers) start empty and the login window signs in by itself again, as on a new process.
+        /// Call right after the constructor (its Engine.Reset still reaches the old singletons).
+        public static void NewProcess()
+        {
+            foreach (Type t in typeof(UILogin).Assembly.GetTypes())
+                if (!t.IsAbstract && !t.IsGenericTypeDefinition && t.BaseType != null && t.BaseType.IsGenericType
+                    && t.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
+                    t.BaseType.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(UILogin).GetField("isAutoThird", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
         }
 
         public void Dispose()

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Google.Protobuf;
@@ -44,7 +43,7 @@ namespace Game.Tests
             server = new GameServer.Server(dataDir) { Log = TextWriter.Null };
             server.Start();
             Engine.Reset();
-            if (Environment.GetEnvironmentVariable("STORY_LOG") != null) Engine.LogHandler = (t, m) => File.AppendAllText(Environment.GetEnvironmentVariable("STORY_LOG"), t + " " + m + "\n"); // DEBUG
+            ForgetSingletons();
             Engine.Root = Path.Combine(dataDir, "unity-root");
             Player.Scenes.Register(new Player.Settings { server = server.BaseUrl, data = RepoData });
         }
@@ -54,6 +53,18 @@ namespace Game.Tests
             server.Dispose();
             Engine.Reset();
             try { Directory.Delete(dataDir, true); } catch (IOException) { }
+        }
+
+        /// A new app process: the game's plain singletons (story controller, event queue, game data, businesses) start
+        /// empty, as Engine.Reset does for the objects.
+        private static void ForgetSingletons()
+        {
+            foreach (Type t in typeof(AvgStoryCtrl).Assembly.GetTypes())
+            {
+                if (t.IsAbstract || t.IsGenericTypeDefinition || t.BaseType == null || !t.BaseType.IsGenericType
+                    || t.BaseType.GetGenericTypeDefinition() != typeof(Singleton<>)) continue;
+                t.BaseType.GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            }
         }
 
         private static string RepoData
@@ -103,7 +114,7 @@ namespace Game.Tests
         private void StartLoggedIn()
         {
             Engine.LoadScene(Player.Scenes.Login);
-            UnityEngine.Object.DestroyImmediate(GameObject.Find("Checkupdate"));
+            UnityEngine.Object.DestroyImmediate(UnityEngine.Object.FindObjectOfType<Checkupdate>().gameObject);
             Engine.Step();
 
             PB.LoginRet login = null;
@@ -184,138 +195,7 @@ namespace Game.Tests
                 "no chapter-over panel");
             Assert.Equal("To be continued", over.updateTips.text);
             Assert.False(over.readNextButton.gameObject.activeSelf);
-        }
-        [Fact]
-        public void RereadFromTheMenuStartsTheChapterAgain()
-        {
-            CopyFromRepo(Path.Combine("server", "game", (int)PB.AvgBusiness.ChapterRereadC + ".bin"));
-            StartLoggedIn();
-            Open(1);
-            WaitForLine(101);
-            Tap();
-            WaitForLine(102);
-
-            UIStoryView.Instance.m_storyMainMenu.m_btnReRead.onClick.Invoke();
-            AvgPromp prompt = null;
-            Assert.True(Engine.RunUntil(() => (prompt = UnityEngine.Object.FindObjectOfType<AvgPromp>()) != null, MaxFrames), "no reread prompt");
-            Engine.Step();
-            prompt.conformButton.onClick.Invoke();
-
-            Assert.True(Engine.RunUntil(() => server.Received.Any(r => r.MsgId == (int)PB.AvgBusiness.ChapterRereadC), MaxFrames), "no reread request");
-            WaitForLine(101);
-            Tap();
-            WaitForLine(102);
-        }
-        [Fact]
-        public void ProbeExit()
-        {
-            Reply(PB.AvgBusiness.BookInfoC, new PB.BookInfoRet { Book = new PB.HotBooksData { BookId = BookId } });
-            StartLoggedIn();
-            Open(1);
-            WaitForLine(101);
-            Engine.Step();
-            UIStoryView.Instance.m_storyMainMenu.m_btnBack.onClick.Invoke();
-            Assert.True(Engine.RunUntil(() => UIStoryView.Instance == null || UIStoryView.Instance.IsDestroy, MaxFrames), "story view stays");
-            Engine.RunUntil(() => false, 100);
-            Assert.Equal(new int[0], server.Received.Select(r => r.MsgId).ToArray());
-        }
-        private PB.ReadBookRet RepoChapter()
-        {
-            return PB.ReadBookRet.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(RepoData, "server", "game", (int)PB.AvgBusiness.ReadBookC + ".bin")));
-        }
-
-        [Fact]
-        public void ProbeCountdown()
-        {
-            PB.ReadBookRet read = RepoChapter();
-            read.StoryPlay.StoryList.First(d => d.StoryId == 102).OptionList.Countdown = 1f;
-            Reply(PB.AvgBusiness.ReadBookC, read);
-            StartLoggedIn();
-            Open(1);
-            WaitForLine(101);
-            Tap();
-            WaitForLine(102);
-            WaitForLine(103);
-            PB.AvgPlayBusiness sent = server.Received.Where(r => r.MsgId == (int)PB.AvgBusiness.AvgPlayBusinessC)
-                .Select(r => PB.AvgPlayBusiness.Parser.ParseFrom(r.Payload)).First();
-            Assert.True(sent.IsCountdownTimeOut);
-        }
-
-        [Fact]
-        public void ProbeRelation()
-        {
-            PB.ReadBookRet read = RepoChapter();
-            read.GDataDesc = read.GDataDesc.Replace("\"chgEffect\":0", "\"chgEffect\":1").Replace("\"gDataType\":0", "\"gDataType\":1");
-            Reply(PB.AvgBusiness.ReadBookC, read);
-            StartLoggedIn();
-            Open(1);
-            WaitForLine(101);
-            Tap();
-            WaitForLine(102);
-            Choose(0);
-            WaitForLine(103);
-            UIChapterOver over = null;
-            Assert.True(Engine.RunUntil(() => (over = UIStoryView.Instance.chapterOver) != null && over.gameObject.activeInHierarchy, MaxFrames),
-                "no chapter-over panel");
-        }
-        [Fact]
-        public void ProbeLeave()
-        {
-            PB.AvgPlayBusinessRet play = PB.AvgPlayBusinessRet.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(RepoData, "server", "game", (int)PB.AvgBusiness.AvgPlayBusinessC + ".bin")));
-            play.StoryPlay.NextStoryId = 104;
-            play.StoryPlay.GDataValueList.Clear();
-            Reply(PB.AvgBusiness.AvgPlayBusinessC, play);
-            StartLoggedIn();
-            Open(1);
-            WaitForLine(101);
-            Tap();
-            WaitForLine(102);
-            Choose(0);
-            WaitForLine(104);
-            Assert.Equal(0, Singleton<GameDataMgr>.Instance.gData.GetValueWithIndex(1));
-            Tap();
-            UIChapterOver over = null;
-            Assert.True(Engine.RunUntil(() => (over = UIStoryView.Instance.chapterOver) != null && over.gameObject.activeInHierarchy, MaxFrames),
-                "no chapter-over panel");
-        }
-        [Fact]
-        public void ProbeNext()
-        {
-            PB.AvgPlayBusinessRet play = PB.AvgPlayBusinessRet.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(RepoData, "server", "game", (int)PB.AvgBusiness.AvgPlayBusinessC + ".bin")));
-            play.StoryPlay.EndStatus.NextChapterId = 2;
-            Reply(PB.AvgBusiness.AvgPlayBusinessC, play);
-            StartLoggedIn();
-            Open(1);
-            WaitForLine(101);
-            Tap();
-            WaitForLine(102);
-            Choose(0);
-            WaitForLine(103);
-            Tap();
-            UIChapterOver over = null;
-            Assert.True(Engine.RunUntil(() => (over = UIStoryView.Instance.chapterOver) != null && over.gameObject.activeInHierarchy, MaxFrames),
-                "no chapter-over panel");
-            Engine.Step();
-            over.readNextButton.onClick.Invoke();
-            Assert.True(Engine.RunUntil(() => server.Received.Count(r => r.MsgId == (int)PB.AvgBusiness.ReadBookC) == 2, MaxFrames), "no read");
-            WaitForLine(101);
-            Assert.False(over.gameObject.activeSelf);
-            Tap();
-            WaitForLine(102);
-        }
-
-        [Fact]
-        public void ProbeSkip()
-        {
-            PB.ReadBookRet read = RepoChapter();
-            read.IsCanSkip = true;
-            Reply(PB.AvgBusiness.ReadBookC, read);
-            StartLoggedIn();
-            Open(1);
-            WaitForLine(101);
-            Engine.Step();
-            Assert.True(UIStoryView.Instance.OnSkipBtnClick());
-            WaitForLine(103);
+            Assert.Equal(0, Engine.ExceptionCount);
         }
     }
 }

@@ -48,6 +48,7 @@ namespace UnityEngine
             g.layer = src.layer;
             g.tag = src.tag;
             g.hideFlags = src.hideFlags;
+            g.m_blank = src.m_blank;
             m_map[src] = g;
             m_map[src.m_transform] = g.m_transform;
             m_pairs.Add(new KeyValuePair<Component, Component>(src.m_transform, g.m_transform));

@@ -133,13 +133,15 @@ namespace UnityEngine
             ErrorCount = 0;
         }
 
-        /// Unloads the scene (every root not marked DontDestroyOnLoad) and builds `name` with its registered builder.
+        /// Unloads the scene (every root not marked DontDestroyOnLoad nor HideFlags.DontSave, which Unity keeps too) and
+        /// builds `name` with its registered builder.
         public static void LoadScene(string name)
         {
             Action build;
             if (!Scenes.TryGetValue(name, out build)) { Debug.LogError("Scene '" + name + "' couldn't be loaded: no builder registered"); return; }
             foreach (GameObject g in s_objects.ToArray())
-                if (!g.m_destroyed && g.m_transform.m_parent == null && !g.m_isAsset && !g.m_dontDestroyOnLoad) DestroyNow(g);
+                if (!g.m_destroyed && g.m_transform.m_parent == null && !g.m_isAsset && !g.m_dontDestroyOnLoad
+                    && (g.hideFlags & HideFlags.DontSave) != HideFlags.DontSave) DestroyNow(g);
             Time.LevelLoaded();
             CurrentScene = name;
             Build(build);
@@ -187,6 +189,33 @@ namespace UnityEngine
                     if (added != null && depth > 1 && added is MonoBehaviour) FillSerializedFields(added, depth - 1);
                 }
         }
+        /// Stand-in only: marks `g` a blank part of a placeholder prefab, whose real layout has no file. Like the prefab's
+        /// part, it then holds what the code asks of it: a child by name (Transform.Find) and a concrete component
+        /// (GetComponent), made blank on demand; BlankComponentAdded fills a new component's fields. Clones keep the mark.
+        public static void MarkBlank(GameObject g) { g.m_blank = true; }
+        public static bool IsBlank(GameObject g) { return g != null && g.m_blank; }
+        public static Action<Component> BlankComponentAdded;
+
+        internal static Component AddBlankPart(GameObject g, Type type)
+        {
+            if (!typeof(Component).IsAssignableFrom(type) || type.IsAbstract || typeof(Transform).IsAssignableFrom(type)) return null;
+            Component c = null;
+            Build(() =>
+            {
+                c = g.AddComponent(type);
+                if (BlankComponentAdded != null) BlankComponentAdded(c);
+            });
+            return c;
+        }
+
+        internal static Transform AddBlankChild(Transform parent, string name)
+        {
+            GameObject child = new GameObject(name, false, new[] { typeof(RectTransform) });
+            child.m_blank = true;
+            child.m_transform.SetParent(parent, false);
+            return child.m_transform;
+        }
+
         public static string CurrentScene { get; private set; }
 
         /// A prefab asset: lives outside the scene (not found, gets no messages) until Instantiate clones it.
@@ -195,7 +224,7 @@ namespace UnityEngine
         static Object DefaultAsset(string path, Type type)
         {
             string n = Path.GetFileNameWithoutExtension(path ?? "");
-            if (type == typeof(GameObject) || type == typeof(Object)) return CreatePrefab(n);
+            if (type == typeof(GameObject) || type == typeof(Object)) { GameObject g = CreatePrefab(n); g.m_blank = true; return g; }
             if (type == typeof(Texture2D) || type == typeof(Texture)) return new Texture2D(2, 2) { name = n };
             if (type == typeof(Sprite)) { Sprite s = Sprite.Create(new Texture2D(2, 2), new Rect(0, 0, 2, 2), new Vector2(0.5f, 0.5f)); s.name = n; return s; }
             if (type == typeof(AudioClip)) { AudioClip c = AudioClip.Create(n, 1, 1, 44100, false); return c; }
@@ -243,12 +272,14 @@ namespace UnityEngine
             if (name == null) return null;
             if (name.IndexOf('/') >= 0)
             {
+                // "/A/B" starts at a root; "A/B" at any A, which may have a parent (as in Unity).
+                bool rooted = name.StartsWith("/");
                 string path = name.TrimStart('/');
                 int slash = path.IndexOf('/');
                 string first = slash < 0 ? path : path.Substring(0, slash);
                 foreach (GameObject g in s_objects)
                 {
-                    if (g.m_destroyed || g.m_transform.m_parent != null || g.name != first || !g.activeInHierarchy) continue;
+                    if (g.m_destroyed || rooted && g.m_transform.m_parent != null || g.name != first || !g.activeInHierarchy) continue;
                     Transform t = slash < 0 ? g.m_transform : g.m_transform.Find(path.Substring(slash + 1));
                     if (t != null && t.m_gameObject.activeInHierarchy) return t.m_gameObject;
                 }

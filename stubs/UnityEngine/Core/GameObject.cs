@@ -12,6 +12,7 @@ namespace UnityEngine
         internal bool m_dontDestroyOnLoad;
         internal bool m_isAsset;   // prefab asset: outside the scene, gets no messages
         internal bool m_destroyQueued;
+        internal bool m_blank;     // blank part of a placeholder prefab: makes the children and components asked of it
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, new Type[0]) { }
@@ -95,6 +96,11 @@ namespace UnityEngine
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
         public Component GetComponent(Type type)
         {
+            Component c = Own(type);
+            return c != null || !m_blank ? c : Engine.AddBlankPart(this, type);
+        }
+        Component Own(Type type)
+        {
             foreach (Component c in m_components)
                 if (!c.m_destroyed && type.IsInstanceOfType(c)) return c;
             return null;
@@ -118,17 +124,17 @@ namespace UnityEngine
         public T GetComponentInChildren<T>(bool includeInactive)
         {
             T[] all = GetComponentsInChildren<T>(includeInactive);
-            return all.Length > 0 ? all[0] : default(T);
+            return all.Length > 0 ? all[0] : m_blank ? (T)(object)Engine.AddBlankPart(this, typeof(T)) : default(T);
         }
         public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
             foreach (GameObject g in Walk(this, includeInactive))
             {
-                Component c = g.GetComponent(type);
+                Component c = g.Own(type);
                 if (c != null) return c;
             }
-            return null;
+            return m_blank ? Engine.AddBlankPart(this, type) : null;
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive)

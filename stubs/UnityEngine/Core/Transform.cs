@@ -108,6 +108,7 @@ namespace UnityEngine
                 Transform next = null;
                 foreach (Transform c in t.m_children)
                     if (!c.m_gameObject.m_destroyed && c.name == part) { next = c; break; }
+                if (next == null && t.m_gameObject.m_blank) next = Engine.AddBlankChild(t, part);
                 if (next == null) return null;
                 t = next;
             }

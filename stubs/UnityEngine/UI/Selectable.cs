@@ -58,7 +58,14 @@ namespace UnityEngine.UI
 
         public ToggleGroup group
         {
-            get { return m_Group; }
+            get
+            {
+                // Stand-in only: a toggle that is a blank part of a placeholder prefab, asked for its group, is in the
+                // group of its row (made on its blank parent), as the prefab's tab toggles are.
+                if (m_Group == null && Engine.IsBlank(gameObject) && transform.parent != null)
+                    group = transform.parent.GetComponent<ToggleGroup>();
+                return m_Group;
+            }
             set
             {
                 if (m_Group != null) m_Group.UnregisterToggle(this);
