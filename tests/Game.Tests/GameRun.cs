@@ -23,6 +23,7 @@ namespace Game.Tests
             Server = new GameServer.Server(Dir) { Log = TextWriter.Null };
             Server.Start();
             Engine.Reset();
+            NewProcess();
             Engine.Root = Path.Combine(Dir, "root");
             Player.Scenes.Register(new Player.Settings { server = Server.BaseUrl, data = RepoData, enterGame = enterGame });
         }
