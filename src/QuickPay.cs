@@ -40,7 +40,7 @@ public class QuickPay : MonoBehaviour
             amount = _payReqVO.amount,
             count = _payReqVO.quantity,
             cpOrderID = _payReqVO.sequence,
-            extrasParams = _payReqVO.payReserve,
+            extrasParams = _payReqVO.param,
         };
         // Fixed role creation time: seconds from 1970-01-01 to 2019-01-01, 17897 days × 86400 =
         // 1546300800.

@@ -55,9 +55,9 @@ public class ToyGachaBusiness
             return;
         }
 
-        // Error 6001 shows a prompt and stops, and the callback is not invoked, so the caller only
-        // hears about successful draws.
-        if (result.errorCode == 6001)
+        // An error code (6001: no prize) shows a prompt and stops, and the callback is not invoked, so
+        // the caller only hears about successful draws.
+        if (result.CheckErrorCode())
         {
             MsgResponse_Extend.PromptMessage(result, "没有得到奖励", "UIToyGacha");
             return;

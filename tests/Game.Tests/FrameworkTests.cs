@@ -17,6 +17,7 @@ namespace Game.Tests
         {
             Engine.Root = root;
             Engine.Reset();
+            GameRun.NewProcess();
             Engine.StreamingAssets = DataFolder();
             Engine.Build(() =>
             {

@@ -89,6 +89,9 @@ namespace Game.Tests
                     && t.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
                     t.BaseType.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(UILogin).GetField("isAutoThird", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+            // The toast's queue and window live in statics too.
+            ((System.Collections.Generic.Queue<string>)typeof(UIPromptMessage).GetField("message", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            typeof(UIPromptMessage).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         public void Dispose()

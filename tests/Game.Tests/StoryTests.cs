@@ -43,7 +43,7 @@ namespace Game.Tests
             server = new GameServer.Server(dataDir) { Log = TextWriter.Null };
             server.Start();
             Engine.Reset();
-            ForgetSingletons();
+            GameRun.NewProcess();
             Engine.Root = Path.Combine(dataDir, "unity-root");
             Player.Scenes.Register(new Player.Settings { server = server.BaseUrl, data = RepoData });
         }
@@ -55,29 +55,7 @@ namespace Game.Tests
             try { Directory.Delete(dataDir, true); } catch (IOException) { }
         }
 
-        /// A new app process: the game's plain singletons (story controller, event queue, game data, businesses) start
-        /// empty, as Engine.Reset does for the objects.
-        private static void ForgetSingletons()
-        {
-            foreach (Type t in typeof(AvgStoryCtrl).Assembly.GetTypes())
-            {
-                if (t.IsAbstract || t.IsGenericTypeDefinition || t.BaseType == null || !t.BaseType.IsGenericType
-                    || t.BaseType.GetGenericTypeDefinition() != typeof(Singleton<>)) continue;
-                t.BaseType.GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-            }
-        }
-
-        private static string RepoData
-        {
-            get
-            {
-                for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
-                {
-                    if (File.Exists(Path.Combine(d.FullName, "data", "player.json"))) return Path.Combine(d.FullName, "data");
-                }
-                throw new DirectoryNotFoundException("repo data folder not found above " + AppContext.BaseDirectory);
-            }
-        }
+        private static string RepoData { get { return GameRun.RepoData; } }
 
         private void CopyFromRepo(string relative)
         {

@@ -1,0 +1,346 @@
+using System.Linq;
+using PB;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Jobs 7-10 and 36-38: the home page (tabs, banner, books), the personal page's history, the book page, save slots
+    // and reread, the new-book preview, the newbie sign-in and login advert, redeeming a CD-key.
+    [Collection("Engine")]
+    public class HomeTests
+    {
+        static BookInfoRet Book(int id, string name, bool oldReader = false)
+        {
+            return new BookInfoRet { CurrentSaveIndex = 1, IsOldReader = oldReader, Introduction = "Rain.#And tea.", ResSeriesName = "demo",
+                Book = new HotBooksData { BookId = id, BookName = name, NewChapter = 3, ChapterNum = 10, HotNum = 5, Tags = { new TagType { TagName = "Mystery" } } },
+                SaveList = { new BookSaveInfo { SaveIndex = 1, CurrentChapter = 2, CurrentChapterEnd = StoryOverType.Normal } },
+                Characters = { new CharacterInfo { CharacterId = 1, Name = "Mei", Remind = new CharacterRemind() } } };
+        }
+
+        static ItemInstance Item(int id, int count) { return new ItemInstance { Id = id, Count = count, Template = new ItemTemplate { Id = id, Name = "item" + id } }; }
+
+        static T Payload<T>(GameRun run, AvgBusiness code) where T : Google.Protobuf.IMessage<T>, new()
+        {
+            return new Google.Protobuf.MessageParser<T>(() => new T()).ParseFrom(run.Requests(code).Last().Payload);
+        }
+
+        /// A new launch (its own statics) with the server's replies set by `replies`, run to the home page.
+        static GameRun Home(System.Action<GameRun> replies = null)
+        {
+            var run = new GameRun();
+            try
+            {
+                GameRun.NewProcess();
+                if (replies != null) replies(run);
+                run.StartToHome();
+                run.Until(() => false, 5); // the page's parts start (and wire their buttons) on the next frame
+                return run;
+            }
+            catch
+            {
+                run.Dispose();
+                throw;
+            }
+        }
+
+        static T Open<T>(GameRun run, string name) where T : WindowBase
+        {
+            Assert.True(run.Until(() => run.Window<T>(name) != null && run.Window<T>(name).gameObject.activeInHierarchy, 120), name + " not open");
+            run.Until(() => false, 2);
+            return run.Window<T>(name);
+        }
+
+        static UIBookInfo BookPage(GameRun run, int id)
+        {
+            Assert.True(run.Until(() => UIBookInfo.Instance != null && UIBookInfo.Instance.bookInfo != null && UIBookInfo.Instance.bookInfo.Book.BookId == id));
+            Assert.Equal(id, Payload<BookInfo>(run, AvgBusiness.BookInfoC).BookId);
+            return UIBookInfo.Instance;
+        }
+
+        static string Toast(GameRun run)
+        {
+            var wnd = run.Window<UIPromptMessage>(UIPromptMessage.AssetName);
+            return wnd == null ? "" : wnd.GetWindowValue();
+        }
+
+        /// The tab bar's button, set to the tab as the prefab sets each of its buttons, clicked.
+        static void Tab(GameRun run, PageType page)
+        {
+            TabButton tab = run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons[0];
+            tab.pageType = page;
+            tab.itemButton.onClick.Invoke();
+        }
+
+        [Fact]
+        public void HomePageShowsTheBannerAndBooksOpensThemAndSwitchesTabs()
+        {
+            using (var run = Home(r => r.Reply(AvgBusiness.HomeRequestC, new HomeRequestRet {
+                FocusGraphList = { new FocusGraph { Title = "Autumn", SkipInstance = new SkipInstance { SkipType = SkipType.BookDetail, JumpNum = 7102 } } },
+                HotBookList = new BookInfoList { TitleContent = "Hot", BookList = { new HomeBookInfo { BookId = 7101, Title = "Tea", NewChapter = 4 } } },
+                ExtraBookList = new BookInfoList { TitleContent = "Extra", BookList = { new HomeBookInfo { BookId = 7103, State = BookState.Leave } } },
+                LastBook = new LastReadBook { BookId = 7101, BookName = "Tea in the rain" } })))
+            {
+                var home = run.Page<UIPageHome>();
+                Assert.Equal(new[] { "Hot", "Extra", "Autumn", "续看:Tea i..." }, new[] { home.hotBookTitleText.text, home.extraBookTitleText.text, home.bannerView.textTitle.text, home.continueReadText.text });
+                run.Reply(AvgBusiness.BookInfoC, Book(7102, "Autumn"));
+                home.bannerView.btnBanner.onClick.Invoke();
+                Assert.Equal("Autumn", BookPage(run, 7102).m_topBanner.txtBookName.text);
+                run.Reply(AvgBusiness.BookInfoC, Book(7101, "Tea"));
+                var items = home.GetComponentsInChildren<HomeBookItem>();
+                Assert.Equal("更新至第4节", items[0].chapterStateText.text);
+                items[0].itemButton.onClick.Invoke();
+                Assert.Equal("Tea", BookPage(run, 7101).m_topBanner.txtBookName.text);
+                items[1].itemButton.onClick.Invoke(); // a book taken off the shelf only says so
+                Assert.Contains("书籍暂时下架", Toast(run));
+                Assert.Equal(2, run.Requests(AvgBusiness.BookInfoC).Length);
+
+                Tab(run, PageType.PagePersonal);
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.RequestPersonalC).Any()));
+                Assert.False(home.gameObject.activeSelf);
+                Tab(run, PageType.PageHome);
+                Assert.Same(home, run.Page<UIPageHome>());
+                Assert.Null(run.Page<UIPagePersonal>());
+                run.Reply(AvgBusiness.HouseRequestC, new HouseRequestRet { Game = new HouseGame(),
+                    HouseDecoration = new ItemInstance { Template = new ItemTemplate { Series = "demo", House = new ItemHouse { Prefab = "room_tea" } } } });
+                Tab(run, PageType.PageRoom);
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.HouseRequestC).Any()));
+                Assert.NotNull(run.Page<UIPageRoom>());
+                Assert.NotEmpty(run.Requests(AvgBusiness.MainSceneLoopC));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void PersonalPageListsTheReadingHistoryAndOpensABook()
+        {
+            using (var run = Home())
+            {
+                run.Reply(AvgBusiness.RequestPersonalC, new RequestPersonalRet { History = { new AvgBookHistory { BookId = 8101, BookName = "Train", CurrentChapter = 2, TotalChapter = 9 } } });
+                Tab(run, PageType.PagePersonal);
+                var personal = run.Page<UIPagePersonal>();
+                Assert.True(run.Until(() => personal.GetComponentsInChildren<BookShelfItemHistory>().Length == 1));
+                var item = personal.GetComponentsInChildren<BookShelfItemHistory>().Single();
+                Assert.Equal(new[] { "Train", "(2节/9节)" }, new[] { item.textName.text, item.textProg.text });
+                Assert.False(personal.textTips.gameObject.activeSelf);
+                run.Reply(AvgBusiness.BookInfoC, Book(8101, "Train"));
+                item.btnBook.onClick.Invoke();
+                Assert.Equal("Train", BookPage(run, 8101).m_topBanner.txtBookName.text);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void BookPageShowsTheBookItsDescriptionCharactersAndShareCounts()
+        {
+            using (var run = Home(r => r.Reply(AvgBusiness.BookInfoC, Book(9101, "Tea", oldReader: true))))
+            {
+                run.Reply(AvgBusiness.ShareInfoRequestC, new ShareInfoRequestRet { HotNum = 12, ReadNum = 30, ShareNum = 4 });
+                UIBookInfo.OpenWith(9101, null, UIPageHome.AssetName);
+                var info = BookPage(run, 9101);
+                var top = info.m_topBanner;
+                var desc = info.m_bookDescription;
+                Assert.Equal(new[] { "Tea", "阅读第3节", "Mystery" }, new[] { top.txtBookName.text, top.m_txtRead.text, top.tagParent.GetComponentsInChildren<TagTypeItem>().Single().textName.text });
+                Assert.Equal(new[] { "Rain.…", "更新至第3节／全10节", "热度 5" }, new[] { desc.txtDesp.text, desc.textChapter.text, desc.txtHot.text });
+                desc.btnMore.onClick.Invoke();
+                Assert.Equal("Rain.And tea.", desc.txtDesp.text);
+                Assert.Equal("Mei", info.m_characterListForBook.GetComponentInChildren<CharacterItemForBookInfo>().m_txtName.text);
+                Assert.Equal("Mei", info.m_characterListForGather.m_grid.GetComponentInChildren<CharacterItemForGather>().m_txtName.text);
+
+                // An old reader lands on the gather tab; the detail tab (which holds the description, as in the prefab)
+                // asks for fresh share counts when it shows.
+                Assert.True(info.m_bookGatherRoot.gameObject.activeSelf);
+                desc.transform.SetParent(info.m_bookDetailRoot, false);
+                info.m_btnDetail.onClick.Invoke();
+                Assert.True(run.Until(() => desc.txtHot.text == "热度 12"));
+                Assert.Equal(9101, Payload<ShareInfoRequest>(run, AvgBusiness.ShareInfoRequestC).BookId);
+                Assert.False(info.m_bookGatherRoot.gameObject.activeSelf);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void BookPageErrorReachesThePlayer()
+        {
+            using (var run = Home(r => r.Fail(AvgBusiness.BookInfoC, ErrorCode.AvgIllegalBookId)))
+            {
+                UIBookInfo.OpenWith(9102, null, UIPageHome.AssetName);
+                Assert.True(run.Until(() => Toast(run).Contains("不存在的图书id")));
+                Assert.Null(run.Window<UIBookInfo>(UIBookInfo.AssetName).bookInfo);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        static UIBookSetting Slots(GameRun run, BookInfoRet book)
+        {
+            run.Reply(AvgBusiness.BookInfoC, book);
+            UIBookInfo.OpenWith(book.Book.BookId, null, UIPageHome.AssetName);
+            BookPage(run, book.Book.BookId).m_topBanner.btnRecord.onClick.Invoke();
+            return Open<UIBookSetting>(run, UIBookSetting.AssetName);
+        }
+
+        [Fact]
+        public void SaveSlotsSwitchAndTheChapterRereadIsRequested()
+        {
+            using (var run = Home())
+            {
+                var book = Book(10101, "Tea");
+                book.SaveList.Add(new BookSaveInfo { SaveIndex = 2, CurrentChapter = 1, CurrentChapterEnd = StoryOverType.Start });
+                var setting = Slots(run, book);
+                var slots = setting.GetComponentsInChildren<BookSettingItem>();
+                Assert.Equal(new[] { "第2节", "第1节", "未开启" }, slots.Select(i => i.textChapter.text).ToArray());
+                Assert.Equal(new[] { true, false, false }, slots.Select(i => i.objCurrent.activeSelf).ToArray());
+
+                run.Reply(AvgBusiness.ChangeSaveC, new ChangeSaveRet { SaveIndex = 2 });
+                book.CurrentSaveIndex = 2;
+                run.Reply(AvgBusiness.BookInfoC, book);
+                slots[1].itemButton.onClick.Invoke();
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.BookInfoC).Length == 2 && UIBookInfo.Instance.m_topBanner.m_txtRead.text == "开始阅读"));
+                var change = Payload<ChangeSave>(run, AvgBusiness.ChangeSaveC);
+                Assert.Equal(new[] { 10101, 2 }, new[] { change.BookId, change.SaveIndex });
+                Assert.True(slots[1].objCurrent.activeSelf);
+
+                setting.reReadChapterButton.onClick.Invoke();
+                Open<UIPromp>(run, "UIPromp").confirm2Button.onClick.Invoke();
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.ChapterRereadC).Any()));
+                var reread = Payload<ChapterReread>(run, AvgBusiness.ChapterRereadC);
+                Assert.Equal(new[] { 10101, 1 }, new[] { reread.BookId, reread.ChapterId });
+                Assert.Equal(EnterAvgSource.Save, reread.Source);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void AnUnboughtSlotIsBoughtOnlyAfterTheOfferIsAccepted()
+        {
+            using (var run = Home())
+            {
+                var slot = Slots(run, Book(10102, "Tea")).GetComponentsInChildren<BookSettingItem>()[2];
+                Assert.True(slot.objLock.activeSelf);
+                slot.itemButton.onClick.Invoke();
+                Assert.Empty(run.Requests(AvgBusiness.BuySaveC));
+                run.Reply(AvgBusiness.BuySaveC, new BuySaveRet { SaveInfo = new BookSaveInfo { SaveIndex = 3, CurrentChapter = 1, CurrentChapterEnd = StoryOverType.Start } });
+                Open<UIPromp>(run, "UIPromp").confirm2Button.onClick.Invoke();
+                Assert.True(run.Until(() => slot.textChapter.text == "第1节"));
+                Assert.Equal(10102, Payload<BuySave>(run, AvgBusiness.BuySaveC).BookId);
+                Assert.False(slot.objLock.activeSelf);
+                Assert.Contains("存档开启成功", Toast(run));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void BannerOpensTheNewBookPreview()
+        {
+            using (var run = Home(r => r.Reply(AvgBusiness.HomeRequestC, new HomeRequestRet { HotBookList = new BookInfoList(), ExtraBookList = new BookInfoList(),
+                FocusGraphList = { new FocusGraph { SkipInstance = new SkipInstance { SkipType = SkipType.PreviewNewBook, JumpNum = 36 } } } })))
+            {
+                run.Reply(AvgBusiness.PreviewNewBookC, new PreviewNewBookRet { Pic = "collection_cg_thum" });
+                run.Page<UIPageHome>().bannerView.btnBanner.onClick.Invoke();
+                var preview = Open<UIPreviewNewBook>(run, "UIPreviewNewBook");
+                Assert.True(run.Until(() => preview.m_imgBook.sprite != null && preview.m_imgBook.sprite.name == "collection_cg_thum"));
+                Assert.Equal(36, Payload<PreviewNewBook>(run, AvgBusiness.PreviewNewBookC).ActivityId);
+                run.Until(() => false, 20); // the enter animation ends
+                preview.m_btnBg.onClick.Invoke();
+                Assert.True(run.Until(() => run.Window<UIPreviewNewBook>("UIPreviewNewBook") == null));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        /// The repo's login reply, with the newbie sign-in due; and the sign-in data and adverts.
+        static void SignInDue(GameRun run, GetSignInInfoRet signIn, params string[] adverts)
+        {
+            var login = LoginRet.Parser.ParseFrom(System.IO.File.ReadAllBytes(System.IO.Path.Combine(GameRun.RepoData, "server", "game", (int)AvgBusiness.LoginC + ".bin")));
+            login.MainSceneLoop = new MainSceneLoopRet { NeedNewPlayerSignIn = true };
+            run.Reply(AvgBusiness.LoginC, login);
+            run.Reply(AvgBusiness.GetSignInInfoC, signIn);
+            run.Reply(AvgBusiness.GetLoginAdListC, new GetLoginAdListRet { AdList = { adverts.Select(a => new LoginAdStruct { Pic = a }) } });
+        }
+
+        [Fact]
+        public void NewbieSignInThenTheLoginAdvertsShowOnTheHomePage()
+        {
+            using (var run = Home(r => SignInDue(r, new GetSignInInfoRet { SignInCount = 1, AwardList = { Item(1, 10), Item(2, 20) } }, "collection_cv_thum", "collection_story_thum")))
+            {
+                var signIn = Open<UIFreshmanSignIn>(run, UIFreshmanSignIn.AssetName);
+                Assert.True(run.Until(() => signIn.btnSignIn.interactable));
+                Assert.Equal("已签到1天", signIn.textSignCount.text);
+                Assert.Null(run.Window<UIAdvert>(UIAdvert.AssetName));
+                run.Reply(AvgBusiness.SignInC, new SignInRet { Award = { Item(2, 20) } });
+                signIn.btnSignIn.onClick.Invoke();
+                Assert.Contains("count:1", Open<UIGetRewards>(run, UIGetRewards.AssetName).GetWindowValue());
+                Assert.Equal("已签到2天", signIn.textSignCount.text);
+                Assert.True(signIn.objSigned.activeSelf);
+                Assert.False(Singleton<GameDataMgr>.Instance.needFreshmanSignIn);
+
+                // Closing the sign-in goes on to the adverts, one after another; "not today" hides them for the day.
+                signIn.btnClose.onClick.Invoke();
+                var advert = Open<UIAdvert>(run, UIAdvert.AssetName);
+                Assert.True(run.Until(() => advert.imgAdvert.sprite != null && advert.imgAdvert.sprite.name == "collection_cv_thum"));
+                advert.toggleNotShowToday.isOn = true;
+                advert.btnClose.onClick.Invoke();
+                Assert.True(run.Until(() => advert.imgAdvert.sprite.name == "collection_story_thum"));
+                Assert.False(Singleton<BusinessMgr>.Instance.advertBusiness.showAdvert);
+                advert.btnClose.onClick.Invoke();
+                Assert.True(run.Until(() => run.Window<UIAdvert>(UIAdvert.AssetName) == null));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void SignInAlreadyDoneTodayClosesItselfAndTheAdvertFollows()
+        {
+            using (var run = Home(r => SignInDue(r, new GetSignInInfoRet { SignInCount = 3, IsSignIn = true }, "collection_cv_thum")))
+            {
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.GetSignInInfoC).Any()));
+                Open<UIAdvert>(run, UIAdvert.AssetName);
+                Assert.Null(run.Window<UIFreshmanSignIn>(UIFreshmanSignIn.AssetName));
+                Assert.Empty(run.Requests(AvgBusiness.SignInC));
+                Assert.False(Singleton<GameDataMgr>.Instance.needFreshmanSignIn);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        static PromptCDKey CDKey(GameRun run)
+        {
+            Tab(run, PageType.PagePersonal);
+            run.Page<UIPagePersonal>().btnCDKey.onClick.Invoke();
+            return Open<PromptCDKey>(run, PromptCDKey.AssetName);
+        }
+
+        [Fact]
+        public void CDKeyFromTheClipboardIsRedeemedForItsRewards()
+        {
+            using (var run = Home(r => r.Reply(AvgBusiness.ExchangeCouponC, new ExchangeCouponRet { ItemList = { Item(5, 3) } })))
+            {
+                var prompt = CDKey(run);
+                Singleton<GameDataMgr>.Instance.ClipBoardContent = "code: AB12C-3D4E-5F6G7 !"; // the copied text changes
+                Assert.Equal("AB12C-3D4E-5F6G7", prompt.inputCode.text);
+                prompt.btnConfirm.onClick.Invoke();
+                Assert.Contains("count:1", Open<UIGetRewards>(run, UIGetRewards.AssetName).GetWindowValue());
+                Assert.Equal("AB12C-3D4E-5F6G7", Payload<ExchangeCoupon>(run, AvgBusiness.ExchangeCouponC).Coupon);
+                Assert.Null(run.Window<PromptCDKey>(PromptCDKey.AssetName));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void CDKeyEmptyOrUsedIsRefusedWithAMessage()
+        {
+            using (var run = Home(r => r.Fail(AvgBusiness.ExchangeCouponC, ErrorCode.CouponAlreadyUsed)))
+            {
+                var prompt = CDKey(run);
+                prompt.btnConfirm.onClick.Invoke();
+                Assert.Contains(StaticDataMgr.Instance.GetTextWithLanguageKey("record_code_003"), Toast(run));
+                Assert.Empty(run.Requests(AvgBusiness.ExchangeCouponC));
+                run.Until(() => false, 10); // the player types a code
+                prompt.inputCode.text = "AB12C-3D4E-5F6G7";
+                prompt.btnConfirm.onClick.Invoke();
+                Assert.True(run.Until(() => Toast(run).Contains(StaticDataMgr.Instance.GetTextWithLanguageKey("record_code_005"))));
+                Assert.NotNull(run.Window<PromptCDKey>(PromptCDKey.AssetName));
+                Assert.Null(run.Window<UIGetRewards>(UIGetRewards.AssetName));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+    }
+}

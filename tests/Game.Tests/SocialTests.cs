@@ -1,0 +1,513 @@
+using System.Collections.Generic;
+using System.Linq;
+using cn.sharesdk.unity3d;
+using PB;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Jobs 25-30: mail, friends, a player's profile, nickname/head/frame, real-name verification, share.
+    [Collection("Engine")]
+    public class SocialTests
+    {
+        // A new launch of the game, signed in (with the repo's login reply, changed by `login`) and on the home page.
+        static GameRun Home(System.Action<LoginRet> login = null)
+        {
+            var run = new GameRun();
+            if (login != null)
+            {
+                var reply = LoginRet.Parser.ParseFrom(System.IO.File.ReadAllBytes(System.IO.Path.Combine(run.Dir, "server", "game", (int)AvgBusiness.LoginC + ".bin")));
+                login(reply);
+                run.Reply(AvgBusiness.LoginC, reply);
+            }
+            run.StartToHome();
+            return run;
+        }
+
+        static ItemInstance Item(int id, ItemType type, int count = 1)
+        {
+            return new ItemInstance { Id = id, Count = count, Template = new ItemTemplate { Id = id, Type = type, Name = "item" + id } };
+        }
+
+        static T Sent<T>(GameRun run, AvgBusiness code) where T : Google.Protobuf.IMessage<T>, new()
+        {
+            return new Google.Protobuf.MessageParser<T>(() => new T()).ParseFrom(run.Requests(code).Single().Payload);
+        }
+
+        static UIPagePersonal Personal(GameRun run)
+        {
+            run.Window<UIManagePage>(UIManagePage.AssetName).ShowPage(PageType.PagePersonal); // the tab bar's "me" tab
+            return run.Page<UIPagePersonal>();
+        }
+
+        // The window is open and settled (its enter animation over), as the player taps it.
+        static T Open<T>(GameRun run, string name) where T : WindowBase
+        {
+            Assert.True(run.Until(() => { var w = run.Window<T>(name) as WindowBase; var a = w as WindowAnimator;
+                return w != null && w.gameObject.activeInHierarchy && (a == null || a.m_animator == null || a.m_animator.CurrentStateName == "idle"); }, 120), name);
+            return run.Window<T>(name);
+        }
+
+        static void Closed(GameRun run, string name) { Assert.True(run.Until(() => !WindowMgr.Instance.isOpen(name), 120), name + " still open"); }
+
+        // The toast shows msg (messages queued before it show first).
+        static bool Toasted(GameRun run, string msg)
+        {
+            return run.Until(() => { var w = run.Window<UIPromptMessage>(UIPromptMessage.AssetName);
+                return w != null && w.items.Any(i => i.trans.gameObject.activeSelf && i.trans.GetComponentsInChildren<Text>(true).Any(t => t.text == msg)); }, 120);
+        }
+
+        static string[] Rows(UIMailMain main) { return main.GetComponentsInChildren<UIMailItem>().Select(r => r.titleText.text).ToArray(); }
+
+        static UIMailMain Mailbox(GameRun run, params MailThumbnail[] mails)
+        {
+            run.Reply(AvgBusiness.GetMailListC, new GetMailListRet { MailThumbnailList = { mails } });
+            Personal(run).btnMail.onClick.Invoke();
+            return Open<UIMailMain>(run, "UIMailMain");
+        }
+
+        static UIMailDetail Read(GameRun run, UIMailMain main, int row, MailStruct mail)
+        {
+            run.Reply(AvgBusiness.GetMailInfoC, new GetMailInfoRet { Mail = mail });
+            main.GetComponentsInChildren<UIMailItem>()[row].itemButton.onClick.Invoke();
+            return Open<UIMailDetail>(run, "UIMailDetail");
+        }
+
+        static MailThumbnail Mail(int id, MailType type, string title, MailReadState state = MailReadState.UnRead)
+        {
+            return new MailThumbnail { MailId = id, MailType = type, Title = title, ReadState = state };
+        }
+
+        [Fact]
+        public void MailIsReadDeletedClaimedOneByOneAndAllAtOnce()
+        {
+            using (var run = Home())
+            {
+                var main = Mailbox(run, Mail(1, MailType.SystemMail, "Notice"), Mail(2, MailType.GiftMail, "Gift"), Mail(3, MailType.GiftMail, "Gift 2"),
+                    Mail(4, MailType.SystemMail, "Old", MailReadState.Read));
+                Assert.Equal(new[] { "Notice", "Gift" }, Rows(main)); // the rows that fit the list
+
+                var detail = Read(run, main, 0, new MailStruct { MailId = 1, MailType = MailType.SystemMail, Title = "Notice", Content = "Hello" });
+                Assert.Equal("Hello", detail.mailContent.text);
+                Assert.Equal(1, Sent<GetMailInfo>(run, AvgBusiness.GetMailInfoC).MailId);
+                run.Reply(AvgBusiness.DeleteSingleMailC, new DeleteSingleMailRet { MailId = 1 });
+                detail.operationButton.onClick.Invoke(); // a system mail's button deletes it
+                Closed(run, "UIMailDetail");
+                Assert.Equal(new[] { "Gift", "Gift 2" }, Rows(main));
+
+                detail = Read(run, main, 0, new MailStruct { MailId = 2, MailType = MailType.GiftMail, Title = "Gift", ItemList = { Item(111, ItemType.Diamond, 50) } });
+                Assert.Equal("领取", detail.operationButtonText.text);
+                run.Reply(AvgBusiness.GetMailAwardC, new GetMailAwardRet { AwardList = { Item(111, ItemType.Diamond, 50) }, CoinItemList = { Item(111, ItemType.Diamond, 150) } });
+                detail.operationButton.onClick.Invoke();
+                Open<PopupGetReward>(run, "PopupGetReward").rewardUI.confirmButton.onClick.Invoke();
+                Closed(run, "UIMailDetail");
+                Assert.Equal(150, GameDataMgr.Instance.coinItemMgr.GetItemCount(ItemType.Diamond)); // the server's balance
+                Assert.Equal(new[] { "Gift 2", "Old" }, Rows(main));
+
+                Closed(run, "PopupGetReward");
+                run.Reply(AvgBusiness.GetAllAwardC, new GetAllAwardsRet { MailIdList = { 3 }, AwardList = { Item(211, ItemType.Gold, 10) } });
+                main.getAllButton.onClick.Invoke();
+                Open<PopupGetReward>(run, "PopupGetReward");
+                Assert.Equal(new[] { "Old" }, Rows(main)); // the server's list of claimed mail leaves
+                run.Reply(AvgBusiness.DeleteAllReadMailC, new DeleteAllReadMailRet { MailIdList = { 4 } });
+                main.deleteAllButton.onClick.Invoke();
+                Assert.True(run.Until(() => Rows(main).Length == 0 && main.textTips.gameObject.activeSelf, 60));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void MailBulkDeleteNeedsReadMailAndAClaimTheServerRefusesKeepsTheMail()
+        {
+            using (var run = Home())
+            {
+                var main = Mailbox(run, Mail(1, MailType.SystemMail, "Notice"), Mail(2, MailType.GiftMail, "Gift"));
+                main.deleteAllButton.onClick.Invoke(); // no read system mail yet
+                Assert.True(Toasted(run, "没有可以删除的邮件！"));
+                Assert.Empty(run.Requests(AvgBusiness.DeleteAllReadMailC));
+
+                var detail = Read(run, main, 1, new MailStruct { MailId = 2, MailType = MailType.GiftMail, Title = "Gift", ItemList = { Item(111, ItemType.Diamond, 50) } });
+                run.Fail(AvgBusiness.GetMailAwardC, ErrorCode.DiamondShortage);
+                detail.operationButton.onClick.Invoke();
+                Assert.True(Toasted(run, "record_card_001"));
+                Assert.False(WindowMgr.Instance.isOpen("PopupGetReward"));
+                Assert.True(WindowMgr.Instance.isOpen("UIMailDetail"));
+                Assert.Equal(new[] { "Notice", "Gift" }, Rows(main));
+                Assert.Equal(100, GameDataMgr.Instance.coinItemMgr.GetItemCount(ItemType.Diamond));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        static Friend Friend(ulong id, string name) { return new Friend { Id = id, Name = name, ReadCount = 12, HeadFrameItem = Item(1601, ItemType.HeadFrame) }; }
+        static SearchFriend Stranger(ulong id, string name) { return new SearchFriend { Id = id, Name = name, IsStranger = true }; }
+
+        // The friends window as the daily quest "add a friend" opens it (the game's one way there); its main panel.
+        static Transform FriendsWindow(GameRun run, params Friend[] friends)
+        {
+            run.Reply(AvgBusiness.GetGameFriendsListC, new GetGameFriendsListRet { ShareInfo = new ShareInfo(), FriendsList = { friends } });
+            run.Reply(AvgBusiness.DailyTaskListC, new GetTaskListRet { DailyTaskList = { new TaskInstance {
+                Template = new TaskTemplate { TaskId = 5, Name = "Add a friend", TotalCount = 1, JumpTo = JumpTo.Friend } } } });
+            var prefab = (GameObject)Engine.AssetFactory("UIFriend", typeof(GameObject));
+            prefab.transform.Find("MainPanel/AddFriend").gameObject.SetActive(false); // the prefab holds its add popup hidden
+            Personal(run).btnDailyTask.onClick.Invoke();
+            var quests = Open<UIDailyQuest>(run, "UIDailyQuest");
+            DailyQuestItem quest = null;
+            Assert.True(run.Until(() => (quest = quests.m_dailyQuestList.m_grid.GetComponentsInChildren<DailyQuestItem>().FirstOrDefault()) != null, 60));
+            Engine.Step();
+            quest.m_btnGoto.onClick.Invoke();
+            return WindowMgr.Instance.GetWindow("UIFriend").transform.Find("MainPanel");
+        }
+
+        // A shown row of a friend list (rows are named after the player's id).
+        static Transform Row(Transform list, ulong id) { return list.GetComponentsInChildren<Transform>().FirstOrDefault(t => t.name == id.ToString()); }
+
+        static string TextAt(Transform t, string path) { return t.Find(path).GetComponent<Text>().text; }
+
+        static void Tap(Transform t, string path) { t.Find(path).GetComponent<Button>().onClick.Invoke(); }
+
+        [Fact]
+        public void FriendListsShowGameAndSnsFriendsAndStrangersAreFoundAndAdded()
+        {
+            using (var run = Home())
+            {
+                var panel = FriendsWindow(run, Friend(20002, "Lin"));
+                Assert.True(run.Until(() => Row(panel, 20002) != null, 60));
+                Assert.Equal(new[] { "1", "Lin", "阅读 12 节" }, new[] { "Rank", "Name", "Tips" }.Select(p => TextAt(Row(panel, 20002), p)).ToArray());
+                var asked = Sent<GetGameFriendsList>(run, AvgBusiness.GetGameFriendsListC);
+                Assert.Equal(new[] { 0, 10 }, new[] { asked.Offset, asked.Length }); // the first page
+
+                run.Reply(AvgBusiness.GetSnsfriendsListC, new Get3rdFriendsListRet { FriendsList = { Friend(30003, "Qi") } });
+                panel.Find("TopBtns/SNSTab").GetComponent<Toggle>().isOn = true;
+                Assert.True(run.Until(() => Row(panel.Find("ListContentRoot/SNS"), 30003) != null, 60));
+
+                run.Reply(AvgBusiness.RefreshGameFriendC, new RefreshGameFriendRet { FriendsList = { Stranger(40004, "Yu") } });
+                Tap(panel, "ListContentRoot/SNS/AddFriend");
+                Transform popup = panel.Find("AddFriend");
+                Assert.True(run.Until(() => Row(popup, 40004) != null, 60));
+                Assert.Equal("我的Id: 10001", TextAt(popup, "Bg/MyIdTxt"));
+                Tap(Row(popup, 40004), "Add");
+                Assert.True(Toasted(run, "添加成功"));
+                Assert.True(Row(popup, 40004).Find("AddedTxt").gameObject.activeSelf);
+                Assert.Equal(40004UL, Sent<AddGameFriend>(run, AvgBusiness.AddGameFriendC).Id);
+
+                run.Reply(AvgBusiness.SearchGameFriendC, new SearchGameFriendRet { FriendsList = { Stranger(50005, "Mo") } });
+                popup.Find("Bg/SearchPlayerTxt").GetComponent<InputField>().text = " Mo ";
+                Tap(popup, "Bg/SearchPlayerTxt/Search");
+                Assert.True(run.Until(() => Row(popup, 50005) != null, 60));
+                Assert.Equal("Mo", Sent<SearchGameFriend>(run, AvgBusiness.SearchGameFriendC).Identifier);
+                Assert.Equal("搜索结果", TextAt(popup, "Bg/Title"));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void FriendSearchAndAddChecksAndServerRefusalsReachThePlayer()
+        {
+            using (var run = Home())
+            {
+                run.Reply(AvgBusiness.RefreshGameFriendC, new RefreshGameFriendRet { FriendsList = { Stranger(40004, "Yu") } });
+                var panel = FriendsWindow(run);
+                Tap(panel, "ListContentRoot/Game/AddFriend");
+                Transform popup = panel.Find("AddFriend");
+                Assert.True(run.Until(() => Row(popup, 40004) != null, 60));
+                run.Fail(AvgBusiness.AddGameFriendC, ErrorCode.FriendNumFull);
+                Tap(Row(popup, 40004), "Add");
+                Assert.True(Toasted(run, "好友数量已达上限"));
+                Assert.True(Row(popup, 40004).Find("Add").gameObject.activeSelf); // still a stranger
+
+                var search = popup.Find("Bg/SearchPlayerTxt").GetComponent<InputField>();
+                search.text = "10001"; // the player's own id
+                Tap(popup, "Bg/SearchPlayerTxt/Search");
+                Assert.True(Toasted(run, "搜索的是自己"));
+                Assert.Empty(run.Requests(AvgBusiness.SearchGameFriendC));
+                search.text = "Nobody";
+                Tap(popup, "Bg/SearchPlayerTxt/Search");
+                Assert.True(Toasted(run, "找不到该玩家"));
+                Assert.Equal("暂无推荐好友", TextAt(popup, "EmptyTips"));
+
+                run.Fail(AvgBusiness.RefreshGameFriendC, ErrorCode.ServerFail, "Try again later");
+                Tap(popup, "Bg/Refresh"); // a code with no text of its own shows the server's
+                Assert.Equal("Try again later", Open<UIPromp>(run, "UIPromp").tipsText.text);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void AFriendsProfileShowsTheirCollectionAndDeletingThemAsksFirstThenReloadsTheList()
+        {
+            using (var run = Home())
+            {
+                var panel = FriendsWindow(run, Friend(20002, "Lin"));
+                Assert.True(run.Until(() => Row(panel, 20002) != null, 60));
+                run.Reply(AvgBusiness.RequestUserInfoC, new RequestUserInfoRet { GlobalId = 20002, NickName = "Lin",
+                    CgList = new UserCollectionList { Items = { Item(501, ItemType.CharacterGraph), Item(502, ItemType.CharacterGraph) }, MaxNum = 5 },
+                    VoiceList = new UserCollectionList(), StoryList = new UserCollectionList() });
+                Row(panel, 20002).GetComponent<Button>().onClick.Invoke();
+                var info = Open<PopupUserInfo>(run, "PopupUserInfo");
+                Assert.True(run.Until(() => info.textName.text == "Lin", 60));
+                Assert.Equal(20002UL, Sent<RequestUserInfo>(run, AvgBusiness.RequestUserInfoC).Uid);
+                Assert.Equal(new[] { "ID:20002", "她的收集", "2/5" }, new[] { info.textID.text, info.textCollection.text, info.tabOptGraphics.textProg.text });
+                Assert.Equal(new[] { true, false, false, false, false }, new[] { info.btnDelFriend, info.btnAddFriend, info.btnLogOut, info.btnName, info.btnHeadFrame }
+                    .Select(b => b.gameObject.activeSelf).ToArray());
+
+                run.Reply(AvgBusiness.GetGameFriendsListC, new GetGameFriendsListRet { ShareInfo = new ShareInfo() });
+                info.btnDelFriend.onClick.Invoke();
+                var ask = Open<UIPromp>(run, "UIPromp");
+                Assert.Empty(run.Requests(AvgBusiness.DeleteGameFriendC)); // nothing is deleted before the player confirms
+                ask.confirm2Button.onClick.Invoke();
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.GetGameFriendsListC).Length == 2 && Row(panel, 20002) == null, 60));
+                var sent = Sent<DeleteGameFriend>(run, AvgBusiness.DeleteGameFriendC);
+                Assert.Equal(new object[] { 20002UL, DeleteType.OnlyDelete }, new object[] { sent.Id, sent.DeleteType });
+                Assert.Equal("暂无好友，快去添加些吧", TextAt(panel, "ListContentRoot/EmptyTips"));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        static ItemInstance Head(int id, ItemType type, bool worn, CollectionStatus status = CollectionStatus.Obtain)
+        {
+            var item = Item(id, type);
+            var wear = worn ? WearStatus.WearOn : WearStatus.WearOff;
+            if (type == ItemType.HeadFrame) item.HeadFrame = new ItemHeadFrameInstance { WearStatus = wear, Status = status };
+            else item.HeadImg = new ItemHeadImgInstance { WearStatus = wear, Status = status };
+            return item;
+        }
+
+        // The player's own profile, from the personal page.
+        static PopupUserInfo OwnProfile(GameRun run, UIPagePersonal personal)
+        {
+            run.Reply(AvgBusiness.RequestUserInfoC, new RequestUserInfoRet { GlobalId = 10001, NickName = "Reader", CanAddFriend = 1,
+                CgList = new UserCollectionList(), VoiceList = new UserCollectionList(), StoryList = new UserCollectionList() });
+            personal.btnUserInfo.onClick.Invoke();
+            var info = Open<PopupUserInfo>(run, "PopupUserInfo");
+            Assert.True(run.Until(() => run.Requests(AvgBusiness.RequestUserInfoC).Length == 1 && info.tabOptGraphics.textProg.text == "0/0", 60));
+            return info;
+        }
+
+        static PopupHeadFrame HeadsAndFrames(GameRun run, PopupUserInfo info, GetUserHeadFrameRet owned)
+        {
+            run.Reply(AvgBusiness.GetUserHeadFrameC, owned);
+            info.btnHeadFrame.onClick.Invoke();
+            var heads = Open<PopupHeadFrame>(run, "PopupHeadFrame");
+            heads.tabPgeFrame.ShowPage(true); // the frame tab, as the prefab's tab group shows it
+            Engine.Step();
+            return heads;
+        }
+
+        [Fact]
+        public void NicknameHeadImageAndFrameChangeThroughTheOwnProfile()
+        {
+            using (var run = Home())
+            {
+                var personal = Personal(run);
+                var info = OwnProfile(run, personal);
+                Assert.Equal(new[] { true, true, false, false }, new[] { info.btnName, info.btnLogOut, info.btnAddFriend, info.btnDelFriend }.Select(b => b.gameObject.activeSelf).ToArray());
+                info.btnName.onClick.Invoke();
+                var nick = Open<PopupNickName>(run, "PopupNickName");
+                Assert.Equal("Reader", nick.inputName.text);
+                nick.inputName.text = "Mia";
+                run.Reply(AvgBusiness.ModifyNickNameC, new ModifyNickNameRet { ModifyNameCost = 500 });
+                nick.btnConfirm.onClick.Invoke();
+                Closed(run, "PopupNickName");
+                Assert.Equal("Mia", Sent<ModifyNickName>(run, AvgBusiness.ModifyNickNameC).NickName);
+                Assert.Equal(new[] { "Mia", "Mia", "Mia" }, new[] { info.textName.text, personal.textName.text, GameDataMgr.Instance.UserInfo.NickName });
+
+                var mo = Head(2502, ItemType.HeadImg, false);
+                mo.Template.Series = "demo";
+                mo.Template.Icon = "mo_home";
+                var heads = HeadsAndFrames(run, info, new GetUserHeadFrameRet { HeadFrame = { Head(1601, ItemType.HeadFrame, true), Head(1602, ItemType.HeadFrame, false) },
+                    HeadImg = { Head(2501, ItemType.HeadImg, true), mo } });
+                heads.tabPgeFrame.GetComponentsInChildren<HeadFrameItem>()[1].button.onClick.Invoke();
+                heads.tabPgeFrame.btnConfirm.onClick.Invoke();
+                Assert.True(Toasted(run, "更换头像框成功"));
+                Assert.Equal(1602, Sent<ModifyHeadFrame>(run, AvgBusiness.ModifyHeadFrameC).HeadFrameId);
+                Assert.Equal(1602, GameDataMgr.Instance.UserInfo.HeadFrameItem.Template.Id);
+                heads.tabPgeFrame.ShowPage(false);
+                heads.tabPgeImage.ShowPage(true);
+                Engine.Step();
+                heads.tabPgeImage.GetComponentsInChildren<HeadImageItem>()[1].button.onClick.Invoke();
+                heads.tabPgeImage.btnConfirm.onClick.Invoke();
+                Assert.True(Toasted(run, "record_headpic_003"));
+                Assert.Equal(2502, Sent<ModifyHeadImg>(run, AvgBusiness.ModifyHeadImgC).HeadImgId);
+                Assert.Equal(2502, GameDataMgr.Instance.UserInfo.HeadImgItem.Template.Id);
+                Assert.True(run.Until(() => info.imgPlayer.sprite != null && info.imgPlayer.sprite.name == "mo_home", 30)); // the profile shows the new head
+                Assert.Equal("mo_home", personal.imgPlayer.sprite.name);
+                Assert.NotEqual("mo_home", info.imgFrame.sprite == null ? null : info.imgFrame.sprite.name);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void ProfileEditsCheckTheNameTheDiamondCostAndTheFrameBeforeAsking()
+        {
+            using (var run = Home(login => login.ModifyNameCost = 500))
+            {
+                var info = OwnProfile(run, Personal(run));
+                info.btnName.onClick.Invoke();
+                var nick = Open<PopupNickName>(run, "PopupNickName");
+                Assert.Equal("500", nick.textPrice.text);
+                nick.btnConfirm.onClick.Invoke(); // the name unchanged
+                Assert.True(Toasted(run, "record_changename_001"));
+                nick.inputName.text = "Mia";
+                nick.btnConfirm.onClick.Invoke(); // 500 diamonds asked, 100 held: the shop offers the 400 missing
+                Assert.StartsWith("缺少400个", Open<UIShopProBuyConfirmPopup>(run, "UIShopProBuyConfirmPopup").successPopupDesc.text);
+                Assert.Empty(run.Requests(AvgBusiness.ModifyNickNameC));
+
+                var heads = HeadsAndFrames(run, info, new GetUserHeadFrameRet { HeadImg = { Head(2501, ItemType.HeadImg, true) },
+                    HeadFrame = { Head(1601, ItemType.HeadFrame, true), Head(1603, ItemType.HeadFrame, false, CollectionStatus.NotObtain) } });
+                heads.tabPgeFrame.btnConfirm.onClick.Invoke(); // the frame worn already
+                Assert.True(Toasted(run, "已经在使用此头像框"));
+                heads.tabPgeFrame.GetComponentsInChildren<HeadFrameItem>()[1].button.onClick.Invoke();
+                heads.tabPgeFrame.btnConfirm.onClick.Invoke();
+                Assert.True(Toasted(run, "尚未获得哟"));
+                Assert.Empty(run.Requests(AvgBusiness.ModifyHeadFrameC));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        // The verification form, filled in. The profile's real-name button opens it; that button shows only while
+        // GameDataMgr.OPEN_REALNAME, which the shipped code keeps off.
+        static PopupRealNameAuth RealNameForm(GameRun run, string identity)
+        {
+            PopupRealNameAuth.OpenWith("PopupUserInfo");
+            var auth = Open<PopupRealNameAuth>(run, "PopupRealNameAuth");
+            auth.inputMobile.text = "13800138000";
+            auth.inputIdentifying.text = "246810";
+            auth.inputName.text = "张晓";
+            auth.inputIdentity.text = identity;
+            return auth;
+        }
+
+        [Fact]
+        public void RealNameVerificationSendsTheConfirmedIdentityAndMarksThePlayerVerified()
+        {
+            using (var run = Home(login => login.IsRealName = false))
+            {
+                var auth = RealNameForm(run, "110101199003071234");
+                auth.btnIdentify.onClick.Invoke();
+                Assert.True(run.Until(() => !auth.btnIdentify.interactable, 60)); // the code was sent: resending waits
+                Assert.Contains(run.Server.AccountReceived, r => r.Path == "identifying/code" && r.Body.Contains("13800138000"));
+
+                run.Reply(AvgBusiness.RealNameC, new RealNameRet { ItemInstance = { Item(111, ItemType.Diamond, 20) }, CoinList = { Item(111, ItemType.Diamond, 120) } });
+                auth.btnConfirm.onClick.Invoke();
+                var confirm = Open<PopupRealNameInfo>(run, "PopupRealNameInfo");
+                Assert.Equal("身份证号：110101199003071234", confirm.textIdentify.text);
+                Assert.Empty(run.Requests(AvgBusiness.RealNameC)); // nothing goes out before the player confirms
+                confirm.btnConfirm.onClick.Invoke();
+                Assert.True(Toasted(run, "record_login_011"));
+                Assert.True(GameDataMgr.Instance.IsRealName && WindowMgr.Instance.isOpen(UIGetRewards.AssetName));
+                var sent = Sent<RealName>(run, AvgBusiness.RealNameC);
+                Assert.Equal(new[] { "13800138000", "246810", "张晓", "110101199003071234", GameDataMgr.Instance.UserTokentId },
+                    new[] { sent.Mobile, sent.AccessTokenValue, sent.Name, sent.CardId, sent.Token });
+                Assert.Equal(120, GameDataMgr.Instance.coinItemMgr.GetItemCount(ItemType.Diamond));
+                Closed(run, "PopupRealNameAuth");
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void RealNameCheckStaysInForceForAMalformedIdAndAServerRefusal()
+        {
+            using (var run = Home(login => login.IsRealName = false))
+            {
+                var auth = RealNameForm(run, "11010119900307123"); // one digit short
+                auth.btnConfirm.onClick.Invoke();
+                Assert.True(Toasted(run, "record_login_010"));
+                Assert.False(WindowMgr.Instance.isOpen("PopupRealNameInfo"));
+
+                auth.inputIdentity.text = "110101199003071234";
+                run.Fail(AvgBusiness.RealNameC, ErrorCode.SmscodeError, "bad code");
+                auth.btnConfirm.onClick.Invoke();
+                Open<PopupRealNameInfo>(run, "PopupRealNameInfo").btnConfirm.onClick.Invoke();
+                Assert.True(Toasted(run, "record_login_006"));
+                Assert.False(GameDataMgr.Instance.IsRealName);
+                Assert.True(WindowMgr.Instance.isOpen("PopupRealNameAuth")); // the player can correct and retry
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        // A button of the share panel, as the Player's scene holds it under the window root.
+        static Button ShareButton(string name) { return GameObject.Find("UIRoot").transform.Find("shareRoot/UIShare/" + name).GetComponent<Button>(); }
+
+        // What the game hands the share SDK, as the stand-in logs it (the test puts `logger` back).
+        static List<string> ShareLog(System.Action<LogType, string> logger)
+        {
+            var log = new List<string>();
+            Engine.LogHandler = (t, m) => { if (m.StartsWith("ShareSDK ShareContent")) log.Add(m); logger(t, m); };
+            return log;
+        }
+
+        [Fact]
+        public void BookLinkShareGoesToTheChosenAppAndReportsTheShare()
+        {
+            ShareSDK.ClientsInstalledForTests = true;
+            ShareSDK.ShareResultForTests = ResponseState.Success;
+            var logger = Engine.LogHandler;
+            try
+            {
+                using (var run = Home())
+                {
+                    var log = ShareLog(logger);
+                    run.Reply(AvgBusiness.BookInfoC, new BookInfoRet { CurrentSaveIndex = 1, ResSeriesName = "demo", BannerName = "tearoom",
+                        Book = new HotBooksData { BookId = 1, BookName = "Tea After Rain" }, SaveList = { new BookSaveInfo { SaveIndex = 1, CurrentChapter = 1 } },
+                        ShareInfo = new ShareInfo { BookName = "Tea After Rain", Title = "Read with me", Desc = "Tea", WxUrl = "https://share.example/book1" } });
+                    run.Reply(AvgBusiness.ShareBookRequestC, new ShareBookRequestRet { ShareNum = 9 });
+                    run.Page<HomeBookItem>().itemButton.onClick.Invoke();
+                    Assert.True(run.Until(() => UIBookInfo.Instance != null && UIBookInfo.Instance.bookInfo != null, 120));
+                    Engine.Step();
+                    UIBookInfo.Instance.m_topBanner.btnShare.onClick.Invoke();
+                    Assert.True(run.Until(() => ShareButton("weChatBtn").gameObject.activeInHierarchy, 60));
+                    ShareButton("weChatBtn").onClick.Invoke();
+                    Assert.True(Toasted(run, "分享成功"));
+                    Assert.Equal(1, Sent<ShareBookRequest>(run, AvgBusiness.ShareBookRequestC).BookId);
+                    Assert.Equal("分享 9", UIBookInfo.Instance.m_bookDescription.txtShare.text);
+                    Assert.Contains(log, m => m.Contains("to WeChat (") && m.Contains("url=https://share.example/book1") && m.Contains("title=Read with me"));
+                    Assert.Equal(0, Engine.ExceptionCount);
+                }
+            }
+            finally
+            {
+                Engine.LogHandler = logger;
+                ShareSDK.ClientsInstalledForTests = false;
+                ShareSDK.ShareResultForTests = ResponseState.Fail;
+            }
+        }
+
+        [Fact]
+        public void DeviceScreenshotIsSharedAsAnImageAndTheAppsFailureOrAbsenceReachesThePlayer()
+        {
+            var logger = Engine.LogHandler;
+            try
+            {
+                using (var run = Home())
+                {
+                    var log = ShareLog(logger);
+                    var listener = GameObject.Find("ShareScreenshotListenerObj"); // the device reports a screenshot to it
+                    listener.SendMessage("CallbackHandler", "/sdcard/Pictures/Screenshots/s1.png");
+                    Assert.True(Toasted(run, "没有可分享的应用"));
+                    Assert.False(ShareButton("momentsBtn").gameObject.activeInHierarchy);
+
+                    ShareSDK.ClientsInstalledForTests = true; // the app answers Fail
+                    listener.SendMessage("CallbackHandler", "/sdcard/Pictures/Screenshots/s2.png");
+                    Assert.True(run.Until(() => ShareButton("momentsBtn").gameObject.activeInHierarchy, 60));
+                    ShareButton("momentsBtn").onClick.Invoke();
+                    Assert.True(Toasted(run, "分享失败"));
+                    Assert.False(WindowMgr.Instance.isOpen("UINetLoading"));
+                    string sent = log.Single();
+                    Assert.Contains("to WeChatMoments (", sent);
+                    Assert.Contains("type=2", sent); // an image
+                    byte[] png = System.IO.File.ReadAllBytes(System.Text.RegularExpressions.Regex.Match(sent, "imagePath=([^,]+)").Groups[1].Value);
+                    // the 1080x1920 screen, fitted into 640x960
+                    Assert.Equal(new[] { 540, 960 }, new[] { png[16] << 24 | png[17] << 16 | png[18] << 8 | png[19], png[20] << 24 | png[21] << 16 | png[22] << 8 | png[23] });
+                    Assert.Equal(0, Engine.ExceptionCount);
+                }
+            }
+            finally
+            {
+                Engine.LogHandler = logger;
+                ShareSDK.ClientsInstalledForTests = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,311 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+namespace Game.Tests
+{
+    // Jobs 14-16 and 18: text input and naming, an interactive option scene, a story mini-game and the in-story menu, each
+    // in a chapter of the demo book (data/Books/demo/chapter_p<n>) opened the way the book page's read button opens one.
+    [Collection("Engine")]
+    public class StoryMoreTests
+    {
+        const int Frames = 3000;
+        const PB.AvgBusiness Play = PB.AvgBusiness.AvgPlayBusinessC, NameCheck = PB.AvgBusiness.AvgRoleNameCheckC;
+
+        /// The game at home, then the chapter: its lines come from the book's chapter file, the book's names from its
+        /// name file, the rest of the reply (theme, values, resources) from the repo's ReadBook reply.
+        static GameRun Open(int chapter, Action<PB.ReadBookRet> book = null, Action<GameRun> replies = null)
+        {
+            GameRun run = new GameRun();
+            string demo = Path.Combine(GameRun.RepoData, "Books", "demo");
+            PB.AvgStoryDataList lines = PB.AvgStoryDataList.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(demo, "chapter_p" + chapter)));
+            PB.ReadBookRet read = PB.ReadBookRet.Parser.ParseFrom(File.ReadAllBytes(Path.Combine(run.Dir, "server", "game", (int)PB.AvgBusiness.ReadBookC + ".bin")));
+            read.StoryPlay = new PB.AvgStoryPlay { StoryId = lines.FirstStoryId };
+            read.StoryPlay.StoryList.Add(lines.StoryList);
+            read.ChapterName = lines.ChpaterName;
+            read.GNameDesc = File.ReadAllText(Path.Combine(demo, "name_demo.json"));
+            read.PlayerList.Add(new PB.SAPlayer { PlayerId = 1, Name = "Mei", ClothesId = 1 });
+            read.ClothesList.Add(new PB.SAClothes { ClothesId = 1, Asset = "mei_tea" });
+            if (book != null) book(read);
+            run.Reply(PB.AvgBusiness.ReadBookC, read);
+            if (replies != null) replies(run);
+            run.StartToHome();
+            AvgPlayHelp.PlayAvgOutAvgScene(new AvgPlayParam
+            {
+                bookId = 1001, chapterId = chapter, saveIndex = 1, bookSeriesName = "demo", readType = BookReadType.ReadType_ReadNewChapter,
+                costType = PB.CostType.Key, fromUi = "UIBookInfo", enterAvgSource = PB.EnterAvgSource.BookInfo,
+            });
+            return run;
+        }
+
+        /// Steps until the story shows that line and waits for the player.
+        static void At(GameRun run, int storyId)
+        {
+            Assert.True(run.Until(() => UIStoryView.Instance != null && UIStoryView.Instance.currentStoryData != null
+                && UIStoryView.Instance.currentStoryData.StoryId == storyId && story.play.StoryEventMgr.Instance.curPlayEvent != null
+                && story.play.StoryEventMgr.Instance.curPlayEvent.mState == story.play.StoryPlayState.Finished, Frames), "line " + storyId + " not shown");
+        }
+
+        /// A tap on the story screen at that line, then the next line shown, if given.
+        static void Tap(GameRun run, int storyId, int next = 0)
+        {
+            At(run, storyId);
+            UIStoryView.Instance.btnTrigger.onClick.Invoke();
+            if (next != 0) At(run, next);
+        }
+
+        /// The last story step sent to the server for that line.
+        static PB.AvgPlayBusiness Sent(GameRun run, int storyId)
+        {
+            return run.Requests(Play).Select(r => PB.AvgPlayBusiness.Parser.ParseFrom(r.Payload)).Last(p => p.StoryId == storyId);
+        }
+
+        static AvgPromp Prompt(GameRun run, string text)
+        {
+            AvgPromp prompt = null;
+            Assert.True(run.Until(() => (prompt = UnityEngine.Object.FindObjectOfType<AvgPromp>()) != null, Frames), "no prompt");
+            Assert.Equal(text, prompt.contentText.text);
+            Engine.Step();
+            return prompt;
+        }
+
+        static bool Toast(GameRun run, string text)
+        {
+            return run.Until(() => run.Window<UIPromptMessage>(UIPromptMessage.AssetName) != null
+                && run.Window<UIPromptMessage>(UIPromptMessage.AssetName).GetWindowValue() == "content:" + text);
+        }
+
+        static PB.AvgPlayBusinessRet Next(int storyId)
+        {
+            return new PB.AvgPlayBusinessRet { StoryPlay = new PB.AvgStoryPlay { NextStoryId = storyId } };
+        }
+
+        [Fact]
+        public void NamingTheCatAndAnsweringAQuestionGoOnWithTheStory()
+        {
+            PB.AvgRoleNameRet names = new PB.AvgRoleNameRet();
+            names.RoleName.Add("Tama");
+            PB.AvgPlayBusinessRet named = Next(205);
+            named.StoryPlay.GNameValueList.Add(new PB.GNameValue { Index = 2, Value = "Tama" });
+            using (GameRun run = Open(2, null, r =>
+            {
+                r.Reply(NameCheck, new PB.AvgRoleNameCheckRet { IsPass = true });
+                r.Reply(PB.AvgBusiness.AvgRoleNameC, names);
+                r.Reply(Play, named);
+            }))
+            {
+                Tap(run, 201, 202);
+                StorySetNameUnit naming = UIStoryView.Instance.setNameStory;
+                Assert.Equal("Name the cat", naming.textTitle.text);
+                Assert.Equal("Mochi", naming.inputName.text);
+                Assert.False(UIStoryView.Instance.OnTriggerBtnClick(), "a tap must not pass over the name");
+                naming.btnRandom.onClick.Invoke();
+                Assert.True(run.Until(() => naming.inputName.text == "Tama"), "no random name");
+                Assert.Equal(1001, PB.AvgRoleName.Parser.ParseFrom(run.Requests(PB.AvgBusiness.AvgRoleNameC).Single().Payload).BookId);
+                Assert.True(run.Until(() => PB.AvgRoleNameCheck.Parser.ParseFrom(run.Requests(NameCheck).Last().Payload).RoleName == "Tama"), "name not checked");
+                naming.btnConfirm.onClick.Invoke();
+                Prompt(run, "Call the cat Tama?").conformButton.onClick.Invoke();
+
+                At(run, 203);
+                Assert.Equal("Tama", Sent(run, 202).InputContent);
+                Assert.Equal("Tama opens one eye and yawns.", UIStoryView.Instance.asideStory.textContent.curText.text);
+                Tap(run, 203, 204);
+                StoryInputUnit answer = UIStoryView.Instance.inputStory;
+                Assert.Equal("What is Mei pouring?", answer.textQuestion.text);
+                answer.inputAnswer.text = "tea";
+                answer.btnConfirm.onClick.Invoke();
+                At(run, 205);
+                Assert.Equal("tea", Sent(run, 204).InputContent);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void ANameTheCheckOrTheServerRejectsIsNotTaken()
+        {
+            PB.AvgRoleNameCheckRet dirty = new PB.AvgRoleNameCheckRet { IsPass = false };
+            dirty.DirtyWorld.Add("Mochi");
+            using (GameRun run = Open(2, null, r => { r.Reply(NameCheck, dirty); r.Fail(Play, PB.ErrorCode.AvgIllegalName); }))
+            {
+                Tap(run, 201, 202);
+                StorySetNameUnit naming = UIStoryView.Instance.setNameStory;
+                Assert.True(run.Until(() => naming.textTips.text == "This name cannot be used"), "the rejected name is not flagged");
+                naming.btnConfirm.onClick.Invoke();
+                Assert.True(Toast(run, "名字不能包含非法字符"));
+                int checks = run.Requests(NameCheck).Length;
+                naming.inputName.text = "Mochi Two";
+                Assert.Equal("This name cannot be used", naming.textTips.text);
+                Assert.Equal(checks, run.Requests(NameCheck).Length);
+
+                run.Reply(NameCheck, new PB.AvgRoleNameCheckRet { IsPass = true });
+                naming.inputName.text = "Tama";
+                Assert.True(run.Until(() => run.Requests(NameCheck).Length == checks + 1));
+                naming.btnConfirm.onClick.Invoke();
+                Prompt(run, "Call the cat Tama?").conformButton.onClick.Invoke();
+                Assert.True(Toast(run, "输入名字非法"), "the server's refusal is not shown");
+                Assert.Equal("This name cannot be used", naming.textTips.text);
+                Assert.Equal(202, UIStoryView.Instance.currentStoryData.StoryId);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        /// Plays the lottery scene of line 302: the drum turns, the ball shows, and a tap on it ends the draw.
+        static AdvOpt_Lottery Draw(GameRun run)
+        {
+            Tap(run, 301, 302);
+            AdvOpt_Lottery lottery = null;
+            Assert.True(run.Until(() => (lottery = UIStoryView.Instance.advanceOptionRt.GetComponentsInChildren<AdvOpt_Lottery>().FirstOrDefault()) != null), "no lottery");
+            Assert.False(UIStoryView.Instance.OnTriggerBtnClick(), "a tap must not pass over the lottery");
+            // The scene's prefab as its file holds it: the hint text in its own panel, and the drum's animator whose "open"
+            // plays the draw, at whose end the ball shows.
+            Transform panel = new GameObject("Hint", typeof(RectTransform)).transform;
+            panel.SetParent(lottery.transform, false);
+            lottery.m_txtDesp.transform.SetParent(panel, false);
+            RuntimeAnimatorController drum = new RuntimeAnimatorController();
+            drum.AddState("idle", 0f);
+            drum.AddState("open", 1f, ScriptableObject.CreateInstance<LotteryAnimEnd>());
+            drum.AddState("ball", 0f);
+            drum.AddTransition("idle", "open", "open");
+            drum.AddTransition("open", "ball", null);
+            lottery.m_animator.runtimeAnimatorController = drum;
+            lottery.m_btnStartLottery.onClick.Invoke();
+            Assert.True(run.Until(() => lottery.m_txtDesp.text == "点击号码球继续"), "the draw never ends");
+            float shown = Time.time;
+            run.Until(() => Time.time > shown + 1.5f);
+            lottery.m_btnResult.onClick.Invoke();
+            return lottery;
+        }
+
+        [Fact]
+        public void TheLotteryScenePlaysAndItsDrawGoesOnWithTheStory()
+        {
+            using (GameRun run = Open(3, null, r => r.Reply(Play, Next(303))))
+            {
+                AdvOpt_Lottery lottery = Draw(run);
+                At(run, 303);
+                Assert.Equal(0, Sent(run, 302).SelectIndex);
+                Assert.False(Sent(run, 302).IsCountdownTimeOut);
+                Assert.True(run.Until(() => lottery == null), "the lottery stays");
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void ATimedLotteryDrawnInTimeStopsItsTimerAndShowsTheServersRefusal()
+        {
+            using (GameRun run = Open(3, b => b.StoryPlay.StoryList.First(d => d.StoryId == 302).OptionList.Countdown = 4f,
+                r => r.Fail(Play, PB.ErrorCode.AvgSelectIndexError)))
+            {
+                AdvOpt_Lottery lottery = Draw(run);
+                Assert.True(Toast(run, "选择错误"), "the refusal is not shown");
+                UIGameTimer timer = lottery.GetComponentsInChildren<UIGameTimer>().Single();
+                string left = timer.timeText.text;
+                float done = Time.time;
+                run.Until(() => Time.time > done + 3f);
+                Assert.Equal(left, timer.timeText.text);
+                Assert.False(Sent(run, 302).IsCountdownTimeOut);
+                Assert.Single(run.Requests(Play));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        /// Waits until the mole game's round has run out of time and its result shows; the result's buttons by name.
+        static StopAnim_3 RoundOver(GameRun run)
+        {
+            MiniGame_3001 found = null;
+            Assert.True(run.Until(() => (found = WindowMgr.Instance.windowsParent.GetComponentInChildren<MiniGame_3001>()) != null, Frames), "no game");
+            Assert.True(run.Until(() => found.GetComponentsInChildren<ActorObject_3001>().Any(), Frames), "no mole comes up");
+            StopAnim_3 result = null;
+            Assert.True(run.Until(() => (result = found.GetComponentsInChildren<StopAnim_3>(true).Single()).gameObject.activeSelf, Frames), "no result");
+            Assert.Equal("0", found.GetComponentsInChildren<CountDown_1>(true).Single().textTime.text);
+            Assert.Equal("Not one! Again?", result.transform.Find("ResultContent/NpcTalkBg/Text").GetComponent<UnityEngine.UI.Text>().text);
+            run.Until(() => false, 30);
+            return result;
+        }
+
+        static void Press(StopAnim_3 result, string button)
+        {
+            Transform target = result.transform.Find("ResultContent/BottomBtnList/" + button);
+            PointerEventData press = new PointerEventData(EventSystem.current);
+            press.hovered.Add(target.gameObject);
+            ExecuteEvents.Execute(target.gameObject, press, ExecuteEvents.pointerDownHandler);
+            ExecuteEvents.Execute(target.gameObject, press, ExecuteEvents.pointerUpHandler);
+        }
+
+        [Fact]
+        public void TheMoleGameRunsOutOfTimeIsPlayedAgainAndItsScoreGoesOnWithTheStory()
+        {
+            using (GameRun run = Open(4, null, r => r.Reply(Play, Next(403))))
+            {
+                Tap(run, 401);
+                StopAnim_3 result = RoundOver(run);
+                MiniGame_3001 game = result.GetComponentInParent<MiniGame_3001>();
+                Assert.Equal(PB.AvgGameOperate.Start, Sent(run, 402).GameOperate);
+                Assert.False(UIStoryView.Instance.OnTriggerBtnClick(), "a tap must not pass over the game");
+                Press(result, "ButtonRestart");
+                Assert.True(run.Until(() => !result.gameObject.activeSelf), "no new round");
+                Assert.Equal(PB.AvgGameOperate.ReStart, Sent(run, 402).GameOperate);
+
+                Assert.Same(result, RoundOver(run));
+                Press(result, "ButtonContinue");
+                At(run, 403);
+                Assert.Equal(PB.AvgGameOperate.Finish, Sent(run, 402).GameOperate);
+                Assert.Equal(0, Sent(run, 402).Score);
+                Assert.True(run.Until(() => game == null), "the game stays");
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void PlayingTheMoleGameAgainWithTooFewDiamondsIsRefused()
+        {
+            using (GameRun run = Open(4, b => b.StoryPlay.StoryList.First(d => d.StoryId == 402).AvgGameData.RePlayCost = 150, r => r.Reply(Play, Next(403))))
+            {
+                Tap(run, 401);
+                StopAnim_3 result = RoundOver(run);
+                Press(result, "ButtonRestart");
+                Prompt(run, "缺少50个Diamond，是否前往商城购买？").cancelButton.onClick.Invoke();
+                run.Until(() => false, 30);
+                Assert.Equal(PB.AvgGameOperate.Start, Sent(run, 402).GameOperate);
+                Assert.True(result.gameObject.activeSelf);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void TheMenuShowsTheHistoryAndTheSettingsRereadsTheChapterAndLeavesTheStory()
+        {
+            using (GameRun run = Open(1, null, r => r.Reply(PB.AvgBusiness.BookInfoC, new PB.BookInfoRet { Book = new PB.HotBooksData { BookId = 1001 } })))
+            {
+                Tap(run, 101, 102);
+                UIStoryMainMenu menu = UIStoryView.Instance.m_storyMainMenu;
+                menu.m_btnReview.onClick.Invoke();
+                PopupStoryHistory history = null;
+                Assert.True(run.Until(() => (history = run.Window<PopupStoryHistory>(PopupStoryHistory.AssetName)) != null), "no history");
+                Assert.Equal(new[] { "The rain stopped just as the kettle began to sing." },
+                    history.scrollRect.content.GetComponentsInChildren<StoryHistoryItem>().Select(i => i.storyPlot.content));
+                run.Until(() => false, 2);
+                history.btnClose.onClick.Invoke();
+                menu.m_btnSetting.onClick.Invoke();
+                PopupSettings settings = null;
+                Assert.True(run.Until(() => (settings = run.Window<PopupSettings>("PopupSettings")) != null), "no settings");
+                run.Until(() => false, 2);
+                settings.btnClose.onClick.Invoke();
+                Assert.True(run.Until(() => run.Requests(PB.AvgBusiness.SettingRequestC).Length == 1), "settings not saved");
+
+                menu.m_btnReRead.onClick.Invoke();
+                Prompt(run, "Start this chapter again from the beginning?").conformButton.onClick.Invoke();
+                Assert.True(run.Until(() => run.Requests(PB.AvgBusiness.ChapterRereadC).Length == 1, Frames), "no reread request");
+                At(run, 101);
+                UIStoryView.Instance.m_storyMainMenu.m_btnBack.onClick.Invoke();
+                Assert.True(run.Until(() => UIStoryView.Instance == null, Frames), "the story stays");
+                Assert.Single(run.Requests(PB.AvgBusiness.AvgCloseC));
+                Assert.NotNull(run.Page<UIPageHome>());
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+    }
+}
