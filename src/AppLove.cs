@@ -86,6 +86,20 @@ public class AppLove : MonoBehaviour
         UnitySingleton<Script.Services.JPushWrapper.JPushWrapper>.Instance.Initialize(false);
     }
 
+    /// <summary>
+    /// Coming back to the app: the clipboard may hold a code copied outside, and a pending
+    /// third-party sign-in is told the player returned.
+    /// </summary>
+    void OnApplicationFocus(bool hasFocus)
+    {
+        if (Instance != this || !hasFocus)
+        {
+            return;
+        }
+        Singleton<GameDataMgr>.Instance.ClipBoardContent = UniPasteBoard.GetClipBoardString();
+        GameEventMgr.Instance.FireEvent(GameEvent.GAME_WEBPLAYER_APPLICATION_FOCUS);
+    }
+
     void OnDestroy()
     {
         if (Instance == this)

@@ -11,4 +11,9 @@ public static class UniPasteBoard
         clipboard = text ?? string.Empty;
         Debug.Log("Clipboard: " + clipboard);
     }
+
+    public static string GetClipBoardString()
+    {
+        return clipboard;
+    }
 }

@@ -25,13 +25,12 @@ namespace Game.Tests
             return new Google.Protobuf.MessageParser<T>(() => new T()).ParseFrom(run.Requests(code).Last().Payload);
         }
 
-        /// A new launch (its own statics) with the server's replies set by `replies`, run to the home page.
+        /// A launch with the server's replies set by `replies`, run to the home page.
         static GameRun Home(System.Action<GameRun> replies = null)
         {
             var run = new GameRun();
             try
             {
-                GameRun.NewProcess();
                 if (replies != null) replies(run);
                 run.StartToHome();
                 run.Until(() => false, 5); // the page's parts start (and wire their buttons) on the next frame
@@ -314,7 +313,8 @@ namespace Game.Tests
             using (var run = Home(r => r.Reply(AvgBusiness.ExchangeCouponC, new ExchangeCouponRet { ItemList = { Item(5, 3) } })))
             {
                 var prompt = CDKey(run);
-                Singleton<GameDataMgr>.Instance.ClipBoardContent = "code: AB12C-3D4E-5F6G7 !"; // the copied text changes
+                UniPasteBoard.SetClipBoardString("code: AB12C-3D4E-5F6G7 !"); // copied outside, then back to the app
+                Engine.SendApplicationFocus(true);
                 Assert.Equal("AB12C-3D4E-5F6G7", prompt.inputCode.text);
                 prompt.btnConfirm.onClick.Invoke();
                 Assert.Contains("count:1", Open<UIGetRewards>(run, UIGetRewards.AssetName).GetWindowValue());
