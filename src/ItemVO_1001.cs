@@ -1,11 +1,11 @@
 using UnityEngine;
 
-/// <summary>
-/// Data MiniGame_1001 keeps on an item node: the item's index and the sound it plays.
-/// </summary>
 public class ItemVO_1001 : MonoBehaviour
 {
     public int index;
-    public string soundFxName;
+    /// <summary>
+    /// This is paired with soundFxSeries to locate the click sound.
+    /// </summary>
+    public string soundFxName; // 点击音效名字(无后缀)
     public string soundFxSeries;
 }
