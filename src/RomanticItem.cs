@@ -15,10 +15,6 @@ public class RomanticItem : MonoBehaviour
     ItemInstance m_itemData;
     Action<ItemInstance> m_clickCallback;
 
-    /// <summary>
-    /// Each call adds another click listener, so reinitialising the same cell makes one click fire
-    /// the callback several times.
-    /// </summary>
     public void InitWith(ItemInstance item, Action<ItemInstance> callback, BookObjectMgr objCache)
     {
         m_itemData = item;
@@ -29,6 +25,7 @@ public class RomanticItem : MonoBehaviour
         DealItems(objCache);
 
         Button btn = gameObject.GetComponent<Button>();
+        btn.onClick.RemoveListener(OnClick);
         btn.onClick.AddListener(OnClick);
 
     }
