@@ -15,7 +15,6 @@ namespace Game.Tests
         static GameRun Launch(bool enterGame = true)
         {
             var run = new GameRun(enterGame);
-            GameRun.NewProcess();
             return run;
         }
 

@@ -9,7 +9,7 @@ namespace Game.Tests
     [Collection("Engine")]
     public class RoomRankTests
     {
-        static GameRun Launch() { var run = new GameRun(); GameRun.NewProcess(); run.StartToHome(); return run; }
+        static GameRun Launch() { var run = new GameRun(); run.StartToHome(); return run; }
 
         static T Sent<T>(GameRun run, AvgBusiness code) where T : Google.Protobuf.IMessage<T>, new()
         {

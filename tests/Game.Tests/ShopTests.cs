@@ -17,7 +17,6 @@ namespace Game.Tests
         static GameRun Launch()
         {
             var run = new GameRun();
-            GameRun.NewProcess();
             return run;
         }
 

@@ -16,7 +16,6 @@ namespace Game.Tests
         static GameRun Run(Action<GameRun> before = null, bool toHome = true)
         {
             var run = new GameRun();
-            GameRun.NewProcess();
             if (before != null) before(run);
             if (toHome) run.StartToHome(); else Engine.LoadScene(Player.Scenes.Login);
             return run;
