@@ -42,6 +42,23 @@ namespace Player
                 return;
             }
 
+            BuildAppRoot();
+
+            var update = new GameObject("Checkupdate");
+            update.AddComponent<Checkupdate>().patchSteps = update.AddComponent<PatchSteps>();
+
+            if (Current.enterGame)
+            {
+                var user = new GameObject("PlayerUser");
+                Object.DontDestroyOnLoad(user);
+                user.AddComponent<EnterGameTap>();
+            }
+        }
+
+        /// The objects kept for the whole run: the app root (config with the run's URLs, bundles, AppLove) and the
+        /// window root (UI camera, canvas, window manager, share panel, round messages, touch effect).
+        public static void BuildAppRoot()
+        {
             var root = new GameObject("AppRoot");
             var config = root.AddComponent<GlobalConfigMgr>();
             config.allAppUrls = new List<AppUrl>
@@ -94,16 +111,6 @@ namespace Player
             var touch = new GameObject("TouchEffect", typeof(RectTransform)).AddComponent<TouchEffect>();
             touch.transform.SetParent(canvas.transform, false);
             touch.m_clickPrefab = Engine.CreatePrefab("ClickEffect", typeof(RectTransform));
-
-            var update = new GameObject("Checkupdate");
-            update.AddComponent<Checkupdate>().patchSteps = update.AddComponent<PatchSteps>();
-
-            if (Current.enterGame)
-            {
-                var user = new GameObject("PlayerUser");
-                Object.DontDestroyOnLoad(user);
-                user.AddComponent<EnterGameTap>();
-            }
         }
 
         /// Scene 2: the main scene.

@@ -1,47 +1,25 @@
 using System;
 using System.IO;
-using AssetBundles.Manager;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
-    /// The app root and the window root as the Player's login scene builds them (stubs/Player/Scenes.cs), with the shipped
+    /// The app root and the window root the Player's login scene builds (stubs/Player/Scenes.cs), with the shipped
     /// data/ folder as StreamingAssets, so windows open from the "System" manifest's placeholder prefabs.
     /// </summary>
     internal static class UiScene
     {
-        public static void Build(string root)
+        public static void Build(string root, string server = null)
         {
             Engine.Root = root;
             Engine.Reset();
             GameRun.NewProcess();
-            Engine.StreamingAssets = DataFolder();
-            Engine.Build(() =>
-            {
-                var app = new GameObject("AppRoot");
-                app.AddComponent<GlobalConfigMgr>();
-                app.AddComponent<AssetBundleManager>();
-                app.AddComponent<AppLove>();
-
-                var uiRoot = new GameObject("UIRoot", typeof(RectTransform));
-                var camera = new GameObject("UICamera", typeof(Camera));
-                camera.transform.SetParent(uiRoot.transform, false);
-                var canvas = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas), typeof(CanvasScaler));
-                canvas.transform.SetParent(uiRoot.transform, false);
-                var windows = new GameObject("Windows", typeof(RectTransform));
-                windows.transform.SetParent(canvas.transform, false);
-                var top = new GameObject("Top", typeof(RectTransform));
-                top.transform.SetParent(canvas.transform, false);
-                var windowMgr = uiRoot.AddComponent<WindowMgr>();
-                windowMgr.uiCamera = camera.GetComponent<Camera>();
-                windowMgr.canvas = canvas.GetComponent<Canvas>();
-                windowMgr.scaler = canvas.GetComponent<CanvasScaler>();
-                windowMgr.windowsParent = windows.transform;
-                windowMgr.topParent = top.transform;
-            });
+            Player.Settings settings = new Player.Settings { data = GameRun.RepoData };
+            if (server != null) settings.server = server;
+            Player.Scenes.Register(settings);
+            Engine.Build(Player.Scenes.BuildAppRoot);
             Engine.Step();
         }
 
@@ -49,11 +27,6 @@ namespace Game.Tests
         {
             Engine.Reset();
             Engine.StreamingAssets = null;
-        }
-
-        static string DataFolder()
-        {
-            return GameRun.RepoData;
         }
 
         public static void Frames(int n)

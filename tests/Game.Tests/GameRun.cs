@@ -101,7 +101,8 @@ namespace Game.Tests
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
 
-        static void Copy(string from, string to)
+        /// Copies a folder with everything in it.
+        public static void Copy(string from, string to)
         {
             Directory.CreateDirectory(to);
             foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));

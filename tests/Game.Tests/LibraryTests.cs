@@ -21,12 +21,10 @@ namespace Game.Tests
 
         public LibraryTests()
         {
-            UiScene.Build(Path.Combine(dataDir, "unity-root"));
             server = new GameServer.Server(dataDir) { Log = TextWriter.Synchronized(serverLog) };
             server.Start();
-            GlobalConfigVO vo = UnitySingleton<GlobalConfigMgr>.Instance.GConfigVO;
-            vo.bundleCdnUrl = server.BaseUrl + "cdn/";
-            vo.completeBundle = 2; // the app shipped without every bundle: chapters download theirs
+            UiScene.Build(Path.Combine(dataDir, "unity-root"), server.BaseUrl);
+            UnitySingleton<GlobalConfigMgr>.Instance.GConfigVO.completeBundle = 2; // the app shipped without every bundle: chapters download theirs
         }
 
         public void Dispose()

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using Google.Protobuf;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
@@ -21,52 +20,19 @@ namespace Game.Tests
         private const string Series = "demo";
         private const int MaxFrames = 3000;
 
-        private readonly string dataDir;
-        private readonly GameServer.Server server;
+        private readonly GameRun run = new GameRun();
 
         public StoryTests()
         {
-            dataDir = Path.Combine(Path.GetTempPath(), "story-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dataDir, "server", "game"));
-            // The story's replies, and the CDN files the chapter downloads.
-            foreach (PB.AvgBusiness code in new[] { PB.AvgBusiness.ReadBookC, PB.AvgBusiness.AvgPlayBusinessC })
-            {
-                CopyFromRepo(Path.Combine("server", "game", (int)code + ".bin"));
-            }
-            CopyFromRepo("AssetBundles/Android/Public/theme1");
-            foreach (string file in Directory.GetFiles(Path.Combine(RepoData, "AssetBundles/Android/Books", Series)))
-            {
-                CopyFromRepo(Path.GetRelativePath(RepoData, file));
-            }
-            Reply(PB.AvgBusiness.LoginC, LoginReply());
-
-            server = new GameServer.Server(dataDir) { Log = TextWriter.Null };
-            server.Start();
-            Engine.Reset();
-            GameRun.NewProcess();
-            Engine.Root = Path.Combine(dataDir, "unity-root");
-            Player.Scenes.Register(new Player.Settings { server = server.BaseUrl, data = RepoData });
+            // The CDN files the chapter downloads, and the login the story needs.
+            foreach (string folder in new[] { "Public", "Books/" + Series })
+                GameRun.Copy(Path.Combine(GameRun.RepoData, "AssetBundles/Android", folder), Path.Combine(run.Dir, "AssetBundles/Android", folder));
+            run.Reply(PB.AvgBusiness.LoginC, LoginReply());
         }
 
         public void Dispose()
         {
-            server.Dispose();
-            Engine.Reset();
-            try { Directory.Delete(dataDir, true); } catch (IOException) { }
-        }
-
-        private static string RepoData { get { return GameRun.RepoData; } }
-
-        private void CopyFromRepo(string relative)
-        {
-            string to = Path.Combine(dataDir, relative);
-            Directory.CreateDirectory(Path.GetDirectoryName(to));
-            File.Copy(Path.Combine(RepoData, relative), to, true);
-        }
-
-        private void Reply(PB.AvgBusiness code, IMessage body)
-        {
-            File.WriteAllBytes(Path.Combine(dataDir, "server", "game", (int)code + ".bin"), body.ToByteArray());
+            run.Dispose();
         }
 
         /// What the login reply gives the story: play speeds, the player's settings and auto-play times.
@@ -149,7 +115,7 @@ namespace Game.Tests
             Open(1);
 
             WaitForLine(101);
-            PB.ReadBook read = PB.ReadBook.Parser.ParseFrom(server.Received.First(r => r.MsgId == (int)PB.AvgBusiness.ReadBookC).Payload);
+            PB.ReadBook read = PB.ReadBook.Parser.ParseFrom(run.Requests(PB.AvgBusiness.ReadBookC).First().Payload);
             Assert.Equal(BookId, read.BookId);
             Assert.Equal(1, read.ChapterId);
             Assert.Equal("The rain stopped just as the kettle began to sing.", UIStoryView.Instance.asideStory.textContent.curText.text);
@@ -161,7 +127,7 @@ namespace Game.Tests
             Choose(0);
 
             WaitForLine(103);
-            PB.AvgPlayBusiness sent = server.Received.Where(r => r.MsgId == (int)PB.AvgBusiness.AvgPlayBusinessC)
+            PB.AvgPlayBusiness sent = run.Requests(PB.AvgBusiness.AvgPlayBusinessC)
                 .Select(r => PB.AvgPlayBusiness.Parser.ParseFrom(r.Payload)).First();
             Assert.Equal(102, sent.StoryId);
             Assert.Equal(0, sent.SelectIndex);
