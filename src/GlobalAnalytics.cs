@@ -9,7 +9,6 @@ public class GlobalAnalytics : UnitySingleton<GlobalAnalytics>
 {
     private string account = string.Empty;
     private string gameServer = string.Empty;
-    private Dictionary<string, object> gameVersion = new Dictionary<string, object>();
 
     public void Initalize()
     {
@@ -28,7 +27,7 @@ public class GlobalAnalytics : UnitySingleton<GlobalAnalytics>
 
     public void SetGameVersion(Dictionary<string, object> version)
     {
-        gameVersion = version;
+        Debug.LogFormat("[GlobalAnalytics] version {0}", string.Join(", ", version));
     }
 
     public void ItemPurchase(string item, int count, int cost)

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Shows a failed request's message to the player.
 /// </summary>
@@ -10,16 +8,6 @@ public static class MsgResponse_Extend
     /// </summary>
     public static void PromptMessage(this MsgResponse response, string text, string fromUi)
     {
-        string shown = text;
-        if (string.IsNullOrEmpty(shown))
-        {
-            shown = response.message;
-        }
-        if (string.IsNullOrEmpty(shown))
-        {
-            shown = string.Format("ErrorCode: {0}", response.errorCode);
-        }
-        Debug.LogWarningFormat("[Network] {0}: code {1}, {2}", fromUi, response.errorCode, shown);
-        UIPromptMessage.AddMessage(shown, fromUi);
+        NetworkMgr.PromptMessage((PB.ErrorCode)response.errorCode, response.message, text, fromUi);
     }
 }
