@@ -54,6 +54,12 @@ namespace Game.Tests
             return Server.Received.Where(r => r.MsgId == (int)code).ToArray();
         }
 
+        /// The last request the game server got with `code`, parsed.
+        public T Sent<T>(PB.AvgBusiness code) where T : IMessage<T>, new()
+        {
+            return new MessageParser<T>(() => new T()).ParseFrom(Requests(code).Last().Payload);
+        }
+
         public bool Until(Func<bool> done, int frames = 300)
         {
             return Engine.RunUntil(done, frames);

@@ -20,11 +20,6 @@ namespace Game.Tests
 
         static ItemInstance Item(int id, int count) { return new ItemInstance { Id = id, Count = count, Template = new ItemTemplate { Id = id, Name = "item" + id } }; }
 
-        static T Payload<T>(GameRun run, AvgBusiness code) where T : Google.Protobuf.IMessage<T>, new()
-        {
-            return new Google.Protobuf.MessageParser<T>(() => new T()).ParseFrom(run.Requests(code).Last().Payload);
-        }
-
         /// A launch with the server's replies set by `replies`, run to the home page.
         static GameRun Home(System.Action<GameRun> replies = null)
         {
@@ -53,7 +48,7 @@ namespace Game.Tests
         static UIBookInfo BookPage(GameRun run, int id)
         {
             Assert.True(run.Until(() => UIBookInfo.Instance != null && UIBookInfo.Instance.bookInfo != null && UIBookInfo.Instance.bookInfo.Book.BookId == id));
-            Assert.Equal(id, Payload<BookInfo>(run, AvgBusiness.BookInfoC).BookId);
+            Assert.Equal(id, run.Sent<BookInfo>(AvgBusiness.BookInfoC).BookId);
             return UIBookInfo.Instance;
         }
 
@@ -152,7 +147,7 @@ namespace Game.Tests
                 desc.transform.SetParent(info.m_bookDetailRoot, false);
                 info.m_btnDetail.onClick.Invoke();
                 Assert.True(run.Until(() => desc.txtHot.text == "热度 12"));
-                Assert.Equal(9101, Payload<ShareInfoRequest>(run, AvgBusiness.ShareInfoRequestC).BookId);
+                Assert.Equal(9101, run.Sent<ShareInfoRequest>(AvgBusiness.ShareInfoRequestC).BookId);
                 Assert.False(info.m_bookGatherRoot.gameObject.activeSelf);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -195,14 +190,14 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.BookInfoC, book);
                 slots[1].itemButton.onClick.Invoke();
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.BookInfoC).Length == 2 && UIBookInfo.Instance.m_topBanner.m_txtRead.text == "开始阅读"));
-                var change = Payload<ChangeSave>(run, AvgBusiness.ChangeSaveC);
+                var change = run.Sent<ChangeSave>(AvgBusiness.ChangeSaveC);
                 Assert.Equal(new[] { 10101, 2 }, new[] { change.BookId, change.SaveIndex });
                 Assert.True(slots[1].objCurrent.activeSelf);
 
                 setting.reReadChapterButton.onClick.Invoke();
                 Open<UIPromp>(run, "UIPromp").confirm2Button.onClick.Invoke();
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.ChapterRereadC).Any()));
-                var reread = Payload<ChapterReread>(run, AvgBusiness.ChapterRereadC);
+                var reread = run.Sent<ChapterReread>(AvgBusiness.ChapterRereadC);
                 Assert.Equal(new[] { 10101, 1 }, new[] { reread.BookId, reread.ChapterId });
                 Assert.Equal(EnterAvgSource.Save, reread.Source);
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -221,7 +216,7 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.BuySaveC, new BuySaveRet { SaveInfo = new BookSaveInfo { SaveIndex = 3, CurrentChapter = 1, CurrentChapterEnd = StoryOverType.Start } });
                 Open<UIPromp>(run, "UIPromp").confirm2Button.onClick.Invoke();
                 Assert.True(run.Until(() => slot.textChapter.text == "第1节"));
-                Assert.Equal(10102, Payload<BuySave>(run, AvgBusiness.BuySaveC).BookId);
+                Assert.Equal(10102, run.Sent<BuySave>(AvgBusiness.BuySaveC).BookId);
                 Assert.False(slot.objLock.activeSelf);
                 Assert.Contains("存档开启成功", Toast(run));
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -238,7 +233,7 @@ namespace Game.Tests
                 run.Page<UIPageHome>().bannerView.btnBanner.onClick.Invoke();
                 var preview = Open<UIPreviewNewBook>(run, "UIPreviewNewBook");
                 Assert.True(run.Until(() => preview.m_imgBook.sprite != null && preview.m_imgBook.sprite.name == "collection_cg_thum"));
-                Assert.Equal(36, Payload<PreviewNewBook>(run, AvgBusiness.PreviewNewBookC).ActivityId);
+                Assert.Equal(36, run.Sent<PreviewNewBook>(AvgBusiness.PreviewNewBookC).ActivityId);
                 run.Until(() => false, 20); // the enter animation ends
                 preview.m_btnBg.onClick.Invoke();
                 Assert.True(run.Until(() => run.Window<UIPreviewNewBook>("UIPreviewNewBook") == null));
@@ -318,7 +313,7 @@ namespace Game.Tests
                 Assert.Equal("AB12C-3D4E-5F6G7", prompt.inputCode.text);
                 prompt.btnConfirm.onClick.Invoke();
                 Assert.Contains("count:1", Open<UIGetRewards>(run, UIGetRewards.AssetName).GetWindowValue());
-                Assert.Equal("AB12C-3D4E-5F6G7", Payload<ExchangeCoupon>(run, AvgBusiness.ExchangeCouponC).Coupon);
+                Assert.Equal("AB12C-3D4E-5F6G7", run.Sent<ExchangeCoupon>(AvgBusiness.ExchangeCouponC).Coupon);
                 Assert.Null(run.Window<PromptCDKey>(PromptCDKey.AssetName));
                 Assert.Equal(0, Engine.ExceptionCount);
             }

@@ -11,11 +11,6 @@ namespace Game.Tests
     {
         static GameRun Launch() { var run = new GameRun(); run.StartToHome(); return run; }
 
-        static T Sent<T>(GameRun run, AvgBusiness code) where T : Google.Protobuf.IMessage<T>, new()
-        {
-            return new Google.Protobuf.MessageParser<T>(() => new T()).ParseFrom(run.Requests(code).Last().Payload);
-        }
-
         static ItemInstance Gold(int count) { return new ItemInstance { Id = 211, Count = count, Template = new ItemTemplate { Id = 211, Name = "Gold" } }; }
 
         static string Toast(GameRun run)
@@ -81,7 +76,7 @@ namespace Game.Tests
                 run.Window<PopupSetCharacterConfirm>("PopupSetCharacterConfirm").btnConfirm.onClick.Invoke();
 
                 Assert.True(run.Until(() => room.leftInfoName.text == "Mo" && !room.loadingTipsRoot.gameObject.activeSelf));
-                Assert.Equal(7, Sent<HouseRequest>(run, AvgBusiness.HouseRequestC).CharacterId);
+                Assert.Equal(7, run.Sent<HouseRequest>(AvgBusiness.HouseRequestC).CharacterId);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
@@ -101,19 +96,19 @@ namespace Game.Tests
                 room.changeDecorationBtn.onClick.Invoke();
                 Item(room.decorationItemListContentRoot, "52").Find("SetBtn").GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
                 Assert.True(run.Until(() => Item(room.decorationItemListContentRoot, "52").Find("CurrentFlag").gameObject.activeSelf));
-                Assert.Equal(52, Sent<ChangeDecoration>(run, AvgBusiness.ChangeDecorationC).Id);
+                Assert.Equal(52, run.Sent<ChangeDecoration>(AvgBusiness.ChangeDecorationC).Id);
                 var touch = room.spineTouchButton.GetComponent<UnityEngine.EventSystems.EventTrigger>();
                 touch.OnPointerDown(null);
                 Assert.True(room.spineAction.IsTalkDialogShowing());
                 touch.OnPointerDown(null);
                 Assert.True(run.Until(() => room.roomGift.canReceivObjct.activeInHierarchy));
-                Assert.Equal(2, Sent<HouseGameRequest>(run, AvgBusiness.HouseGameRequestC).Count);
+                Assert.Equal(2, run.Sent<HouseGameRequest>(AvgBusiness.HouseGameRequestC).Count);
                 room.roomGift.itemButton.onClick.Invoke();
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIGetRewards.AssetName)));
                 room.clothBtn.onClick.Invoke();
                 Item(room.clothItemListContentRoot, "42").GetComponent<RoomClothItemTemplate>().wearButton.onClick.Invoke();
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.SetClothesC).Length == 1));
-                Assert.Equal(42, Sent<SetClothes>(run, AvgBusiness.SetClothesC).ClothesId);
+                Assert.Equal(42, run.Sent<SetClothes>(AvgBusiness.SetClothesC).ClothesId);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
@@ -148,7 +143,7 @@ namespace Game.Tests
                 gift.sendOrBuyButton.onClick.Invoke();
                 var room = run.Page<UIRoom>();
                 Assert.True(run.Until(() => room.characterSpeakTxt.text == "Thank you!"));
-                var sent = Sent<GuardCharacter>(run, AvgBusiness.GuardCharacterC);
+                var sent = run.Sent<GuardCharacter>(AvgBusiness.GuardCharacterC);
                 Assert.Equal(new[] { 7, 301, 2 }, new[] { sent.CharacterId, sent.ItemList.Single().ItemId, sent.ItemList.Single().Count });
                 Assert.Equal("1", gift.itemsRoot.GetComponentsInChildren<RoomGuardItem>()[0].leftNumberText.text);
                 Assert.Empty(run.Requests(AvgBusiness.BuyGuardItemC));
@@ -191,7 +186,7 @@ namespace Game.Tests
 
                 UIRank wnd = null;
                 Assert.True(run.Until(() => (wnd = run.Window<UIRank>(UIRank.AssetName)) != null && wnd.commonRank.m_listTop3[0].m_txtName.text == "Mo"));
-                Assert.Equal(CharacterRankType.Week, Sent<CharacterRank>(run, AvgBusiness.CharacterRankC).Type);
+                Assert.Equal(CharacterRankType.Week, run.Sent<CharacterRank>(AvgBusiness.CharacterRankC).Type);
                 Assert.Equal("TA在榜首！一定要守住哦~", wnd.commonRank.m_txtGuardTip.text);
                 Assert.True(run.Until(() => wnd.commonRank.m_grid.GetComponentsInChildren<CommonCharacterRankItem>().Any(i => i.m_txtName.text == "Kai")));
                 wnd.commonRank.m_btnRule.onClick.Invoke();
@@ -238,7 +233,7 @@ namespace Game.Tests
                 items[0].m_btnGet.onClick.Invoke();
 
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIGetRewards.AssetName) && items[0].m_got.activeSelf));
-                Assert.Equal(1, Sent<GetTaskAward>(run, AvgBusiness.DailyTaskAwardC).TaskId);
+                Assert.Equal(1, run.Sent<GetTaskAward>(AvgBusiness.DailyTaskAwardC).TaskId);
                 Assert.True(Singleton<GameDataMgr>.Instance.HasRedTask); // the reached activity reward is still to claim
                 items[1].m_btnGoto.onClick.Invoke();
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIRank.AssetName) && !WindowMgr.Instance.isOpen("UIDailyQuest")));
@@ -259,7 +254,7 @@ namespace Game.Tests
                 Assert.Empty(run.Requests(AvgBusiness.DailyTaskAwardC));
                 marks[0].m_btnItem.onClick.Invoke();
                 Assert.True(run.Until(() => Toast(run) == "每日任务已领取"));
-                Assert.Equal(101, Sent<GetTaskAward>(run, AvgBusiness.DailyTaskAwardC).TaskId);
+                Assert.Equal(101, run.Sent<GetTaskAward>(AvgBusiness.DailyTaskAwardC).TaskId);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
@@ -294,7 +289,7 @@ namespace Game.Tests
                 sign.m_btnSignIn.onClick.Invoke();
 
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIGetRewards.AssetName)));
-                Assert.Equal(2, Sent<ContSignIn>(run, AvgBusiness.ContSignInC).SignInIndex);
+                Assert.Equal(2, run.Sent<ContSignIn>(AvgBusiness.ContSignInC).SignInIndex);
                 Assert.True(day3.objSigned.activeSelf);
                 Assert.Equal("Signed in 3 days", sign.m_txtSignCnt.text);
                 Assert.False(sign.m_btnSignIn.interactable);
@@ -338,7 +333,7 @@ namespace Game.Tests
                 finally { quicksdk.QuickSDK.PayResultForTests = quicksdk.QuickSDK.PayAnswer.Cancel; }
 
                 Assert.True(run.Until(() => Item(list.transform, "501").GetComponent<LimitPurchaseItem>().objBought.activeSelf));
-                var sent = Sent<LimitPurchaseSuc>(run, AvgBusiness.LimitPurchaseSucC);
+                var sent = run.Sent<LimitPurchaseSuc>(AvgBusiness.LimitPurchaseSucC);
                 Assert.Equal(new object[] { 501, "SEQ-9" }, new object[] { sent.ShopActivityId, sent.Sequence });
                 Assert.Equal(0, Engine.ExceptionCount);
             }

@@ -42,11 +42,6 @@ namespace Game.Tests
 
         static void StartWith(GameRun run, params ItemInstance[] coins) { StartWith(run, Login(coins)); }
 
-        static T Sent<T>(GameRun run, AvgBusiness code) where T : Google.Protobuf.IMessage<T>, new()
-        {
-            return new Google.Protobuf.MessageParser<T>(() => new T()).ParseFrom(run.Requests(code).Last().Payload);
-        }
-
         static T Opened<T>(GameRun run, string assetName) where T : WindowBase
         {
             T wnd = null;
@@ -166,8 +161,8 @@ namespace Game.Tests
 
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIPreviewGraphics.AssetName) && run.Requests(AvgBusiness.BookInfoC).Length == 1));
                 run.Until(() => false, 10);
-                Assert.Equal(7, Sent<ActorHome>(run, AvgBusiness.ActorHomeC).CharacterId);
-                Assert.Equal(71, Sent<SetNew>(run, AvgBusiness.SetNewC).CollectionId); // seen: the book's marks are fetched again
+                Assert.Equal(7, run.Sent<ActorHome>(AvgBusiness.ActorHomeC).CharacterId);
+                Assert.Equal(71, run.Sent<SetNew>(AvgBusiness.SetNewC).CollectionId); // seen: the book's marks are fetched again
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
@@ -224,10 +219,10 @@ namespace Game.Tests
                 wnd.m_btnRead.onClick.Invoke();
 
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.ReadBookC).Length == 1));
-                var read = Sent<ReadBook>(run, AvgBusiness.ReadBookC);
+                var read = run.Sent<ReadBook>(AvgBusiness.ReadBookC);
                 Assert.Equal(new[] { 1002, 5 }, new[] { read.BookId, read.ChapterId });
                 Assert.Equal(EnterAvgSource.Romantic, read.Source);
-                Assert.Equal(81, Sent<SetNew>(run, AvgBusiness.SetNewC).CollectionId);
+                Assert.Equal(81, run.Sent<SetNew>(AvgBusiness.SetNewC).CollectionId);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
@@ -254,13 +249,13 @@ namespace Game.Tests
                 list.tabpageAll.ClickItemByIndex(0); // new outfits come first
                 var single = Opened<UIGachaClothesSingle>(run, UIGachaClothesSingle.AssetName);
                 Assert.True(run.Until(() => single.textProg.text == "0/1"));
-                Assert.Equal(42, Sent<GachaClothes>(run, AvgBusiness.GachaClothesC).ClothesId);
+                Assert.Equal(42, run.Sent<GachaClothes>(AvgBusiness.GachaClothesC).ClothesId);
                 Assert.Equal("1", single.textTicket1.text);
                 single.btnGachaOne.onClick.Invoke();
 
                 Opened<PromptGachaSuccess>(run, PromptGachaSuccess.AssetName).btnClose.onClick.Invoke(); // after the pieces' animation
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen("UIGachaReward")));
-                Assert.Equal(42, Sent<GachaOne>(run, AvgBusiness.GachaOneC).ClothesId);
+                Assert.Equal(42, run.Sent<GachaOne>(AvgBusiness.GachaOneC).ClothesId);
                 Assert.Equal(new[] { "0", "1/1" }, new[] { single.textTicket1.text, single.textProg.text });
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -290,7 +285,7 @@ namespace Game.Tests
                 toy.m_btnGacha.onClick.Invoke();
 
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen("UIGetRewards")));
-                var sent = Sent<ToyGaCha>(run, AvgBusiness.ToyGaChaC);
+                var sent = run.Sent<ToyGaCha>(AvgBusiness.ToyGaChaC);
                 Assert.Equal(new[] { 1002, 7, 1 }, new[] { sent.BookId, sent.CharacterId, sent.Times });
                 Assert.Equal(50, Singleton<GameDataMgr>.Instance.coinItemMgr.GetItemCount(ItemType.Gold));
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -317,7 +312,7 @@ namespace Game.Tests
                 Opened<PopupShopConfirm>(run, "PopupShopConfirm").btnConfirm.onClick.Invoke();
 
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(NameConst.UIShopProBuySuccessPopup)));
-                var sent = Sent<ShopBuyCommonItemRequest>(run, AvgBusiness.ShopBuyCommonItemRequestC);
+                var sent = run.Sent<ShopBuyCommonItemRequest>(AvgBusiness.ShopBuyCommonItemRequestC);
                 Assert.Equal(new[] { 601, 1, 111 }, new[] { sent.ShopId, sent.Num, sent.CurrencyType });
                 Assert.Equal(new[] { 30, 205 }, new[] { Diamonds, Singleton<GameDataMgr>.Instance.coinItemMgr.GetItemCount(ItemType.Gold) });
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -437,8 +432,8 @@ namespace Game.Tests
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.ShopBuyItemRequestC).Length == 1 && !WindowMgr.Instance.isOpen(UINetLoading.AssetName)));
                 run.Until(() => false, 60);
 
-                Assert.Equal(501, Sent<ShopBuyDiamondRequest>(run, AvgBusiness.ShopBuyDiamondRequestC).ShopId);
-                var item = Sent<ShopBuyItemRequest>(run, AvgBusiness.ShopBuyItemRequestC);
+                Assert.Equal(501, run.Sent<ShopBuyDiamondRequest>(AvgBusiness.ShopBuyDiamondRequestC).ShopId);
+                var item = run.Sent<ShopBuyItemRequest>(AvgBusiness.ShopBuyItemRequestC);
                 Assert.Equal(new[] { 502, 502 }, new[] { item.ShopId, item.ItemId });
                 Assert.Single(run.Requests(AvgBusiness.ShopQueryItemRequestC)); // only the start's repair query
                 Assert.False(WindowMgr.Instance.isOpen(NameConst.UIShopProBuySuccessPopup));
@@ -462,7 +457,7 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.ShopQueryItemRequestC, Delivered(110));
 
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(NameConst.UIShopProBuySuccessPopup)));
-                var query = Sent<ShopQueryItemRequest>(run, AvgBusiness.ShopQueryItemRequestC);
+                var query = run.Sent<ShopQueryItemRequest>(AvgBusiness.ShopQueryItemRequestC);
                 Assert.Equal("SEQ-1", query.Sequence);
                 Assert.StartsWith("desktop-order-", query.OrderNumber);
                 Assert.False(query.IsRepairOrder);
@@ -481,7 +476,7 @@ namespace Game.Tests
                 var shop = OpenMoneyShop(run);
                 run.Fail(AvgBusiness.ShopQueryItemRequestC, (ErrorCode)2207, "not delivered");
                 BuyPaid(run, BuyButton(shop, 501), () => run.Requests(AvgBusiness.ShopQueryItemRequestC).Length == 2 && !WindowMgr.Instance.isOpen(UINetLoading.AssetName));
-                string orderNumber = Sent<ShopQueryItemRequest>(run, AvgBusiness.ShopQueryItemRequestC).OrderNumber;
+                string orderNumber = run.Sent<ShopQueryItemRequest>(AvgBusiness.ShopQueryItemRequestC).OrderNumber;
                 Assert.Equal(50, Diamonds);
 
                 File.Delete(Path.Combine(run.Dir, "server", "game", (int)AvgBusiness.ShopQueryItemRequestC + ".err"));
@@ -492,7 +487,7 @@ namespace Game.Tests
                 login.loginThird.onClick.Invoke();
 
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.ShopQueryItemRequestC).Length == 3, 900));
-                var repair = Sent<ShopQueryItemRequest>(run, AvgBusiness.ShopQueryItemRequestC);
+                var repair = run.Sent<ShopQueryItemRequest>(AvgBusiness.ShopQueryItemRequestC);
                 Assert.True(repair.IsRepairOrder);
                 Assert.Equal("SEQ-1", repair.Sequence);
                 Assert.Equal(orderNumber, repair.OrderNumber);
