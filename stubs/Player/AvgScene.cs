@@ -23,8 +23,8 @@ namespace Player
             {
                 s_hooked = true;
                 var next = Engine.AssetFactory;
-                Engine.AssetFactory = (name, type) =>
-                    name == RootPrefab && (type == typeof(GameObject) || type == typeof(Object)) ? BuildStage(true) : next(name, type);
+                Engine.AssetFactory = (name, type, layout) =>
+                    name == RootPrefab && (type == typeof(GameObject) || type == typeof(Object)) ? BuildStage(true) : next(name, type, layout);
             }
             NameBackgroundScripts(settings.DataFolder);
         }

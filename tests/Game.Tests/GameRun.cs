@@ -73,6 +73,14 @@ namespace Game.Tests
                 throw new Exception("home page not reached");
         }
 
+        /// A tap on a button as the screen shows it: refused when the button is hidden or can't be pressed.
+        public static void Tap(UnityEngine.UI.Button button)
+        {
+            if (button == null || !button.gameObject.activeInHierarchy || !button.IsInteractable())
+                throw new Exception((button == null ? "no button" : button.name) + " can't be tapped");
+            button.onClick.Invoke();
+        }
+
         public T Window<T>(string assetName) where T : WindowBase
         {
             return WindowMgr.Instance == null ? null : WindowMgr.Instance.GetWindow(assetName) as T;

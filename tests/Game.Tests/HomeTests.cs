@@ -58,12 +58,10 @@ namespace Game.Tests
             return wnd == null ? "" : wnd.GetWindowValue();
         }
 
-        /// The tab bar's button, set to the tab as the prefab sets each of its buttons, clicked.
+        /// The tab bar's button for the page, tapped.
         static void Tab(GameRun run, PageType page)
         {
-            TabButton tab = run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons[0];
-            tab.pageType = page;
-            tab.itemButton.onClick.Invoke();
+            GameRun.Tap(run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons.Single(t => t.pageType == page).itemButton);
         }
 
         [Fact]

@@ -136,7 +136,7 @@ namespace Game.Tests
                     RankList = { new GuardRankItem { RankIndex = 1, NickName = "Ann", HeadIconItem = Gold(1), HeadFrameItem = Gold(1) } } };
                 run.Reply(AvgBusiness.GuardRankC, rank);
                 run.Reply(AvgBusiness.RankDiscussInfoC, new RankDiscussInfoRet { DiscussList = { new CharacterDiscussStruct { CharacterId = 7 } } });
-                var row = ((GameObject)Engine.AssetFactory(UIGuardRankItem.AssetName, typeof(GameObject))).GetComponent<UIGuardRankItem>();
+                var row = ((GameObject)Engine.AssetFactory(UIGuardRankItem.AssetName, typeof(GameObject), null)).GetComponent<UIGuardRankItem>();
                 row.rankIndexImg = Enumerable.Range(1, 4).Select(i => row.transform.Find("Badge" + i).gameObject).ToArray(); // the prefab's four rank badges
                 var gift = GiftPanel(run, new[] { 301, 3, 10 }, new[] { 302, 0, 50 });
                 gift.addItemButton.onClick.Invoke();
@@ -265,7 +265,7 @@ namespace Game.Tests
             var signIn = new ContSignInList { SignInIndex = 2, SignInCount = 2 };
             for (int i = 0; i < 7; i++) signIn.SignIinList.Add(new ContSignInStruct { Index = i, Award = Gold(10 * (i + 1)) });
             run.Reply(AvgBusiness.GetOperationsPageC, new GetOperationsPageRet { ContSignInList = signIn, GoodsList = { offers } });
-            var prefab = ((GameObject)Engine.AssetFactory(UIOperateActivity.AssetName, typeof(GameObject))).GetComponent<UIOperateActivity>();
+            var prefab = ((GameObject)Engine.AssetFactory(UIOperateActivity.AssetName, typeof(GameObject), null)).GetComponent<UIOperateActivity>();
             Transform days = prefab.m_continueSignIn.m_itemRoot;
             days.Find("Text").SetParent(days.parent, false); // the prefab's sign-in row holds its seven days only
             for (int i = 1; i <= 7; i++) days.Find("Day" + i);

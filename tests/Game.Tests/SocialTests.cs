@@ -149,7 +149,7 @@ namespace Game.Tests
             run.Reply(AvgBusiness.GetGameFriendsListC, new GetGameFriendsListRet { ShareInfo = new ShareInfo(), FriendsList = { friends } });
             run.Reply(AvgBusiness.DailyTaskListC, new GetTaskListRet { DailyTaskList = { new TaskInstance {
                 Template = new TaskTemplate { TaskId = 5, Name = "Add a friend", TotalCount = 1, JumpTo = JumpTo.Friend } } } });
-            var prefab = (GameObject)Engine.AssetFactory("UIFriend", typeof(GameObject));
+            var prefab = (GameObject)Engine.AssetFactory("UIFriend", typeof(GameObject), null);
             prefab.transform.Find("MainPanel/AddFriend").gameObject.SetActive(false); // the prefab holds its add popup hidden
             Personal(run).btnDailyTask.onClick.Invoke();
             var quests = Open<UIDailyQuest>(run, "UIDailyQuest");

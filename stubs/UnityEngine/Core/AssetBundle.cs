@@ -54,12 +54,28 @@ namespace UnityEngine
             Object o;
             if (m_loaded.TryGetValue(key, out o) && o != null) return o;
             o = FromEntry(name, type);
-            if (o == null && Engine.AssetFactory != null) o = Engine.AssetFactory(name, type);
+            if (o == null && Engine.AssetFactory != null) o = Engine.AssetFactory(name, type, LayoutOf(name));
             if (o != null && !type.IsInstanceOfType(o)) o = null;
             m_loaded[key] = o;
             return o;
         }
 
+
+        /// Stand-in only: a prefab's layout in a plain bundle file, the indented lines after the line that names the asset.
+        string[] LayoutOf(string name)
+        {
+            if (m_data == null || m_zip != null) return null;
+            List<string> r = null;
+            foreach (string raw in Encoding.UTF8.GetString(m_data).Split('\n'))
+            {
+                string line = raw.TrimEnd('\r');
+                bool indented = line.Length > 0 && char.IsWhiteSpace(line[0]);
+                if (r != null && !indented && line.Trim().Length > 0) break;
+                if (r != null && indented) r.Add(line.Trim());
+                else if (r == null && line == name) r = new List<string>();
+            }
+            return r == null ? null : r.ToArray();
+        }
 
         public void Unload(bool unloadAllLoadedObjects)
         {

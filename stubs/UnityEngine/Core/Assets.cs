@@ -331,7 +331,7 @@ namespace UnityEngine
                     string f = Path.Combine(Engine.ResourcesPath, path + ext);
                     if (File.Exists(f)) { o = new TextAsset(File.ReadAllBytes(f), Path.GetFileName(path)); break; }
                 }
-            if (o == null && Engine.AssetFactory != null) o = Engine.AssetFactory(path, systemTypeInstance);
+            if (o == null && Engine.AssetFactory != null) o = Engine.AssetFactory(path, systemTypeInstance, null);
             if (o != null && !systemTypeInstance.IsInstanceOfType(o)) o = null;
             s_cache[key] = o;
             return o;

@@ -1,8 +1,8 @@
 // Stand-in for Unity's Instantiate (engine not rebuilt): clones a hierarchy the way Unity's serializer does.
 // New GameObjects and components are made; serialized fields (public or [SerializeField], of serializable types) are copied,
 // references to objects inside the cloned hierarchy point at their clones, other references stay. Non-serialized fields
-// keep their constructor values, and UnityEvents start without runtime listeners, as in Unity. Engine-side classes
-// (UnityEngine assemblies) have all their fields copied.
+// keep their constructor values, and UnityEvents start without runtime listeners, as in Unity; their persistent calls point
+// at the clones. Engine-side classes (UnityEngine assemblies) have all their fields copied.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -142,7 +142,14 @@ namespace UnityEngine
             if (o != null) { Object m; return m_map.TryGetValue(o, out m) ? m : o; }
             Type t = v.GetType();
             if (t.IsPrimitive || t.IsEnum || v is string) return v;
-            if (v is Events.UnityEventBase) return Activator.CreateInstance(t, true);
+            Events.UnityEventBase ev = v as Events.UnityEventBase;
+            if (ev != null)
+            {
+                Events.UnityEventBase ne = (Events.UnityEventBase)Activator.CreateInstance(t, true);
+                foreach (Events.UnityEventBase.PersistentCall p in ev.m_persistent)
+                    ne.AddPersistentListener((Object)Copy(p.target, engine, depth), p.method, p.argument);
+                return ne;
+            }
             if (depth > 8) return engine ? v : null;
             Array arr = v as Array;
             if (arr != null)

@@ -39,7 +39,7 @@ namespace UnityEngine
         /// Scene builders by name, used by LoadScene (what a Unity scene file would hold).
         public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
         /// Makes assets that have no file (Resources.Load, AssetBundle.LoadAsset): (name or path, asked type) -> asset or null.
-        public static Func<string, Type, Object> AssetFactory = DefaultAsset;
+        public static Func<string, Type, string[], Object> AssetFactory = DefaultAsset;
         /// Where Debug output goes (default: the console).
         public static Action<LogType, string> LogHandler = ConsoleLog;
 
@@ -221,7 +221,7 @@ namespace UnityEngine
         /// A prefab asset: lives outside the scene (not found, gets no messages) until Instantiate clones it.
         public static GameObject CreatePrefab(string name, params Type[] components) { return new GameObject(name, true, components); }
 
-        static Object DefaultAsset(string path, Type type)
+        static Object DefaultAsset(string path, Type type, string[] layout)
         {
             string n = Path.GetFileNameWithoutExtension(path ?? "");
             if (type == typeof(GameObject) || type == typeof(Object)) { GameObject g = CreatePrefab(n); g.m_blank = true; return g; }
