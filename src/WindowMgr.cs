@@ -87,6 +87,29 @@ public class WindowMgr : MonoBehaviour
         {
             UpdateResolution();
         }
+        if (Input.GetKeyDown(KeyCode.Escape))
+        {
+            OnPressEscKey();
+        }
+    }
+
+    /// <summary>
+    /// The back key goes to the current window's SpecialExitWindow, which decides what it does
+    /// (the main window asks whether to quit; Ignore does nothing). A window without one, or no
+    /// window, leaves it unanswered.
+    /// </summary>
+    private void OnPressEscKey()
+    {
+        WindowBase current;
+        if (!TryGetCurrentWindow(out current))
+        {
+            return;
+        }
+        SpecialExitWindow exit = current.GetComponent<SpecialExitWindow>();
+        if (exit != null)
+        {
+            exit.OnPressEscKey();
+        }
     }
 
     void OnDestroy()

@@ -97,6 +97,9 @@ namespace Player
             renderCanvas.transform.SetParent(uiShare.transform, false);
             new GameObject("BookNameTxt", typeof(RectTransform), typeof(Text)).transform.SetParent(renderCanvas.transform, false);
             Engine.FillSerializedFields(uiShare.AddComponent(typeof(AppLove).Assembly.GetType("UIShare")));
+            // The canvas is drawn by the UI camera, which maps screen points to it (touches, the mini-games' cameras).
+            canvas.GetComponent<Canvas>().renderMode = RenderMode.ScreenSpaceCamera;
+            canvas.GetComponent<Canvas>().worldCamera = camera.GetComponent<Camera>();
             var windowMgr = uiRoot.AddComponent<WindowMgr>();
             windowMgr.uiCamera = camera.GetComponent<Camera>();
             windowMgr.canvas = canvas.GetComponent<Canvas>();
@@ -110,7 +113,9 @@ namespace Player
             // The touch effect layer is an object of its own: it is switched off and on (TouchEffect.Enable) by itself.
             var touch = new GameObject("TouchEffect", typeof(RectTransform)).AddComponent<TouchEffect>();
             touch.transform.SetParent(canvas.transform, false);
+            // Its click effect prefab holds the particle that plays where the finger touches.
             touch.m_clickPrefab = Engine.CreatePrefab("ClickEffect", typeof(RectTransform));
+            Engine.CreatePrefab("Particle", typeof(RectTransform), typeof(ParticleContrller)).transform.SetParent(touch.m_clickPrefab.transform, false);
         }
 
         /// Scene 2: the main scene.

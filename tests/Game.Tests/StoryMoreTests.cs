@@ -12,12 +12,12 @@ namespace Game.Tests
     [Collection("Engine")]
     public class StoryMoreTests
     {
-        const int Frames = 3000;
-        const PB.AvgBusiness Play = PB.AvgBusiness.AvgPlayBusinessC, NameCheck = PB.AvgBusiness.AvgRoleNameCheckC;
+        internal const int Frames = 3000;
+        internal const PB.AvgBusiness Play = PB.AvgBusiness.AvgPlayBusinessC, NameCheck = PB.AvgBusiness.AvgRoleNameCheckC;
 
         /// The game at home, then the chapter: its lines come from the book's chapter file, the book's names from its
         /// name file, the rest of the reply (theme, values, resources) from the repo's ReadBook reply.
-        static GameRun Open(int chapter, Action<PB.ReadBookRet> book = null, Action<GameRun> replies = null)
+        internal static GameRun Open(int chapter, Action<PB.ReadBookRet> book = null, Action<GameRun> replies = null)
         {
             GameRun run = new GameRun();
             string demo = Path.Combine(GameRun.RepoData, "Books", "demo");
@@ -42,7 +42,7 @@ namespace Game.Tests
         }
 
         /// Steps until the story shows that line and waits for the player.
-        static void At(GameRun run, int storyId)
+        internal static void At(GameRun run, int storyId)
         {
             Assert.True(run.Until(() => UIStoryView.Instance != null && UIStoryView.Instance.currentStoryData != null
                 && UIStoryView.Instance.currentStoryData.StoryId == storyId && story.play.StoryEventMgr.Instance.curPlayEvent != null
@@ -50,7 +50,7 @@ namespace Game.Tests
         }
 
         /// A tap on the story screen at that line, then the next line shown, if given.
-        static void Tap(GameRun run, int storyId, int next = 0)
+        internal static void Tap(GameRun run, int storyId, int next = 0)
         {
             At(run, storyId);
             UIStoryView.Instance.btnTrigger.onClick.Invoke();
@@ -58,7 +58,7 @@ namespace Game.Tests
         }
 
         /// The last story step sent to the server for that line.
-        static PB.AvgPlayBusiness Sent(GameRun run, int storyId)
+        internal static PB.AvgPlayBusiness Sent(GameRun run, int storyId)
         {
             return run.Requests(Play).Select(r => PB.AvgPlayBusiness.Parser.ParseFrom(r.Payload)).Last(p => p.StoryId == storyId);
         }
@@ -78,7 +78,7 @@ namespace Game.Tests
                 && run.Window<UIPromptMessage>(UIPromptMessage.AssetName).GetWindowValue() == "content:" + text);
         }
 
-        static PB.AvgPlayBusinessRet Next(int storyId)
+        internal static PB.AvgPlayBusinessRet Next(int storyId)
         {
             return new PB.AvgPlayBusinessRet { StoryPlay = new PB.AvgStoryPlay { NextStoryId = storyId } };
         }
@@ -226,7 +226,7 @@ namespace Game.Tests
             return result;
         }
 
-        static void Press(StopAnim_3 result, string button)
+        internal static void Press(StopAnim_3 result, string button)
         {
             Transform target = result.transform.Find("ResultContent/BottomBtnList/" + button);
             PointerEventData press = new PointerEventData(EventSystem.current);

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 39-44: settings, push, new-player guide, UGC maker, GM console, exit prompt.
+    // Jobs 39-43: settings, push, new-player guide, UGC maker, GM console (the exit prompt, job 44: InputTests).
     [Collection("Engine")]
     public class SystemTests
     {
@@ -214,26 +214,6 @@ namespace Game.Tests
                 run.Fail(AvgBusiness.GmC, ErrorCode.Failed, "no such item");
                 RTC.Core.RtConsole.Instance.Execute("item.add 9 1");
                 Assert.True(Toast(run, "no such item"));
-                Assert.Equal(0, Engine.ExceptionCount);
-            }
-        }
-
-        [Fact]
-        public void EscOnTheMainWindowAsksAndQuitsOnlyOnConfirm()
-        {
-            using (var run = Run())
-            {
-                // The main window's exit handler, as its prefab carries it (nothing here reads the Esc key).
-                var exit = run.Window<UIManagePage>(UIManagePage.AssetName).gameObject.AddComponent<SpecialExitWindow>();
-                exit.m_exitType = WindowExitType.ExitGame;
-                exit.OnPressEscKey();
-                var prompt = Open<UIPromp>(run, "UIPromp");
-                Assert.Equal("是否退出游戏？", prompt.tipsText.text);
-                prompt.cancel2Button.onClick.Invoke();
-                Assert.False(Engine.QuitRequested);
-                exit.OnPressEscKey();
-                Open<UIPromp>(run, "UIPromp").confirm2Button.onClick.Invoke();
-                Assert.True(Engine.QuitRequested);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }

@@ -87,7 +87,18 @@ namespace UnityEngine
             Coroutines.RunEndOfFrame();
             RunDestroys();
             PlayerPrefs.Flush();
+            Input.EndFrame();
         }
+
+        // ---- input: the person's finger and keys, for the next frame ----
+        /// A finger (and the left mouse button) goes down at a screen position (pixels, origin bottom left).
+        public static void TouchDown(Vector2 screen) { Input.SetTouch(TouchPhase.Began, screen); }
+        /// The finger held down moves to a screen position.
+        public static void TouchMove(Vector2 screen) { Input.SetTouch(TouchPhase.Moved, screen); }
+        /// The finger is lifted where it is.
+        public static void TouchUp() { Input.SetTouch(TouchPhase.Ended, Input.mousePosition); }
+        /// A key is pressed (KeyCode.Escape is the phone's back key).
+        public static void PressKey(KeyCode key) { Input.SetKey(key); }
 
         /// Steps until Application.Quit was called or maxFrames ran; returns the frames run.
         public static int Run(int maxFrames)
@@ -129,6 +140,7 @@ namespace UnityEngine
             PlayerPrefs.Forget();
             Time.ResetClock();
             QuitRequested = false;
+            Input.Clear();
             ExceptionCount = 0;
             ErrorCount = 0;
         }

@@ -1,5 +1,5 @@
-// Stand-in for Unity's Input and IMGUI (engine not rebuilt): headless, so no input (mouse at 0, no touches, keys never down)
-// and immediate-mode GUI calls draw nothing and report no clicks.
+// Stand-in for Unity's Input and IMGUI (engine not rebuilt): Input reports the one finger and the keys the host gives
+// (Engine.TouchDown/TouchMove/TouchUp/PressKey); immediate-mode GUI calls draw nothing and report no clicks.
 using System;
 
 namespace UnityEngine
@@ -15,15 +15,40 @@ namespace UnityEngine
         public TouchPhase phase { get; set; }
     }
 
+    // One finger, as the host gives it (Engine.TouchDown/TouchMove/TouchUp), read as touch 0 and as the left mouse button
+    // (Unity simulates the mouse with touches); a key pressed (Engine.PressKey) is down for one frame.
     public static class Input
     {
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
-        public static int touchCount { get { return 0; } }
-        public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
-        public static bool GetKeyDown(KeyCode key) { return false; }
+        static Vector2 s_pos, s_delta;
+        static TouchPhase s_phase;
+        static bool s_touching;
+        static KeyCode s_key;
+        public static Vector3 mousePosition { get { return s_pos; } }
+        public static int touchCount { get { return s_touching ? 1 : 0; } }
+        public static Touch GetTouch(int index)
+        {
+            if (index != 0 || !s_touching) throw new ArgumentException("Index out of bounds.");
+            return new Touch { position = s_pos, deltaPosition = s_delta, phase = s_phase };
+        }
+        public static bool GetMouseButton(int button) { return button == 0 && s_touching && s_phase != TouchPhase.Ended; }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && s_touching && s_phase == TouchPhase.Began; }
+        public static bool GetMouseButtonUp(int button) { return button == 0 && s_touching && s_phase == TouchPhase.Ended; }
+        public static bool GetKeyDown(KeyCode key) { return key != KeyCode.None && key == s_key; }
+
+        internal static void SetTouch(TouchPhase phase, Vector2 pos)
+        {
+            s_delta = phase == TouchPhase.Began ? Vector2.zero : pos - s_pos;
+            s_pos = pos; s_phase = phase; s_touching = true;
+        }
+        internal static void SetKey(KeyCode key) { s_key = key; }
+        /// After a frame: a began or moved finger stays still, a lifted one is gone, the key is up.
+        internal static void EndFrame()
+        {
+            if (s_phase == TouchPhase.Ended) s_touching = false;
+            else if (s_touching) { s_phase = TouchPhase.Stationary; s_delta = Vector2.zero; }
+            s_key = KeyCode.None;
+        }
+        internal static void Clear() { s_touching = false; s_key = KeyCode.None; s_pos = s_delta = Vector2.zero; }
     }
 
     public enum TouchScreenKeyboardType { Default = 0, ASCIICapable = 1, NumbersAndPunctuation = 2, URL = 3, NumberPad = 4, PhonePad = 5, NamePhonePad = 6, EmailAddress = 7 }

@@ -1,0 +1,78 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    // The person's finger and keys as the host gives them (Engine.TouchDown/TouchMove/TouchUp/PressKey): a mole hit in the
+    // story's mole game, a drawing scene, the back key on the home page.
+    [Collection("Engine")]
+    public class InputTests
+    {
+        /// Where the screen shows a part of the window root: the UI camera maps it.
+        static Vector2 OnScreen(Transform part)
+        {
+            return RectTransformUtility.WorldToScreenPoint(WindowMgr.Instance.uiCamera, part.position);
+        }
+
+        /// A finger down at a screen point for a frame, then lifted.
+        static void Touch(GameRun run, Vector2 at)
+        {
+            Engine.TouchDown(at);
+            run.Until(() => false, 1);
+            Engine.TouchUp();
+            run.Until(() => false, 1);
+        }
+
+        [Fact]
+        public void ATouchOnARisenMoleHitsItAndTheResultAndTheStoryGetItsScore()
+        {
+            using (GameRun run = StoryMoreTests.Open(4, null, r => r.Reply(StoryMoreTests.Play, StoryMoreTests.Next(403))))
+            {
+                StoryMoreTests.Tap(run, 401);
+                MiniGame_3001 game = null;
+                ActorObject_3001 mole = null;
+                Assert.True(run.Until(() => (game = WindowMgr.Instance.windowsParent.GetComponentInChildren<MiniGame_3001>()) != null
+                    && (mole = game.GetComponentsInChildren<ActorObject_3001>().FirstOrDefault()) != null, StoryMoreTests.Frames), "no mole comes up");
+                Touch(run, OnScreen(mole.transform));
+                StopAnim_3 result = null;
+                Assert.True(run.Until(() => (result = game.GetComponentsInChildren<StopAnim_3>(true).Single()).gameObject.activeSelf,
+                    StoryMoreTests.Frames), "no result");
+                Assert.Equal("Well caught!", result.transform.Find("ResultContent/NpcTalkBg/Text").GetComponent<UnityEngine.UI.Text>().text);
+                run.Until(() => false, 30);
+                StoryMoreTests.Press(result, "ButtonContinue");
+                StoryMoreTests.At(run, 403);
+                Assert.Equal(10, StoryMoreTests.Sent(run, 402).Score);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        /// The back key, and the exit prompt it brings up.
+        static UIPromp Back(GameRun run)
+        {
+            Engine.PressKey(KeyCode.Escape);
+            UIPromp prompt = null;
+            Assert.True(run.Until(() => (prompt = run.Window<UIPromp>("UIPromp")) != null && prompt.gameObject.activeSelf), "no exit prompt");
+            run.Until(() => false, 15); // its enter animation, during which it takes no answer
+            return prompt;
+        }
+
+        [Fact]
+        public void TheBackKeyOnTheHomePageAsksToQuitAndQuitsOnlyOnYes()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.StartToHome();
+                UIPromp prompt = Back(run);
+                Assert.Equal("是否退出游戏？", prompt.tipsText.text);
+                GameRun.Tap(prompt.cancel2Button);
+                Assert.True(run.Until(() => run.Window<UIPromp>("UIPromp") == null), "the prompt stays");
+                Assert.False(Engine.QuitRequested);
+                Assert.NotNull(run.Page<UIPageHome>());
+                GameRun.Tap(Back(run).confirm2Button);
+                Assert.True(Engine.QuitRequested);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+    }
+}
