@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -162,9 +163,9 @@ public class WindowMgr : MonoBehaviour
     #region 打开窗口
 
     /// <summary>
-    /// Opens the window, or brings it back if it is already open or hidden, then calls callback
-    /// with it. The prefab comes from the "System" manifest; while that manifest is not loaded yet
-    /// it is requested first and the window opens once it arrives.
+    /// Opens the window, or brings it back if it is already open, hidden or closing, then calls
+    /// callback with it. The prefab comes from the "System" manifest; while that manifest is not
+    /// loaded yet it is requested first and the window opens once it arrives.
     /// </summary>
     public void ShowWindow<T>(string assetName, Callback<T> callback = null, string fromUi = "NULL") where T : WindowBase
     {
@@ -173,6 +174,7 @@ public class WindowMgr : MonoBehaviour
         {
             T wnd = opened as T;
             BringToFront(assetName, opened);
+            StartCoroutine(KeepOpen(opened as WindowAnimator));
             if (callback != null)
             {
                 callback(wnd);
@@ -306,6 +308,25 @@ public class WindowMgr : MonoBehaviour
         if (hasLast && lastWnd.mAssetName != assetName)
         {
             lastWnd.Hide();
+        }
+    }
+
+    /// <summary>
+    /// A window asked for while it is closing opens again as a live window: when it plays its exit
+    /// animation now, or has begun it by the end of this frame (a prompt's button runs the callback
+    /// that asks for the prompt again before it closes the prompt), it plays its enter animation
+    /// again instead of being destroyed when the exit ends.
+    /// </summary>
+    private IEnumerator KeepOpen(WindowAnimator wnd)
+    {
+        for (int i = 0; i < 2 && wnd != null && wnd.m_animator != null; i++)
+        {
+            if (wnd.m_animator.GetCurrentAnimatorStateInfo(0).IsName("exit"))
+            {
+                wnd.m_animator.Play("enter");
+                yield break;
+            }
+            yield return new WaitForEndOfFrame();
         }
     }
 

@@ -125,6 +125,11 @@ namespace Game.Tests
                 Assert.True(NotSignedIn(run));
                 opened.confirm1Button.onClick.Invoke();
                 Assert.True(run.Until(() => run.Window<UINotice>("UINotice") == null, 60));
+                // the login asks again through the same prompt, which was closing: it stays open
+                Assert.Same(opened, Open<UIPromp>(run, "UIPromp"));
+                Assert.Equal("Could not get the server settings. Please try again.", opened.tipsText.text);
+                opened.confirm1Button.onClick.Invoke();
+                Assert.True(AtLoginList(run));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
@@ -294,6 +299,28 @@ namespace Game.Tests
                 prompt.confirm2Button.onClick.Invoke();
                 Assert.True(Home(run));
                 Assert.Equal("UINotice\nUINoticeBanner\n", File.ReadAllText(Patched("uinotice").Single()));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void FailedPatchDownloadOffersARetryThatDownloadsIt()
+        {
+            using (var run = Launch())
+            {
+                Cdn(run, "uinotice", "UINotice\nUINoticeBanner\n");
+                string bundle = Path.Combine(run.Dir, "AssetBundles/Android/System/uinotice");
+                File.Move(bundle, bundle + ".away"); // the CDN misses the file
+                Engine.LoadScene(Player.Scenes.Login);
+                var prompt = Open<UIPromp>(run, "UIPromp");
+                prompt.confirm2Button.onClick.Invoke();
+                // the failure prompt opens into the Wi-Fi prompt while that one closes, and stays
+                Assert.True(run.Until(() => prompt.tipsText.text == "下载失败，请重试", 300));
+                Assert.Same(prompt, Open<UIPromp>(run, "UIPromp"));
+                File.Move(bundle + ".away", bundle);
+                prompt.confirm1Button.onClick.Invoke();
+                Assert.True(Home(run));
+                Assert.Single(Patched("uinotice"));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
