@@ -173,7 +173,7 @@ public class UIBookSetting : WindowBase, GuideBase
                 var param = new AvgPlayParam
                 {
                     bookId = curBookId,
-                    chapterId = curChapterIndex,
+                    chapterId = 1,
                     saveIndex = curBookSaveIndex,
                     bookSeriesName = bookInfo.ResSeriesName,
                     readType = BookReadType.ReadType_ReReadBook,

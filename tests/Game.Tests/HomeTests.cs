@@ -205,6 +205,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void RereadingTheWholeBookStartsTheStoryAtChapterOne()
+        {
+            using (var run = Home(r => r.Reply(AvgBusiness.HomeRequestC, new HomeRequestRet { ExtraBookList = new BookInfoList(),
+                HotBookList = new BookInfoList { BookList = { new HomeBookInfo { BookId = 10103 } } } })))
+            {
+                run.Reply(AvgBusiness.BookInfoC, Book(10103, "Tea")); // its slot is at chapter 2
+                var read = ReadBookRet.Parser.ParseFrom(System.IO.File.ReadAllBytes(System.IO.Path.Combine(run.Dir, "server", "game", (int)AvgBusiness.ReadBookC + ".bin")));
+                run.Reply(AvgBusiness.BookRereadC, new BookRereadRet { BookRet = read });
+                run.Page<UIPageHome>().GetComponentInChildren<HomeBookItem>().itemButton.onClick.Invoke();
+                BookPage(run, 10103).m_topBanner.btnRecord.onClick.Invoke();
+                Open<UIBookSetting>(run, UIBookSetting.AssetName).reReadBookButton.onClick.Invoke();
+                Open<UIPromp>(run, "UIPromp").confirm2Button.onClick.Invoke();
+                Assert.True(run.Until(() => Singleton<AvgStoryCtrl>.Instance.bookId == 10103));
+                Assert.Equal(1, Singleton<AvgStoryCtrl>.Instance.chapterId);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
         public void AnUnboughtSlotIsBoughtOnlyAfterTheOfferIsAccepted()
         {
             using (var run = Home())
