@@ -108,7 +108,6 @@ public class UIFreshmanSignIn : WindowAnimator
         {
             return;
         }
-        btnSignIn.interactable = false;
         Singleton<BusinessMgr>.Instance.activityBusiness.RequestSignIn(OnSignIn);
     }
 

@@ -301,6 +301,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void NewbieSignInRefusedByTheServerCanBeTriedAgain()
+        {
+            using (var run = Home(r => { SignInDue(r, new GetSignInInfoRet { SignInCount = 1, AwardList = { Item(1, 10), Item(2, 20) } }); r.Fail(AvgBusiness.SignInC, ErrorCode.ActivityInvalid); }))
+            {
+                var signIn = Open<UIFreshmanSignIn>(run, UIFreshmanSignIn.AssetName);
+                Assert.True(run.Until(() => signIn.btnSignIn.interactable));
+                signIn.btnSignIn.onClick.Invoke();
+                Assert.True(run.Until(() => Toast(run).Contains("无效的活动")));
+                Assert.True(signIn.btnSignIn.interactable);
+                System.IO.File.Delete(System.IO.Path.Combine(run.Dir, "server", "game", (int)AvgBusiness.SignInC + ".err"));
+                run.Reply(AvgBusiness.SignInC, new SignInRet { Award = { Item(2, 20) } });
+                signIn.btnSignIn.onClick.Invoke();
+                Assert.Contains("count:1", Open<UIGetRewards>(run, UIGetRewards.AssetName).GetWindowValue());
+                Assert.Equal(2, run.Requests(AvgBusiness.SignInC).Length);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
         public void SignInAlreadyDoneTodayClosesItselfAndTheAdvertFollows()
         {
             using (var run = Home(r => SignInDue(r, new GetSignInInfoRet { SignInCount = 3, IsSignIn = true }, "collection_cv_thum")))
