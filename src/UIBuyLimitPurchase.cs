@@ -55,7 +55,6 @@ public class UIBuyLimitPurchase : WindowAnimator
 
     void OnClickBuyBtn()
     {
-        btnBuy.interactable = false;
         XMonoSingleton<ShopProBuyLogic>.Instance.RMBBuyItemRequest(itemData.ShopActivityId, 0, OnPayFinish);
     }
 

@@ -338,5 +338,26 @@ namespace Game.Tests
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
+
+        [Fact]
+        public void LimitedOfferPaymentCancelledLeavesTheBuyButtonOn()
+        {
+            using (var run = Launch())
+            {
+                long now = Singleton<GameTimeMgr>.Instance.ServerTimeStamp();
+                var list = OperationsPage(run, new LimitPurchaseStruct { ShopActivityId = 501, ShowIndex = 1, EndTimestamp = now + 3600 }).m_limitPurchase;
+                run.Reply(AvgBusiness.ShopBuyItemRequestC, new ShopBuyItemRequestRet { Sequence = "SEQ-9", ProductId = "offer501", Amount = 6 });
+                list.GetComponentInChildren<LimitPurchaseItem>().btnItem.onClick.Invoke();
+                UIBuyLimitPurchase buy = null;
+                Assert.True(run.Until(() => (buy = run.Window<UIBuyLimitPurchase>(UIBuyLimitPurchase.AssetName)) != null));
+                Engine.Step();
+                buy.btnBuy.onClick.Invoke(); // the billing stand-in answers unpaid
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.ShopBuyItemRequestC).Length == 1 && !WindowMgr.Instance.isOpen(UINetLoading.AssetName)));
+                run.Until(() => false, 30);
+                Assert.True(buy.btnBuy.interactable);
+                Assert.Empty(run.Requests(AvgBusiness.LimitPurchaseSucC));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
     }
 }
