@@ -203,6 +203,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void RereadingTheWholeBookStartsTheStoryAtChapterOne()
+        {
+            using (var run = Home(r => r.Reply(AvgBusiness.HomeRequestC, new HomeRequestRet { ExtraBookList = new BookInfoList(),
+                HotBookList = new BookInfoList { BookList = { new HomeBookInfo { BookId = 10103 } } } })))
+            {
+                run.Reply(AvgBusiness.BookInfoC, Book(10103, "Tea")); // its slot is at chapter 2
+                var read = ReadBookRet.Parser.ParseFrom(System.IO.File.ReadAllBytes(System.IO.Path.Combine(run.Dir, "server", "game", (int)AvgBusiness.ReadBookC + ".bin")));
+                run.Reply(AvgBusiness.BookRereadC, new BookRereadRet { BookRet = read });
+                run.Page<UIPageHome>().GetComponentInChildren<HomeBookItem>().itemButton.onClick.Invoke();
+                BookPage(run, 10103).m_topBanner.btnRecord.onClick.Invoke();
+                Open<UIBookSetting>(run, UIBookSetting.AssetName).reReadBookButton.onClick.Invoke();
+                Open<UIPromp>(run, "UIPromp").confirm2Button.onClick.Invoke();
+                Assert.True(run.Until(() => Singleton<AvgStoryCtrl>.Instance.bookId == 10103));
+                Assert.Equal(1, Singleton<AvgStoryCtrl>.Instance.chapterId);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
         public void AnUnboughtSlotIsBoughtOnlyAfterTheOfferIsAccepted()
         {
             using (var run = Home())
@@ -275,6 +294,25 @@ namespace Game.Tests
                 Assert.False(Singleton<BusinessMgr>.Instance.advertBusiness.showAdvert);
                 advert.btnClose.onClick.Invoke();
                 Assert.True(run.Until(() => run.Window<UIAdvert>(UIAdvert.AssetName) == null));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void NewbieSignInRefusedByTheServerCanBeTriedAgain()
+        {
+            using (var run = Home(r => { SignInDue(r, new GetSignInInfoRet { SignInCount = 1, AwardList = { Item(1, 10), Item(2, 20) } }); r.Fail(AvgBusiness.SignInC, ErrorCode.ActivityInvalid); }))
+            {
+                var signIn = Open<UIFreshmanSignIn>(run, UIFreshmanSignIn.AssetName);
+                Assert.True(run.Until(() => signIn.btnSignIn.interactable));
+                signIn.btnSignIn.onClick.Invoke();
+                Assert.True(run.Until(() => Toast(run).Contains("无效的活动")));
+                Assert.True(signIn.btnSignIn.interactable);
+                System.IO.File.Delete(System.IO.Path.Combine(run.Dir, "server", "game", (int)AvgBusiness.SignInC + ".err"));
+                run.Reply(AvgBusiness.SignInC, new SignInRet { Award = { Item(2, 20) } });
+                signIn.btnSignIn.onClick.Invoke();
+                Assert.Contains("count:1", Open<UIGetRewards>(run, UIGetRewards.AssetName).GetWindowValue());
+                Assert.Equal(2, run.Requests(AvgBusiness.SignInC).Length);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
