@@ -22,13 +22,8 @@ namespace Game.Tests
         /// The list item the game named `name` (looked up without Find, which makes any child asked of a blank part).
         static Transform Item(Transform list, string name) { return list.Cast<Transform>().FirstOrDefault(t => t.name == name && t.gameObject.activeSelf); }
 
-        /// Puts a part in a row of its own, as the prefab holds it (the code shows and hides the part's parent).
-        static void InOwnRow(Component part)
-        {
-            var row = new GameObject(part.name + "Row", typeof(RectTransform));
-            row.transform.SetParent(part.transform.parent, false);
-            part.transform.SetParent(row.transform, false);
-        }
+        /// The tab bar's button for the page, tapped.
+        static void Tab(GameRun run, PageType page) { GameRun.Tap(run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons.Single(t => t.pageType == page).itemButton); }
 
         // A room (demo book's bundle "demo_room": outfit model "mo_home", decoration "room_tea") wearing outfit 41 of 41-42
         // and decoration 51 of 51-52; character 0 is an empty room.
@@ -50,11 +45,9 @@ namespace Game.Tests
         static UIRoom OpenRoom(GameRun run, HouseRequestRet home)
         {
             run.Reply(AvgBusiness.HouseRequestC, home);
-            UIManagePage.OpenWith(PageType.PageRoom);
+            Tab(run, PageType.PageRoom);
             var room = run.Page<UIRoom>();
-            room.characterSpeakRoot.gameObject.SetActive(false); // the speech bubble starts hidden in the prefab
-            InOwnRow(room.roomGuard.priceText);
-            InOwnRow(room.roomGift.countdownText);
+            Assert.False(room.characterSpeakRoot.gameObject.activeSelf);
             float settled = Time.time + 1f; // past the page's slide-in, which asks for the room again
             Assert.True(home.CharacterId == 0 || run.Until(() => Time.time > settled && room.leftInfoName.text == home.Name && !room.loadingTipsRoot.gameObject.activeSelf));
             return room;
@@ -68,12 +61,12 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.CharacterListC, new CharacterListRet { Characters = { new CharacterItem { CharacterId = 7, Name = "Mo" } } });
                 var room = OpenRoom(run, Room(0, "", GameState.NotGet));
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(PopupSetCharacterTips.AssetName)));
-                run.Window<PopupSetCharacterTips>(PopupSetCharacterTips.AssetName).setCharacterOKBtn.onClick.Invoke();
+                GameRun.Tap(run.Window<PopupSetCharacterTips>(PopupSetCharacterTips.AssetName).setCharacterOKBtn);
                 Assert.True(run.Until(() => Item(room.roomCharacterList.characterListContentRoot, "7") != null));
-                Item(room.roomCharacterList.characterListContentRoot, "7").Find("SetBtn").GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+                GameRun.Tap(Item(room.roomCharacterList.characterListContentRoot, "7").Find("SetBtn").GetComponent<UnityEngine.UI.Button>());
                 run.Reply(AvgBusiness.HouseRequestC, Room(7, "Mo", GameState.GetGift));
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen("PopupSetCharacterConfirm")));
-                run.Window<PopupSetCharacterConfirm>("PopupSetCharacterConfirm").btnConfirm.onClick.Invoke();
+                GameRun.Tap(run.Window<PopupSetCharacterConfirm>("PopupSetCharacterConfirm").btnConfirm);
 
                 Assert.True(run.Until(() => room.leftInfoName.text == "Mo" && !room.loadingTipsRoot.gameObject.activeSelf));
                 Assert.Equal(7, run.Sent<HouseRequest>(AvgBusiness.HouseRequestC).CharacterId);
@@ -93,8 +86,8 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.GetGameBagRequestC, new GetGameBagRequestRet { Items = { Gold(5) }, Game = new HouseGame { State = GameState.CdTime, CdTime = 99 } });
                 run.Reply(AvgBusiness.SetClothesC, new SetClothesRet { CharacterClothes = new CharacterCloth { CurrentClothId = 42, DefaultClothId = 41 } });
                 var room = OpenRoom(run, home);
-                room.changeDecorationBtn.onClick.Invoke();
-                Item(room.decorationItemListContentRoot, "52").Find("SetBtn").GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+                GameRun.Tap(room.changeDecorationBtn);
+                GameRun.Tap(Item(room.decorationItemListContentRoot, "52").Find("SetBtn").GetComponent<UnityEngine.UI.Button>());
                 Assert.True(run.Until(() => Item(room.decorationItemListContentRoot, "52").Find("CurrentFlag").gameObject.activeSelf));
                 Assert.Equal(52, run.Sent<ChangeDecoration>(AvgBusiness.ChangeDecorationC).Id);
                 var touch = room.spineTouchButton.GetComponent<UnityEngine.EventSystems.EventTrigger>();
@@ -103,10 +96,10 @@ namespace Game.Tests
                 touch.OnPointerDown(null);
                 Assert.True(run.Until(() => room.roomGift.canReceivObjct.activeInHierarchy));
                 Assert.Equal(2, run.Sent<HouseGameRequest>(AvgBusiness.HouseGameRequestC).Count);
-                room.roomGift.itemButton.onClick.Invoke();
+                GameRun.Tap(room.roomGift.itemButton);
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIGetRewards.AssetName)));
-                room.clothBtn.onClick.Invoke();
-                Item(room.clothItemListContentRoot, "42").GetComponent<RoomClothItemTemplate>().wearButton.onClick.Invoke();
+                GameRun.Tap(room.clothBtn);
+                GameRun.Tap(Item(room.clothItemListContentRoot, "42").GetComponent<RoomClothItemTemplate>().wearButton);
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.SetClothesC).Length == 1));
                 Assert.Equal(42, run.Sent<SetClothes>(AvgBusiness.SetClothesC).ClothesId);
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -121,7 +114,7 @@ namespace Game.Tests
                 guard.ItemList.Add(new ItemInstance { Id = i[0], Count = i[1], Template = new ItemTemplate { Id = i[0], Guard = new ItemGuard { EffectCount = 10, Price = i[2] } } });
             run.Reply(AvgBusiness.GetGuardItemsC, guard);
             var room = OpenRoom(run, Room(7, "Mo", GameState.CdTime));
-            room.giftBtn.onClick.Invoke();
+            GameRun.Tap(room.giftBtn);
             Assert.True(run.Until(() => room.roomGuard.itemsRoot.GetComponentsInChildren<RoomGuardItem>().Length == items.Length));
             return room.roomGuard;
         }
@@ -133,14 +126,14 @@ namespace Game.Tests
             {
                 run.Reply(AvgBusiness.GuardCharacterC, new GuardCharacterRet { SpeakText = "Thank you!", SpeakSpine = "smile" });
                 var rank = new GuardRankRet { CharacterId = 7, MyRankIndex = 3, MyGuardValue = 120, LevelUpNeedGuard = 30, Asset = "mo_home", ResSeriesName = "demo",
-                    RankList = { new GuardRankItem { RankIndex = 1, NickName = "Ann", HeadIconItem = Gold(1), HeadFrameItem = Gold(1) } } };
+                    RankList = { new GuardRankItem { RankIndex = 1, NickName = "Ann", HeadIconItem = Gold(1), HeadFrameItem = Gold(1) },
+                        new GuardRankItem { RankIndex = 5, NickName = "Bo", HeadIconItem = Gold(1), HeadFrameItem = Gold(1) } } };
                 run.Reply(AvgBusiness.GuardRankC, rank);
                 run.Reply(AvgBusiness.RankDiscussInfoC, new RankDiscussInfoRet { DiscussList = { new CharacterDiscussStruct { CharacterId = 7 } } });
-                var row = ((GameObject)Engine.AssetFactory(UIGuardRankItem.AssetName, typeof(GameObject), null)).GetComponent<UIGuardRankItem>();
-                row.rankIndexImg = Enumerable.Range(1, 4).Select(i => row.transform.Find("Badge" + i).gameObject).ToArray(); // the prefab's four rank badges
                 var gift = GiftPanel(run, new[] { 301, 3, 10 }, new[] { 302, 0, 50 });
-                gift.addItemButton.onClick.Invoke();
-                gift.sendOrBuyButton.onClick.Invoke();
+                Assert.False(gift.priceText.gameObject.activeInHierarchy); // nothing to buy: the price row hides, the panel stays
+                GameRun.Tap(gift.addItemButton);
+                GameRun.Tap(gift.sendOrBuyButton);
                 var room = run.Page<UIRoom>();
                 Assert.True(run.Until(() => room.characterSpeakTxt.text == "Thank you!"));
                 var sent = run.Sent<GuardCharacter>(AvgBusiness.GuardCharacterC);
@@ -148,12 +141,15 @@ namespace Game.Tests
                 Assert.Equal("1", gift.itemsRoot.GetComponentsInChildren<RoomGuardItem>()[0].leftNumberText.text);
                 Assert.Empty(run.Requests(AvgBusiness.BuyGuardItemC));
 
-                gift.guardRankButton.onClick.Invoke();
+                GameRun.Tap(gift.guardRankButton);
                 UIGuardRank wnd = null;
                 Assert.True(run.Until(() => (wnd = run.Window<UIGuardRank>(UIGuardRank.AssetName)) != null && wnd.myRankText.text == "我的守护排名：3"));
                 Assert.Equal("30", wnd.charGuardText_2.text);
-                Assert.Equal("Ann", wnd.GetComponentsInChildren<UIGuardRankItem>().Single().nameText.text);
-                wnd.m_btnDiscuss.onClick.Invoke();
+                var rows = wnd.GetComponentsInChildren<UIGuardRankItem>();
+                Assert.Equal(new[] { "Ann", "Bo" }, rows.Select(r => r.nameText.text));
+                Assert.Equal(new[] { false, false, false, true }, rows[1].rankIndexImg.Select(b => b.activeSelf)); // the badge above rank 3
+                Assert.True(run.Until(() => wnd.m_roomGuard.itemsRoot.GetComponentsInChildren<RoomGuardItem>().Length == 2 && wnd.m_roomGuard.sendOrBuyButton.gameObject.activeInHierarchy));
+                GameRun.Tap(wnd.m_btnDiscuss);
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIRankEditMessage.AssetName)));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -164,7 +160,9 @@ namespace Game.Tests
         {
             using (var run = Launch())
             {
-                GiftPanel(run, new[] { 302, 0, 1000000 }).sendOrBuyButton.onClick.Invoke();
+                var gift = GiftPanel(run, new[] { 302, 0, 1000000 });
+                Assert.True(gift.priceText.gameObject.activeInHierarchy);
+                GameRun.Tap(gift.sendOrBuyButton);
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(NameConst.UIShopProBuyConfirmPopup)));
                 Assert.Empty(run.Requests(AvgBusiness.BuyGuardItemC));
                 Assert.Empty(run.Requests(AvgBusiness.GuardCharacterC));
@@ -182,14 +180,18 @@ namespace Game.Tests
                     ranks.RankList.Add(new CharacterRankItem { CharacterId = r.Id, CharacterName = r.Name, RankIndex = r.At, AllGuardValue = 600 - 100 * r.At });
                 run.Reply(AvgBusiness.CharacterRankC, ranks);
                 run.Reply(AvgBusiness.RankRewardViewC, new RankRewardViewRet { BasedRewardList = { new RankRewardInfo { BeginPosition = 4, EndPosition = 10 } } });
-                OpenRoom(run, Room(7, "Mo", GameState.CdTime)).rankButton.onClick.Invoke();
+                GameRun.Tap(OpenRoom(run, Room(7, "Mo", GameState.CdTime)).rankButton);
 
                 UIRank wnd = null;
                 Assert.True(run.Until(() => (wnd = run.Window<UIRank>(UIRank.AssetName)) != null && wnd.commonRank.m_listTop3[0].m_txtName.text == "Mo"));
+                Assert.Equal(new[] { "Mo", "Lu", "Yan" }, wnd.commonRank.m_listTop3.Select(i => i.m_txtName.text));
                 Assert.Equal(CharacterRankType.Week, run.Sent<CharacterRank>(AvgBusiness.CharacterRankC).Type);
                 Assert.Equal("TA在榜首！一定要守住哦~", wnd.commonRank.m_txtGuardTip.text);
                 Assert.True(run.Until(() => wnd.commonRank.m_grid.GetComponentsInChildren<CommonCharacterRankItem>().Any(i => i.m_txtName.text == "Kai")));
-                wnd.commonRank.m_btnRule.onClick.Invoke();
+                GameRun.Tap(wnd.tabRankType.tabButtonList[1].button); // the month tab
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.CharacterRankC).Length == 2));
+                Assert.Equal(CharacterRankType.Month, run.Sent<CharacterRank>(AvgBusiness.CharacterRankC).Type);
+                GameRun.Tap(wnd.commonRank.m_btnRule);
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen("PromptRankReward")
                     && run.Window<PromptRankReward>("PromptRankReward").GetComponentsInChildren<RankRewardListItem>().Any(r => r.textDesc.text == "第4-10名")));
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -212,8 +214,8 @@ namespace Game.Tests
         static UIDailyQuest DailyQuests(GameRun run)
         {
             run.Reply(AvgBusiness.DailyTaskListC, Quests(TaskAwardGetStatus.NotGet));
-            run.Window<UIManagePage>(UIManagePage.AssetName).ShowPage(PageType.PagePersonal);
-            run.Page<UIPagePersonal>().btnDailyTask.onClick.Invoke();
+            Tab(run, PageType.PagePersonal);
+            GameRun.Tap(run.Page<UIPagePersonal>().btnDailyTask);
             UIDailyQuest wnd = null;
             Assert.True(run.Until(() => (wnd = run.Window<UIDailyQuest>("UIDailyQuest")) != null && wnd.m_dailyQuestList.m_grid.GetComponentsInChildren<DailyQuestItem>().Length == 2));
             Engine.Step(); // the items' buttons are wired in their Start
@@ -230,12 +232,12 @@ namespace Game.Tests
                 var items = wnd.m_dailyQuestList.m_grid.GetComponentsInChildren<DailyQuestItem>();
                 Assert.Equal("40", wnd.m_txtActivityCnt.text);
                 Assert.Equal(new[] { true, false }, items.Select(i => i.m_btnGet.gameObject.activeSelf));
-                items[0].m_btnGet.onClick.Invoke();
+                GameRun.Tap(items[0].m_btnGet);
 
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIGetRewards.AssetName) && items[0].m_got.activeSelf));
                 Assert.Equal(1, run.Sent<GetTaskAward>(AvgBusiness.DailyTaskAwardC).TaskId);
                 Assert.True(Singleton<GameDataMgr>.Instance.HasRedTask); // the reached activity reward is still to claim
-                items[1].m_btnGoto.onClick.Invoke();
+                GameRun.Tap(items[1].m_btnGoto);
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIRank.AssetName) && !WindowMgr.Instance.isOpen("UIDailyQuest")));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -248,11 +250,11 @@ namespace Game.Tests
             {
                 run.Fail(AvgBusiness.DailyTaskAwardC, ErrorCode.DailyTaskRewarded);
                 var marks = DailyQuests(run).m_activityQuestList.m_rtProgressBg.GetComponentsInChildren<ActivityQuestItem>();
-                marks[1].m_btnItem.onClick.Invoke();
+                GameRun.Tap(marks[1].m_btnItem);
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIGetRewards.AssetName)));
                 Assert.Equal("奖励预览", run.Window<UIGetRewards>(UIGetRewards.AssetName).textTitle.text);
                 Assert.Empty(run.Requests(AvgBusiness.DailyTaskAwardC));
-                marks[0].m_btnItem.onClick.Invoke();
+                GameRun.Tap(marks[0].m_btnItem);
                 Assert.True(run.Until(() => Toast(run) == "每日任务已领取"));
                 Assert.Equal(101, run.Sent<GetTaskAward>(AvgBusiness.DailyTaskAwardC).TaskId);
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -270,7 +272,7 @@ namespace Game.Tests
             days.Find("Text").SetParent(days.parent, false); // the prefab's sign-in row holds its seven days only
             for (int i = 1; i <= 7; i++) days.Find("Day" + i);
             prefab.m_limitPurchase.m_prefabItem.transform.SetParent(prefab.transform, false); // the offer template sits outside the list
-            run.Page<UIPageHome>().buttonActive.onClick.Invoke();
+            GameRun.Tap(run.Page<UIPageHome>().buttonActive);
             UIOperateActivity wnd = null;
             Assert.True(run.Until(() => (wnd = run.Window<UIOperateActivity>(UIOperateActivity.AssetName)) != null && wnd.m_continueSignIn.m_txtRewardCnt.text == "*30"));
             Engine.Step(); // the buttons are wired in Start
@@ -286,7 +288,7 @@ namespace Game.Tests
                 var sign = OperationsPage(run).m_continueSignIn;
                 var day3 = sign.m_itemRoot.GetChild(2).GetComponent<ContinueSignInItem>();
                 Assert.False(day3.objSigned.activeSelf);
-                sign.m_btnSignIn.onClick.Invoke();
+                GameRun.Tap(sign.m_btnSignIn);
 
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIGetRewards.AssetName)));
                 Assert.Equal(2, run.Sent<ContSignIn>(AvgBusiness.ContSignInC).SignInIndex);
@@ -309,7 +311,7 @@ namespace Game.Tests
                     new LimitPurchaseStruct { ShopActivityId = 502, ShowIndex = 2, EndTimestamp = now - 60 }).m_limitPurchase;
                 var offers = list.GetComponentsInChildren<LimitPurchaseItem>();
                 Assert.Equal(new[] { "501", "502" }, offers.Select(o => o.name));
-                offers[1].btnItem.onClick.Invoke();
+                GameRun.Tap(offers[1].btnItem);
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.GetOperationsPageC).Length == 2));
                 Assert.Equal("This offer has ended.", Toast(run));
 
@@ -320,15 +322,15 @@ namespace Game.Tests
                 try
                 {
                     Assert.True(run.Until(() => list.GetComponentsInChildren<LimitPurchaseItem>().Length == 2));
-                    list.GetComponentsInChildren<LimitPurchaseItem>()[0].btnItem.onClick.Invoke();
+                    GameRun.Tap(list.GetComponentsInChildren<LimitPurchaseItem>()[0].btnItem);
                     UIBuyLimitPurchase buy = null;
                     Assert.True(run.Until(() => (buy = run.Window<UIBuyLimitPurchase>(UIBuyLimitPurchase.AssetName)) != null));
                     Engine.Step();
-                    buy.btnBuy.onClick.Invoke();
+                    GameRun.Tap(buy.btnBuy);
                     UIShopProBuySuccessPopup done = null;
                     Assert.True(run.Until(() => (done = run.Window<UIShopProBuySuccessPopup>(NameConst.UIShopProBuySuccessPopup)) != null));
                     Engine.Step();
-                    done.itemPopupOKBtn.onClick.Invoke();
+                    GameRun.Tap(done.itemPopupOKBtn);
                 }
                 finally { quicksdk.QuickSDK.PayResultForTests = quicksdk.QuickSDK.PayAnswer.Cancel; }
 
