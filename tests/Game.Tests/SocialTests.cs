@@ -38,7 +38,7 @@ namespace Game.Tests
 
         static UIPagePersonal Personal(GameRun run)
         {
-            run.Window<UIManagePage>(UIManagePage.AssetName).ShowPage(PageType.PagePersonal); // the tab bar's "me" tab
+            GameRun.Tap(run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons.Single(t => t.pageType == PageType.PagePersonal).itemButton); // the tab bar's "me" tab
             return run.Page<UIPagePersonal>();
         }
 
@@ -64,14 +64,14 @@ namespace Game.Tests
         static UIMailMain Mailbox(GameRun run, params MailThumbnail[] mails)
         {
             run.Reply(AvgBusiness.GetMailListC, new GetMailListRet { MailThumbnailList = { mails } });
-            Personal(run).btnMail.onClick.Invoke();
+            GameRun.Tap(Personal(run).btnMail);
             return Open<UIMailMain>(run, "UIMailMain");
         }
 
         static UIMailDetail Read(GameRun run, UIMailMain main, int row, MailStruct mail)
         {
             run.Reply(AvgBusiness.GetMailInfoC, new GetMailInfoRet { Mail = mail });
-            main.GetComponentsInChildren<UIMailItem>()[row].itemButton.onClick.Invoke();
+            GameRun.Tap(main.GetComponentsInChildren<UIMailItem>()[row].itemButton);
             return Open<UIMailDetail>(run, "UIMailDetail");
         }
 
@@ -93,26 +93,26 @@ namespace Game.Tests
                 Assert.Equal("Hello", detail.mailContent.text);
                 Assert.Equal(1, Sent<GetMailInfo>(run, AvgBusiness.GetMailInfoC).MailId);
                 run.Reply(AvgBusiness.DeleteSingleMailC, new DeleteSingleMailRet { MailId = 1 });
-                detail.operationButton.onClick.Invoke(); // a system mail's button deletes it
+                GameRun.Tap(detail.operationButton); // a system mail's button deletes it
                 Closed(run, "UIMailDetail");
                 Assert.Equal(new[] { "Gift", "Gift 2" }, Rows(main));
 
                 detail = Read(run, main, 0, new MailStruct { MailId = 2, MailType = MailType.GiftMail, Title = "Gift", ItemList = { Item(111, ItemType.Diamond, 50) } });
                 Assert.Equal("领取", detail.operationButtonText.text);
                 run.Reply(AvgBusiness.GetMailAwardC, new GetMailAwardRet { AwardList = { Item(111, ItemType.Diamond, 50) }, CoinItemList = { Item(111, ItemType.Diamond, 150) } });
-                detail.operationButton.onClick.Invoke();
-                Open<PopupGetReward>(run, "PopupGetReward").rewardUI.confirmButton.onClick.Invoke();
+                GameRun.Tap(detail.operationButton);
+                GameRun.Tap(Open<PopupGetReward>(run, "PopupGetReward").rewardUI.confirmButton);
                 Closed(run, "UIMailDetail");
                 Assert.Equal(150, GameDataMgr.Instance.coinItemMgr.GetItemCount(ItemType.Diamond)); // the server's balance
                 Assert.Equal(new[] { "Gift 2", "Old" }, Rows(main));
 
                 Closed(run, "PopupGetReward");
                 run.Reply(AvgBusiness.GetAllAwardC, new GetAllAwardsRet { MailIdList = { 3 }, AwardList = { Item(211, ItemType.Gold, 10) } });
-                main.getAllButton.onClick.Invoke();
+                GameRun.Tap(main.getAllButton);
                 Open<PopupGetReward>(run, "PopupGetReward");
                 Assert.Equal(new[] { "Old" }, Rows(main)); // the server's list of claimed mail leaves
                 run.Reply(AvgBusiness.DeleteAllReadMailC, new DeleteAllReadMailRet { MailIdList = { 4 } });
-                main.deleteAllButton.onClick.Invoke();
+                GameRun.Tap(main.deleteAllButton);
                 Assert.True(run.Until(() => Rows(main).Length == 0 && main.textTips.gameObject.activeSelf, 60));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -124,13 +124,13 @@ namespace Game.Tests
             using (var run = Home())
             {
                 var main = Mailbox(run, Mail(1, MailType.SystemMail, "Notice"), Mail(2, MailType.GiftMail, "Gift"));
-                main.deleteAllButton.onClick.Invoke(); // no read system mail yet
+                GameRun.Tap(main.deleteAllButton); // no read system mail yet
                 Assert.True(Toasted(run, "没有可以删除的邮件！"));
                 Assert.Empty(run.Requests(AvgBusiness.DeleteAllReadMailC));
 
                 var detail = Read(run, main, 1, new MailStruct { MailId = 2, MailType = MailType.GiftMail, Title = "Gift", ItemList = { Item(111, ItemType.Diamond, 50) } });
                 run.Fail(AvgBusiness.GetMailAwardC, ErrorCode.DiamondShortage);
-                detail.operationButton.onClick.Invoke();
+                GameRun.Tap(detail.operationButton);
                 Assert.True(Toasted(run, "record_card_001"));
                 Assert.False(WindowMgr.Instance.isOpen("PopupGetReward"));
                 Assert.True(WindowMgr.Instance.isOpen("UIMailDetail"));
@@ -149,14 +149,12 @@ namespace Game.Tests
             run.Reply(AvgBusiness.GetGameFriendsListC, new GetGameFriendsListRet { ShareInfo = new ShareInfo(), FriendsList = { friends } });
             run.Reply(AvgBusiness.DailyTaskListC, new GetTaskListRet { DailyTaskList = { new TaskInstance {
                 Template = new TaskTemplate { TaskId = 5, Name = "Add a friend", TotalCount = 1, JumpTo = JumpTo.Friend } } } });
-            var prefab = (GameObject)Engine.AssetFactory("UIFriend", typeof(GameObject), null);
-            prefab.transform.Find("MainPanel/AddFriend").gameObject.SetActive(false); // the prefab holds its add popup hidden
-            Personal(run).btnDailyTask.onClick.Invoke();
+            GameRun.Tap(Personal(run).btnDailyTask);
             var quests = Open<UIDailyQuest>(run, "UIDailyQuest");
             DailyQuestItem quest = null;
             Assert.True(run.Until(() => (quest = quests.m_dailyQuestList.m_grid.GetComponentsInChildren<DailyQuestItem>().FirstOrDefault()) != null, 60));
             Engine.Step();
-            quest.m_btnGoto.onClick.Invoke();
+            GameRun.Tap(quest.m_btnGoto);
             return WindowMgr.Instance.GetWindow("UIFriend").transform.Find("MainPanel");
         }
 
@@ -165,7 +163,7 @@ namespace Game.Tests
 
         static string TextAt(Transform t, string path) { return t.Find(path).GetComponent<Text>().text; }
 
-        static void Tap(Transform t, string path) { t.Find(path).GetComponent<Button>().onClick.Invoke(); }
+        static void Tap(Transform t, string path) { GameRun.Tap(t.Find(path).GetComponent<Button>()); }
 
         [Fact]
         public void FriendListsShowGameAndSnsFriendsAndStrangersAreFoundAndAdded()
@@ -183,8 +181,10 @@ namespace Game.Tests
                 Assert.True(run.Until(() => Row(panel.Find("ListContentRoot/SNS"), 30003) != null, 60));
 
                 run.Reply(AvgBusiness.RefreshGameFriendC, new RefreshGameFriendRet { FriendsList = { Stranger(40004, "Yu") } });
-                Tap(panel, "ListContentRoot/SNS/AddFriend");
                 Transform popup = panel.Find("AddFriend");
+                Assert.False(popup.gameObject.activeSelf);
+                Tap(panel, "ListContentRoot/SNS/AddFriend");
+                Assert.True(popup.gameObject.activeSelf);
                 Assert.True(run.Until(() => Row(popup, 40004) != null, 60));
                 Assert.Equal("我的Id: 10001", TextAt(popup, "Bg/MyIdTxt"));
                 Tap(Row(popup, 40004), "Add");
@@ -228,7 +228,8 @@ namespace Game.Tests
                 Assert.Equal("暂无推荐好友", TextAt(popup, "EmptyTips"));
 
                 run.Fail(AvgBusiness.RefreshGameFriendC, ErrorCode.ServerFail, "Try again later");
-                Tap(popup, "Bg/Refresh"); // a code with no text of its own shows the server's
+                Tap(popup, "Close"); // search results hide the refresh button: opening the popup again asks anew
+                Tap(panel, "ListContentRoot/Game/AddFriend"); // a code with no text of its own shows the server's
                 Assert.Equal("Try again later", Open<UIPromp>(run, "UIPromp").tipsText.text);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -244,7 +245,7 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.RequestUserInfoC, new RequestUserInfoRet { GlobalId = 20002, NickName = "Lin",
                     CgList = new UserCollectionList { Items = { Item(501, ItemType.CharacterGraph), Item(502, ItemType.CharacterGraph) }, MaxNum = 5 },
                     VoiceList = new UserCollectionList(), StoryList = new UserCollectionList() });
-                Row(panel, 20002).GetComponent<Button>().onClick.Invoke();
+                GameRun.Tap(Row(panel, 20002).GetComponent<Button>());
                 var info = Open<PopupUserInfo>(run, "PopupUserInfo");
                 Assert.True(run.Until(() => info.textName.text == "Lin", 60));
                 Assert.Equal(20002UL, Sent<RequestUserInfo>(run, AvgBusiness.RequestUserInfoC).Uid);
@@ -253,10 +254,10 @@ namespace Game.Tests
                     .Select(b => b.gameObject.activeSelf).ToArray());
 
                 run.Reply(AvgBusiness.GetGameFriendsListC, new GetGameFriendsListRet { ShareInfo = new ShareInfo() });
-                info.btnDelFriend.onClick.Invoke();
+                GameRun.Tap(info.btnDelFriend);
                 var ask = Open<UIPromp>(run, "UIPromp");
                 Assert.Empty(run.Requests(AvgBusiness.DeleteGameFriendC)); // nothing is deleted before the player confirms
-                ask.confirm2Button.onClick.Invoke();
+                GameRun.Tap(ask.confirm2Button);
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.GetGameFriendsListC).Length == 2 && Row(panel, 20002) == null, 60));
                 var sent = Sent<DeleteGameFriend>(run, AvgBusiness.DeleteGameFriendC);
                 Assert.Equal(new object[] { 20002UL, DeleteType.OnlyDelete }, new object[] { sent.Id, sent.DeleteType });
@@ -279,7 +280,7 @@ namespace Game.Tests
         {
             run.Reply(AvgBusiness.RequestUserInfoC, new RequestUserInfoRet { GlobalId = 10001, NickName = "Reader", CanAddFriend = 1,
                 CgList = new UserCollectionList(), VoiceList = new UserCollectionList(), StoryList = new UserCollectionList() });
-            personal.btnUserInfo.onClick.Invoke();
+            GameRun.Tap(personal.btnUserInfo);
             var info = Open<PopupUserInfo>(run, "PopupUserInfo");
             Assert.True(run.Until(() => run.Requests(AvgBusiness.RequestUserInfoC).Length == 1 && info.tabOptGraphics.textProg.text == "0/0", 60));
             return info;
@@ -288,9 +289,11 @@ namespace Game.Tests
         static PopupHeadFrame HeadsAndFrames(GameRun run, PopupUserInfo info, GetUserHeadFrameRet owned)
         {
             run.Reply(AvgBusiness.GetUserHeadFrameC, owned);
-            info.btnHeadFrame.onClick.Invoke();
+            GameRun.Tap(info.btnHeadFrame);
             var heads = Open<PopupHeadFrame>(run, "PopupHeadFrame");
-            heads.tabPgeFrame.ShowPage(true); // the frame tab, as the prefab's tab group shows it
+            Assert.True(heads.tabPgeImage.gameObject.activeSelf && !heads.tabPgeFrame.gameObject.activeSelf); // the first tab's page shows
+            GameRun.Tap(heads.tabOptFrame.button);
+            Assert.True(heads.tabPgeFrame.gameObject.activeSelf && !heads.tabPgeImage.gameObject.activeSelf);
             Engine.Step();
             return heads;
         }
@@ -303,12 +306,12 @@ namespace Game.Tests
                 var personal = Personal(run);
                 var info = OwnProfile(run, personal);
                 Assert.Equal(new[] { true, true, false, false }, new[] { info.btnName, info.btnLogOut, info.btnAddFriend, info.btnDelFriend }.Select(b => b.gameObject.activeSelf).ToArray());
-                info.btnName.onClick.Invoke();
+                GameRun.Tap(info.btnName);
                 var nick = Open<PopupNickName>(run, "PopupNickName");
                 Assert.Equal("Reader", nick.inputName.text);
                 nick.inputName.text = "Mia";
                 run.Reply(AvgBusiness.ModifyNickNameC, new ModifyNickNameRet { ModifyNameCost = 500 });
-                nick.btnConfirm.onClick.Invoke();
+                GameRun.Tap(nick.btnConfirm);
                 Closed(run, "PopupNickName");
                 Assert.Equal("Mia", Sent<ModifyNickName>(run, AvgBusiness.ModifyNickNameC).NickName);
                 Assert.Equal(new[] { "Mia", "Mia", "Mia" }, new[] { info.textName.text, personal.textName.text, GameDataMgr.Instance.UserInfo.NickName });
@@ -318,16 +321,15 @@ namespace Game.Tests
                 mo.Template.Icon = "mo_home";
                 var heads = HeadsAndFrames(run, info, new GetUserHeadFrameRet { HeadFrame = { Head(1601, ItemType.HeadFrame, true), Head(1602, ItemType.HeadFrame, false) },
                     HeadImg = { Head(2501, ItemType.HeadImg, true), mo } });
-                heads.tabPgeFrame.GetComponentsInChildren<HeadFrameItem>()[1].button.onClick.Invoke();
-                heads.tabPgeFrame.btnConfirm.onClick.Invoke();
+                GameRun.Tap(heads.tabPgeFrame.GetComponentsInChildren<HeadFrameItem>()[1].button);
+                GameRun.Tap(heads.tabPgeFrame.btnConfirm);
                 Assert.True(Toasted(run, "更换头像框成功"));
                 Assert.Equal(1602, Sent<ModifyHeadFrame>(run, AvgBusiness.ModifyHeadFrameC).HeadFrameId);
                 Assert.Equal(1602, GameDataMgr.Instance.UserInfo.HeadFrameItem.Template.Id);
-                heads.tabPgeFrame.ShowPage(false);
-                heads.tabPgeImage.ShowPage(true);
+                GameRun.Tap(heads.tabOptImage.button);
                 Engine.Step();
-                heads.tabPgeImage.GetComponentsInChildren<HeadImageItem>()[1].button.onClick.Invoke();
-                heads.tabPgeImage.btnConfirm.onClick.Invoke();
+                GameRun.Tap(heads.tabPgeImage.GetComponentsInChildren<HeadImageItem>()[1].button);
+                GameRun.Tap(heads.tabPgeImage.btnConfirm);
                 Assert.True(Toasted(run, "record_headpic_003"));
                 Assert.Equal(2502, Sent<ModifyHeadImg>(run, AvgBusiness.ModifyHeadImgC).HeadImgId);
                 Assert.Equal(2502, GameDataMgr.Instance.UserInfo.HeadImgItem.Template.Id);
@@ -344,30 +346,30 @@ namespace Game.Tests
             using (var run = Home(login => login.ModifyNameCost = 500))
             {
                 var info = OwnProfile(run, Personal(run));
-                info.btnName.onClick.Invoke();
+                GameRun.Tap(info.btnName);
                 var nick = Open<PopupNickName>(run, "PopupNickName");
                 Assert.Equal("500", nick.textPrice.text);
-                nick.btnConfirm.onClick.Invoke(); // the name unchanged
+                GameRun.Tap(nick.btnConfirm); // the name unchanged
                 Assert.True(Toasted(run, "record_changename_001"));
                 nick.inputName.text = "Mia";
-                nick.btnConfirm.onClick.Invoke(); // 500 diamonds asked, 100 held: the shop offers the 400 missing
+                GameRun.Tap(nick.btnConfirm); // 500 diamonds asked, 100 held: the shop offers the 400 missing
                 Assert.StartsWith("缺少400个", Open<UIShopProBuyConfirmPopup>(run, "UIShopProBuyConfirmPopup").successPopupDesc.text);
                 Assert.Empty(run.Requests(AvgBusiness.ModifyNickNameC));
 
                 var heads = HeadsAndFrames(run, info, new GetUserHeadFrameRet { HeadImg = { Head(2501, ItemType.HeadImg, true) },
                     HeadFrame = { Head(1601, ItemType.HeadFrame, true), Head(1603, ItemType.HeadFrame, false, CollectionStatus.NotObtain) } });
-                heads.tabPgeFrame.btnConfirm.onClick.Invoke(); // the frame worn already
+                GameRun.Tap(heads.tabPgeFrame.btnConfirm); // the frame worn already
                 Assert.True(Toasted(run, "已经在使用此头像框"));
-                heads.tabPgeFrame.GetComponentsInChildren<HeadFrameItem>()[1].button.onClick.Invoke();
-                heads.tabPgeFrame.btnConfirm.onClick.Invoke();
+                GameRun.Tap(heads.tabPgeFrame.GetComponentsInChildren<HeadFrameItem>()[1].button);
+                GameRun.Tap(heads.tabPgeFrame.btnConfirm);
                 Assert.True(Toasted(run, "尚未获得哟"));
                 Assert.Empty(run.Requests(AvgBusiness.ModifyHeadFrameC));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
 
-        // The verification form, filled in. The profile's real-name button opens it; that button shows only while
-        // GameDataMgr.OPEN_REALNAME, which the shipped code keeps off.
+        // The verification form, filled in, opened directly: the profile's real-name button shows only while
+        // GameDataMgr.OPEN_REALNAME, which the first commit keeps off, so no tap reaches the form.
         static PopupRealNameAuth RealNameForm(GameRun run, string identity)
         {
             PopupRealNameAuth.OpenWith("PopupUserInfo");
@@ -385,16 +387,16 @@ namespace Game.Tests
             using (var run = Home(login => login.IsRealName = false))
             {
                 var auth = RealNameForm(run, "110101199003071234");
-                auth.btnIdentify.onClick.Invoke();
+                GameRun.Tap(auth.btnIdentify);
                 Assert.True(run.Until(() => !auth.btnIdentify.interactable, 60)); // the code was sent: resending waits
                 Assert.Contains(run.Server.AccountReceived, r => r.Path == "identifying/code" && r.Body.Contains("13800138000"));
 
                 run.Reply(AvgBusiness.RealNameC, new RealNameRet { ItemInstance = { Item(111, ItemType.Diamond, 20) }, CoinList = { Item(111, ItemType.Diamond, 120) } });
-                auth.btnConfirm.onClick.Invoke();
+                GameRun.Tap(auth.btnConfirm);
                 var confirm = Open<PopupRealNameInfo>(run, "PopupRealNameInfo");
                 Assert.Equal("身份证号：110101199003071234", confirm.textIdentify.text);
                 Assert.Empty(run.Requests(AvgBusiness.RealNameC)); // nothing goes out before the player confirms
-                confirm.btnConfirm.onClick.Invoke();
+                GameRun.Tap(confirm.btnConfirm);
                 Assert.True(Toasted(run, "record_login_011"));
                 Assert.True(GameDataMgr.Instance.IsRealName && WindowMgr.Instance.isOpen(UIGetRewards.AssetName));
                 var sent = Sent<RealName>(run, AvgBusiness.RealNameC);
@@ -412,14 +414,14 @@ namespace Game.Tests
             using (var run = Home(login => login.IsRealName = false))
             {
                 var auth = RealNameForm(run, "11010119900307123"); // one digit short
-                auth.btnConfirm.onClick.Invoke();
+                GameRun.Tap(auth.btnConfirm);
                 Assert.True(Toasted(run, "record_login_010"));
                 Assert.False(WindowMgr.Instance.isOpen("PopupRealNameInfo"));
 
                 auth.inputIdentity.text = "110101199003071234";
                 run.Fail(AvgBusiness.RealNameC, ErrorCode.SmscodeError, "bad code");
-                auth.btnConfirm.onClick.Invoke();
-                Open<PopupRealNameInfo>(run, "PopupRealNameInfo").btnConfirm.onClick.Invoke();
+                GameRun.Tap(auth.btnConfirm);
+                GameRun.Tap(Open<PopupRealNameInfo>(run, "PopupRealNameInfo").btnConfirm);
                 Assert.True(Toasted(run, "record_login_006"));
                 Assert.False(GameDataMgr.Instance.IsRealName);
                 Assert.True(WindowMgr.Instance.isOpen("PopupRealNameAuth")); // the player can correct and retry
@@ -453,12 +455,12 @@ namespace Game.Tests
                         Book = new HotBooksData { BookId = 1, BookName = "Tea After Rain" }, SaveList = { new BookSaveInfo { SaveIndex = 1, CurrentChapter = 1 } },
                         ShareInfo = new ShareInfo { BookName = "Tea After Rain", Title = "Read with me", Desc = "Tea", WxUrl = "https://share.example/book1" } });
                     run.Reply(AvgBusiness.ShareBookRequestC, new ShareBookRequestRet { ShareNum = 9 });
-                    run.Page<HomeBookItem>().itemButton.onClick.Invoke();
+                    GameRun.Tap(run.Page<HomeBookItem>().itemButton);
                     Assert.True(run.Until(() => UIBookInfo.Instance != null && UIBookInfo.Instance.bookInfo != null, 120));
                     Engine.Step();
-                    UIBookInfo.Instance.m_topBanner.btnShare.onClick.Invoke();
+                    GameRun.Tap(UIBookInfo.Instance.m_topBanner.btnShare);
                     Assert.True(run.Until(() => ShareButton("weChatBtn").gameObject.activeInHierarchy, 60));
-                    ShareButton("weChatBtn").onClick.Invoke();
+                    GameRun.Tap(ShareButton("weChatBtn"));
                     Assert.True(Toasted(run, "分享成功"));
                     Assert.Equal(1, Sent<ShareBookRequest>(run, AvgBusiness.ShareBookRequestC).BookId);
                     Assert.Equal("分享 9", UIBookInfo.Instance.m_bookDescription.txtShare.text);
@@ -491,7 +493,7 @@ namespace Game.Tests
                     ShareSDK.ClientsInstalledForTests = true; // the app answers Fail
                     listener.SendMessage("CallbackHandler", "/sdcard/Pictures/Screenshots/s2.png");
                     Assert.True(run.Until(() => ShareButton("momentsBtn").gameObject.activeInHierarchy, 60));
-                    ShareButton("momentsBtn").onClick.Invoke();
+                    GameRun.Tap(ShareButton("momentsBtn"));
                     Assert.True(Toasted(run, "分享失败"));
                     Assert.False(WindowMgr.Instance.isOpen("UINetLoading"));
                     string sent = log.Single();
