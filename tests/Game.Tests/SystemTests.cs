@@ -23,10 +23,15 @@ namespace Game.Tests
 
         static T Open<T>(GameRun run, string name) where T : WindowBase
         {
-            Assert.True(run.Until(() => run.Window<T>(name) != null && run.Window<T>(name).gameObject.activeSelf));
+            // open and past its enter animation (a close tapped before its end is dropped)
+            Assert.True(run.Until(() => { var w = run.Window<T>(name); var a = w as WindowAnimator;
+                return w != null && w.gameObject.activeSelf && (a == null || a.m_animator == null || a.m_animator.CurrentStateName == "idle"); }));
             run.Until(() => false, 1); // its Start wires the buttons
             return run.Window<T>(name);
         }
+
+        /// The personal page, as the tab bar's "mine" tab shows it.
+        static UIPagePersonal Personal(GameRun run) { GameRun.Tap(run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons.Single(t => t.pageType == PageType.PagePersonal).itemButton); return run.Page<UIPagePersonal>(); }
 
         static bool Toast(GameRun run, string text)
         {
@@ -41,29 +46,26 @@ namespace Game.Tests
                 string books = Path.Combine(Application.persistentDataPath, "AssetBundles", PatchProUtilily.GetPlatformDir(), "Books", "demo");
                 Directory.CreateDirectory(books);
                 File.WriteAllBytes(Path.Combine(books, "chapter1"), new byte[2048]);
-                TabButton tab = run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons[0]; // the tab bar's "mine" tab
-                tab.pageType = PageType.PagePersonal;
-                tab.itemButton.onClick.Invoke();
-                Assert.True(run.Until(() => run.Page<UIPagePersonal>() != null));
-                run.Page<UIPagePersonal>().btnSetting.onClick.Invoke();
+                var personal = Personal(run);
+                GameRun.Tap(personal.btnSetting);
                 var wnd = Open<PopupSettings>(run, "PopupSettings");
 
                 wnd.switchSound.IsOn = false;
                 wnd.sliderMusic.value = 0.25f;
                 Assert.False(AudioSystemMgr.Instance.SwitchAudio);
                 Assert.Equal(0.25f, AudioSystemMgr.Instance.MusicVolume);
-                var speeds = wnd.toggleGroupDefault; // the prefab's Slow, Normal and Fast options
-                while (speeds.tabButtonList.Count < 3) speeds.tabButtonList.Add(UnityEngine.Object.Instantiate(speeds.tabButtonList[0], speeds.transform));
-                speeds.OnChangeItem((int)AvgTalkSpeed.Fast);
+                var speeds = wnd.toggleGroupDefault.tabButtonList; // Slow, Normal and Fast
+                GameRun.Tap(speeds[(int)AvgTalkSpeed.Fast].button);
+                Assert.Equal(new[] { false, false, true }, speeds.Select(o => o.IsOn));
                 wnd.switchAvg.IsOn = false;
                 wnd.switchDownload.IsOn = true;
-                wnd.btnCleanCache.onClick.Invoke();
+                GameRun.Tap(wnd.btnCleanCache);
                 var prompt = Open<UIPromp>(run, "UIPromp");
                 Assert.Contains(">2K<", prompt.tipsText.text);
-                prompt.confirm2Button.onClick.Invoke();
+                GameRun.Tap(prompt.confirm2Button);
                 Assert.False(Directory.Exists(books));
 
-                wnd.btnClose.onClick.Invoke();
+                GameRun.Tap(wnd.btnClose);
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.SettingRequestC).Length == 1));
                 var sent = SettingRequest.Parser.ParseFrom(run.Requests(AvgBusiness.SettingRequestC)[0].Payload).SettingData;
                 Assert.Equal(new SettingData { IsSoundOpen = false, TalkValue = 1, SoundEffectValue = 1, BgmValue = 0.25f, TalkSpeed = AvgTalkSpeed.Fast,
@@ -72,8 +74,9 @@ namespace Game.Tests
                 Assert.True(run.Until(() => PlayerPrefs.GetString("jpush.tags", "").Contains("disable_record_push_001"))); // story pushes off
 
                 run.Fail(AvgBusiness.SettingRequestC, ErrorCode.Failed);
-                PopupSettings.OpenWith(PopupSettings.OpenType.Avg, null); // the story menu's button
-                Open<PopupSettings>(run, "PopupSettings").btnClose.onClick.Invoke();
+                Assert.True(run.Until(() => !WindowMgr.Instance.isOpen("PopupSettings")));
+                GameRun.Tap(personal.btnSetting);
+                GameRun.Tap(Open<PopupSettings>(run, "PopupSettings").btnClose);
                 Assert.True(Toast(run, "系统设置保存失败"));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -125,7 +128,7 @@ namespace Game.Tests
         {
             using (var run = Run(NewPlayer, false))
             {
-                Open<UINewPlayerGuide>(run, "UINewPlayerGuide").m_selectBook.m_btnBook1.onClick.Invoke();
+                GameRun.Tap(Open<UINewPlayerGuide>(run, "UINewPlayerGuide").m_selectBook.m_btnBook1);
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.ReadBookC).Length == 1, 600));
                 Assert.Equal(1001, BookInfo.Parser.ParseFrom(run.Requests(AvgBusiness.BookInfoC).Single().Payload).BookId);
                 Assert.Equal(new ReadBook { BookId = 1001, ChapterId = 1, SaveIndex = 1, LastStoryId = -2, Source = EnterAvgSource.RegisterGuide },
@@ -141,7 +144,7 @@ namespace Game.Tests
         {
             using (var run = Run(NewPlayer, false))
             {
-                Open<UINewPlayerGuide>(run, "UINewPlayerGuide").m_btnHome.onClick.Invoke();
+                GameRun.Tap(Open<UINewPlayerGuide>(run, "UINewPlayerGuide").m_btnHome);
                 Assert.True(run.Until(() => run.Page<UIPageHome>() != null && run.Requests(AvgBusiness.GuideFinishC).Length == 1));
                 Assert.False(WindowMgr.Instance.isOpen("UINewPlayerGuide"));
             }
@@ -163,12 +166,12 @@ namespace Game.Tests
         {
             using (var run = Run())
             {
-                UIUgcMaker.Open();
+                UIUgcMaker.Open(); // nothing in the first commit opens the maker
                 var maker = Open<UIUgcMaker>(run, UIUgcMaker.AssetName);
-                maker.addButton.onClick.Invoke();
+                GameRun.Tap(maker.addButton);
                 var edit = Open<UIBookAttributeEdit>(run, UIBookAttributeEdit.AssetName);
                 edit.bookNameInputField.text = "My Story";
-                edit.saveButton.onClick.Invoke(); // no cover picked
+                GameRun.Tap(edit.saveButton); // no cover picked
                 var book = Singleton<GameDataMgr>.Instance.ugcMakerDataMgr.ugcBookList.Single();
                 Assert.Equal("My Story", book.BookName);
 
@@ -177,16 +180,16 @@ namespace Game.Tests
                 var item = UnityEngine.Object.Instantiate(prefab, maker.bookListScrollView.transform).GetComponent<UgcEditBookItem>();
                 item.RefreshWithData(book);
                 run.Until(() => false, 1);
-                item.contentEditButton.onClick.Invoke();
+                GameRun.Tap(item.contentEditButton);
                 var story = Open<UIStoryMake>(run, UIStoryMake.AssetName);
                 Assert.Equal("My Story", story.titleText.text);
-                story.addSceneButton.onClick.Invoke();
-                story.addFragmentButton.onClick.Invoke();
+                GameRun.Tap(story.addSceneButton);
+                GameRun.Tap(story.addFragmentButton);
                 Assert.Equal("(2/100)", story.fragmentCountText.text);
-                story.saveButton.onClick.Invoke();
-                story.backButton.onClick.Invoke();
+                GameRun.Tap(story.saveButton);
+                GameRun.Tap(story.backButton);
 
-                item.contentEditButton.onClick.Invoke(); // editing again loads the saved story
+                GameRun.Tap(item.contentEditButton); // editing again loads the saved story
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIStoryMake.AssetName)));
                 Assert.Equal(2, Singleton<GameDataMgr>.Instance.ugcMakerDataMgr.curMakeBook.sceneList.Single().fragmentList.Count);
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -198,7 +201,7 @@ namespace Game.Tests
         {
             using (var run = Run())
             {
-                // A tab group carrying the GM entry, as its prefab does.
+                // A tab group carrying the GM entry: no prefab or code of the first commit places it.
                 var tabs = new GameObject("Tabs").AddComponent<TabOptionGroup>();
                 for (int i = 0; i < 7; i++) tabs.tabButtonList.Add(new GameObject("Tab" + i).AddComponent<TabOption>());
                 tabs.gameObject.AddComponent<GameMasterEnter>();
@@ -223,16 +226,15 @@ namespace Game.Tests
         {
             using (var run = Run())
             {
-                // The main window's exit handler, as its prefab carries it (nothing here reads the Esc key).
-                var exit = run.Window<UIManagePage>(UIManagePage.AssetName).gameObject.AddComponent<SpecialExitWindow>();
-                exit.m_exitType = WindowExitType.ExitGame;
+                // The main window's exit handler (nothing here reads the Esc key).
+                var exit = run.Window<UIManagePage>(UIManagePage.AssetName).GetComponent<SpecialExitWindow>();
                 exit.OnPressEscKey();
                 var prompt = Open<UIPromp>(run, "UIPromp");
                 Assert.Equal("是否退出游戏？", prompt.tipsText.text);
-                prompt.cancel2Button.onClick.Invoke();
+                GameRun.Tap(prompt.cancel2Button);
                 Assert.False(Engine.QuitRequested);
                 exit.OnPressEscKey();
-                Open<UIPromp>(run, "UIPromp").confirm2Button.onClick.Invoke();
+                GameRun.Tap(Open<UIPromp>(run, "UIPromp").confirm2Button);
                 Assert.True(Engine.QuitRequested);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
