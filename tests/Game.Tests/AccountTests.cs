@@ -61,7 +61,8 @@ namespace Game.Tests
             return new Google.Protobuf.MessageParser<T>(() => new T()).ParseJson(run.Server.AccountReceived.Last(r => r.Path == path).Body);
         }
 
-        // The game's sign-in entries (LoginManager is internal to the game), called as its own code calls them.
+        // The game's sign-in entries that nothing in the first commit calls (phone code, device, saved token; LoginManager is
+        // internal to the game), called directly.
         static void SignIn(string method, params object[] args)
         {
             Type t = typeof(UILogin).Assembly.GetType("LoginManager");
@@ -79,10 +80,10 @@ namespace Game.Tests
                 var list = Open<PopupServerList>(run, PopupServerList.AssetName);
                 var rows = list.GetComponentsInChildren<ServerListItem>();
                 Assert.Equal(new[] { "s1 停服", "s2 " }, rows.Select(r => r.textName.text + " " + r.textStatus.text));
-                list.btnConfirm.onClick.Invoke();
+                GameRun.Tap(list.btnConfirm);
                 Assert.Equal("content:服务器停机维护中", Toast(run));
-                rows[1].button.onClick.Invoke();
-                list.btnConfirm.onClick.Invoke();
+                GameRun.Tap(rows[1].button);
+                GameRun.Tap(list.btnConfirm);
                 Assert.True(Home(run));
                 Assert.Equal("Second", UnitySingleton<GlobalConfigMgr>.Instance.GConfigVO.gsDescription);
                 Assert.Single(run.Requests(PB.AvgBusiness.LoginC));
@@ -100,7 +101,7 @@ namespace Game.Tests
                 Engine.LoadScene(Player.Scenes.Login);
                 var prompt = Open<UIPromp>(run, "UIPromp");
                 Assert.Equal("客户端更新", prompt.titleText.text);
-                prompt.confirm1Button.onClick.Invoke();
+                GameRun.Tap(prompt.confirm1Button);
                 Assert.True(run.Until(() => Application.OpenedURLs.Contains("https://store.example/app"), 60));
                 run.Until(() => false, 60);
                 Assert.True(NotSignedIn(run));
@@ -123,7 +124,7 @@ namespace Game.Tests
                 var opened = Open<UIPromp>(run, "UIPromp"); // at the opening time
                 Assert.Equal("现已开服，点击确定将进入游戏", opened.tipsText.text);
                 Assert.True(NotSignedIn(run));
-                opened.confirm1Button.onClick.Invoke();
+                GameRun.Tap(opened.confirm1Button);
                 Assert.True(run.Until(() => run.Window<UINotice>("UINotice") == null, 60));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -146,7 +147,7 @@ namespace Game.Tests
                 Assert.Equal(60, captcha.imgCaptcha.sprite.texture.width);
                 Account(run, "identifying/code", "{\"code\":0}");
                 captcha.inputCaptcha.text = "x7k2";
-                captcha.btnConfirm.onClick.Invoke();
+                GameRun.Tap(captcha.btnConfirm);
                 Assert.True(run.Until(() => codeSent == true, 60));
                 Assert.Equal("x7k2", Sent<PB.IdentifyingRequest>(run, "identifying/code").PicCode);
 
@@ -168,7 +169,7 @@ namespace Game.Tests
                 Engine.LoadScene(Player.Scenes.Login);
                 var prompt = Open<UIPromp>(run, "UIPromp");
                 Assert.Equal("This account has been banned.", prompt.tipsText.text);
-                prompt.confirm1Button.onClick.Invoke();
+                GameRun.Tap(prompt.confirm1Button);
                 Assert.True(AtLoginList(run));
                 Assert.True(run.Until(() => run.Window<UIPromp>("UIPromp") == null, 60));
 
@@ -192,17 +193,17 @@ namespace Game.Tests
                 Assert.Equal("content:An invitation code is needed to register.", Toast(run));
                 Account(run, "auth/quick", "{\"code\":1028}");
                 popup.inputCoupon.text = "USED-1";
-                popup.btnConfirm.onClick.Invoke();
+                GameRun.Tap(popup.btnConfirm);
                 Assert.True(AtLoginList(run));
                 Assert.Equal("content:The invitation code has been used.", Toast(run));
                 Assert.Null(run.Window<PopupCoupon>(PopupCoupon.AssetName));
 
                 Account(run, "auth/quick", "{\"code\":1007}");
-                Login().loginThird.onClick.Invoke();
+                GameRun.Tap(Login().loginThird);
                 popup = Open<PopupCoupon>(run, PopupCoupon.AssetName);
                 Account(run, "auth/quick", null);
                 popup.inputCoupon.text = " GOOD-2 ";
-                popup.btnConfirm.onClick.Invoke();
+                GameRun.Tap(popup.btnConfirm);
                 Assert.True(Home(run));
                 Assert.Equal("GOOD-2", Sent<PB.AuthRequest>(run, "auth/quick").Coupon);
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -228,15 +229,15 @@ namespace Game.Tests
                 Assert.True(run.Until(() => run.Server.AccountReceived.Count(r => r.Path == "auth/token") == 2, 60));
                 Assert.Equal(("a2", "r2"), (Sent<PB.VerifyRequest>(run, "query/grant").Token, Sent<PB.RefreshTokenRequest>(run, "auth/token").RefreshToken));
 
-                run.Window<UIManagePage>(UIManagePage.AssetName).ShowPage(PageType.PagePersonal);
+                GameRun.Tap(run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons.Single(t => t.pageType == PageType.PagePersonal).itemButton);
                 run.Reply(PB.AvgBusiness.RequestUserInfoC, new PB.RequestUserInfoRet { GlobalId = 10001, CgList = new PB.UserCollectionList(),
                     VoiceList = new PB.UserCollectionList(), StoryList = new PB.UserCollectionList() });
-                run.Page<UIPagePersonal>().btnUserInfo.onClick.Invoke();
-                Open<PopupUserInfo>(run, "PopupUserInfo").btnLogOut.onClick.Invoke();
+                GameRun.Tap(run.Page<UIPagePersonal>().btnUserInfo);
+                GameRun.Tap(Open<PopupUserInfo>(run, "PopupUserInfo").btnLogOut);
                 Assert.True(AtLoginList(run));
                 Assert.Equal("a2", run.Requests(PB.AvgBusiness.RequestUserInfoC).Last().Token);
                 Assert.False(PlayerPrefs.HasKey("account_info"));
-                Login().loginThird.onClick.Invoke();
+                GameRun.Tap(Login().loginThird);
                 Assert.True(Home(run));
                 Assert.Equal(2, run.Requests(PB.AvgBusiness.LoginC).Length);
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -250,11 +251,11 @@ namespace Game.Tests
             {
                 Engine.LoadScene(Player.Scenes.Login);
                 Assert.True(run.Until(() => Login() != null && Login()._State == UILogin.State.Finshed, 600));
-                Login().controlMenu.btnToggle.onClick.Invoke();
+                GameRun.Tap(Login().controlMenu.btnToggle);
                 Assert.True(AtLoginList(run));
                 Assert.False(PlayerPrefs.HasKey("account_info"));
                 Assert.Equal(string.Empty, Singleton<GameDataMgr>.Instance.openId);
-                Login().loginThird.onClick.Invoke();
+                GameRun.Tap(Login().loginThird);
                 Assert.True(run.Until(() => Login()._State == UILogin.State.Finshed, 600));
                 Assert.Equal(2, run.Requests(PB.AvgBusiness.LoginC).Length);
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -291,7 +292,7 @@ namespace Game.Tests
                 var prompt = Open<UIPromp>(run, "UIPromp");
                 Assert.StartsWith("需要更新资源才可以继续进行游戏。", prompt.tipsText.text);
                 Assert.Empty(Patched("uinotice"));
-                prompt.confirm2Button.onClick.Invoke();
+                GameRun.Tap(prompt.confirm2Button);
                 Assert.True(Home(run));
                 Assert.Equal("UINotice\nUINoticeBanner\n", File.ReadAllText(Patched("uinotice").Single()));
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -305,7 +306,7 @@ namespace Game.Tests
             {
                 Cdn(run, "uinotice", "UINotice\nUINoticeBanner\n");
                 Engine.LoadScene(Player.Scenes.Login);
-                Open<UIPromp>(run, "UIPromp").cancel2Button.onClick.Invoke();
+                GameRun.Tap(Open<UIPromp>(run, "UIPromp").cancel2Button);
                 Assert.True(Engine.QuitRequested);
                 Assert.Empty(Patched("uinotice"));
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -324,9 +325,9 @@ namespace Game.Tests
                 var notice = Open<UINotice>(run, "UINotice");
                 Assert.Equal(new[] { "Version 1.2", "Two new books" }, new[] { notice.textTitle.text, notice.textContent.text });
                 Assert.Equal(UILogin.State.Finshed, Login()._State);
-                notice.btnClose.onClick.Invoke();
+                GameRun.Tap(notice.btnClose);
                 Assert.True(run.Until(() => run.Window<UINotice>("UINotice") == null, 60));
-                Login().controlMenu.btnNotice.onClick.Invoke();
+                GameRun.Tap(Login().controlMenu.btnNotice);
                 Assert.Equal("Two new books", Open<UINotice>(run, "UINotice").textContent.text);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
