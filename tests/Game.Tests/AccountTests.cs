@@ -129,7 +129,7 @@ namespace Game.Tests
                 // the login asks again through the same prompt, which was closing: it stays open
                 Assert.Same(opened, Open<UIPromp>(run, "UIPromp"));
                 Assert.Equal("Could not get the server settings. Please try again.", opened.tipsText.text);
-                opened.confirm1Button.onClick.Invoke();
+                GameRun.Tap(opened.confirm1Button);
                 Assert.True(AtLoginList(run));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -314,12 +314,12 @@ namespace Game.Tests
                 File.Move(bundle, bundle + ".away"); // the CDN misses the file
                 Engine.LoadScene(Player.Scenes.Login);
                 var prompt = Open<UIPromp>(run, "UIPromp");
-                prompt.confirm2Button.onClick.Invoke();
+                GameRun.Tap(prompt.confirm2Button);
                 // the failure prompt opens into the Wi-Fi prompt while that one closes, and stays
                 Assert.True(run.Until(() => prompt.tipsText.text == "下载失败，请重试", 300));
                 Assert.Same(prompt, Open<UIPromp>(run, "UIPromp"));
                 File.Move(bundle + ".away", bundle);
-                prompt.confirm1Button.onClick.Invoke();
+                GameRun.Tap(prompt.confirm1Button);
                 Assert.True(Home(run));
                 Assert.Single(Patched("uinotice"));
                 Assert.Equal(0, Engine.ExceptionCount);

@@ -72,7 +72,7 @@ namespace Game.Tests
             Assert.Same(wnd, current);
 
             UiScene.Frames(15); // the enter animation (0.25 s) ends
-            wnd.cancel2Button.onClick.Invoke();
+            GameRun.Tap(wnd.cancel2Button);
             Assert.False(choice);
             Assert.True(WindowMgr.Instance.isOpen("UIPromp")); // the exit animation plays first
 

@@ -87,7 +87,7 @@ namespace Game.Tests
             Assert.Single(serverLog.ToString().Split('\n'), l => l.Contains("/Books/series1/missing 404"));
 
             UiScene.Frames(15); // the prompt's enter animation
-            prompt.cancel2Button.onClick.Invoke();
+            GameRun.Tap(prompt.cancel2Button);
             Assert.True(Engine.RunUntil(() => !WindowMgr.Instance.isOpen("UIPromp"), 30));
             Assert.False(WindowMgr.Instance.isOpen(UIOutAvgLoading.AssetName));
             Assert.False(called);

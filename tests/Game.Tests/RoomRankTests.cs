@@ -349,11 +349,11 @@ namespace Game.Tests
                 long now = Singleton<GameTimeMgr>.Instance.ServerTimeStamp();
                 var list = OperationsPage(run, new LimitPurchaseStruct { ShopActivityId = 501, ShowIndex = 1, EndTimestamp = now + 3600 }).m_limitPurchase;
                 run.Reply(AvgBusiness.ShopBuyItemRequestC, new ShopBuyItemRequestRet { Sequence = "SEQ-9", ProductId = "offer501", Amount = 6 });
-                list.GetComponentInChildren<LimitPurchaseItem>().btnItem.onClick.Invoke();
+                GameRun.Tap(list.GetComponentInChildren<LimitPurchaseItem>().btnItem);
                 UIBuyLimitPurchase buy = null;
                 Assert.True(run.Until(() => (buy = run.Window<UIBuyLimitPurchase>(UIBuyLimitPurchase.AssetName)) != null));
                 Engine.Step();
-                buy.btnBuy.onClick.Invoke(); // the billing stand-in answers unpaid
+                GameRun.Tap(buy.btnBuy); // the billing stand-in answers unpaid
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.ShopBuyItemRequestC).Length == 1 && !WindowMgr.Instance.isOpen(UINetLoading.AssetName)));
                 run.Until(() => false, 30);
                 Assert.True(buy.btnBuy.interactable);
