@@ -52,6 +52,19 @@ namespace Game.Tests
             return UIBookInfo.Instance;
         }
 
+        /// The home page's hot list holding the book `id`.
+        static void HotBook(GameRun run, int id)
+        {
+            run.Reply(AvgBusiness.HomeRequestC, new HomeRequestRet { HotBookList = new BookInfoList { BookList = { new HomeBookInfo { BookId = id } } }, ExtraBookList = new BookInfoList() });
+        }
+
+        /// The book page as a tap on the home page's hot book opens it.
+        static UIBookInfo TapBook(GameRun run, int id)
+        {
+            GameRun.Tap(run.Page<UIPageHome>().GetComponentsInChildren<HomeBookItem>()[0].itemButton);
+            return BookPage(run, id);
+        }
+
         static string Toast(GameRun run)
         {
             var wnd = run.Window<UIPromptMessage>(UIPromptMessage.AssetName);
@@ -76,14 +89,15 @@ namespace Game.Tests
                 var home = run.Page<UIPageHome>();
                 Assert.Equal(new[] { "Hot", "Extra", "Autumn", "续看:Tea i..." }, new[] { home.hotBookTitleText.text, home.extraBookTitleText.text, home.bannerView.textTitle.text, home.continueReadText.text });
                 run.Reply(AvgBusiness.BookInfoC, Book(7102, "Autumn"));
-                home.bannerView.btnBanner.onClick.Invoke();
+                GameRun.Tap(home.bannerView.btnBanner);
                 Assert.Equal("Autumn", BookPage(run, 7102).m_topBanner.txtBookName.text);
                 run.Reply(AvgBusiness.BookInfoC, Book(7101, "Tea"));
                 var items = home.GetComponentsInChildren<HomeBookItem>();
                 Assert.Equal("更新至第4节", items[0].chapterStateText.text);
-                items[0].itemButton.onClick.Invoke();
+                GameRun.Tap(items[0].itemButton);
                 Assert.Equal("Tea", BookPage(run, 7101).m_topBanner.txtBookName.text);
-                items[1].itemButton.onClick.Invoke(); // a book taken off the shelf only says so
+                GameRun.Tap(items[1].itemButton); // a book taken off the shelf only says so, a second tap in the same frame too
+                GameRun.Tap(items[1].itemButton);
                 Assert.Contains("书籍暂时下架", Toast(run));
                 Assert.Equal(2, run.Requests(AvgBusiness.BookInfoC).Length);
 
@@ -116,7 +130,7 @@ namespace Game.Tests
                 Assert.Equal(new[] { "Train", "(2节/9节)" }, new[] { item.textName.text, item.textProg.text });
                 Assert.False(personal.textTips.gameObject.activeSelf);
                 run.Reply(AvgBusiness.BookInfoC, Book(8101, "Train"));
-                item.btnBook.onClick.Invoke();
+                GameRun.Tap(item.btnBook);
                 Assert.Equal("Train", BookPage(run, 8101).m_topBanner.txtBookName.text);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -125,28 +139,29 @@ namespace Game.Tests
         [Fact]
         public void BookPageShowsTheBookItsDescriptionCharactersAndShareCounts()
         {
-            using (var run = Home(r => r.Reply(AvgBusiness.BookInfoC, Book(9101, "Tea", oldReader: true))))
+            var book = Book(9101, "Tea", oldReader: true);
+            book.Characters.Add(new CharacterInfo { CharacterId = 2, Name = "Jun", Remind = new CharacterRemind() });
+            using (var run = Home(r => { HotBook(r, 9101); r.Reply(AvgBusiness.BookInfoC, book); }))
             {
                 run.Reply(AvgBusiness.ShareInfoRequestC, new ShareInfoRequestRet { HotNum = 12, ReadNum = 30, ShareNum = 4 });
-                UIBookInfo.OpenWith(9101, null, UIPageHome.AssetName);
-                var info = BookPage(run, 9101);
+                var info = TapBook(run, 9101);
                 var top = info.m_topBanner;
                 var desc = info.m_bookDescription;
                 Assert.Equal(new[] { "Tea", "阅读第3节", "Mystery" }, new[] { top.txtBookName.text, top.m_txtRead.text, top.tagParent.GetComponentsInChildren<TagTypeItem>().Single().textName.text });
-                Assert.Equal(new[] { "Rain.…", "更新至第3节／全10节", "热度 5" }, new[] { desc.txtDesp.text, desc.textChapter.text, desc.txtHot.text });
-                desc.btnMore.onClick.Invoke();
-                Assert.Equal("Rain.And tea.", desc.txtDesp.text);
                 Assert.Equal("Mei", info.m_characterListForBook.GetComponentInChildren<CharacterItemForBookInfo>().m_txtName.text);
-                Assert.Equal("Mei", info.m_characterListForGather.m_grid.GetComponentInChildren<CharacterItemForGather>().m_txtName.text);
+                // An old reader lands on the gather tab, which shows a card for each character.
+                Assert.True(info.m_bookGatherRoot.gameObject.activeInHierarchy);
+                Assert.False(desc.gameObject.activeInHierarchy);
+                Assert.Equal(new[] { "Mei", "Jun" }, info.m_characterListForGather.m_grid.GetComponentsInChildren<CharacterItemForGather>().Select(c => c.m_txtName.text).ToArray());
 
-                // An old reader lands on the gather tab; the detail tab (which holds the description, as in the prefab)
-                // asks for fresh share counts when it shows.
-                Assert.True(info.m_bookGatherRoot.gameObject.activeSelf);
-                desc.transform.SetParent(info.m_bookDetailRoot, false);
-                info.m_btnDetail.onClick.Invoke();
+                // The detail tab holds the description, which asks for fresh share counts when it shows.
+                GameRun.Tap(info.m_btnDetail);
                 Assert.True(run.Until(() => desc.txtHot.text == "热度 12"));
                 Assert.Equal(9101, run.Sent<ShareInfoRequest>(AvgBusiness.ShareInfoRequestC).BookId);
                 Assert.False(info.m_bookGatherRoot.gameObject.activeSelf);
+                Assert.Equal(new[] { "Rain.…", "更新至第3节／全10节" }, new[] { desc.txtDesp.text, desc.textChapter.text });
+                GameRun.Tap(desc.btnMore);
+                Assert.Equal("Rain.And tea.", desc.txtDesp.text);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
@@ -154,9 +169,9 @@ namespace Game.Tests
         [Fact]
         public void BookPageErrorReachesThePlayer()
         {
-            using (var run = Home(r => r.Fail(AvgBusiness.BookInfoC, ErrorCode.AvgIllegalBookId)))
+            using (var run = Home(r => { HotBook(r, 9102); r.Fail(AvgBusiness.BookInfoC, ErrorCode.AvgIllegalBookId); }))
             {
-                UIBookInfo.OpenWith(9102, null, UIPageHome.AssetName);
+                GameRun.Tap(run.Page<UIPageHome>().GetComponentsInChildren<HomeBookItem>()[0].itemButton);
                 Assert.True(run.Until(() => Toast(run).Contains("不存在的图书id")));
                 Assert.Null(run.Window<UIBookInfo>(UIBookInfo.AssetName).bookInfo);
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -166,15 +181,14 @@ namespace Game.Tests
         static UIBookSetting Slots(GameRun run, BookInfoRet book)
         {
             run.Reply(AvgBusiness.BookInfoC, book);
-            UIBookInfo.OpenWith(book.Book.BookId, null, UIPageHome.AssetName);
-            BookPage(run, book.Book.BookId).m_topBanner.btnRecord.onClick.Invoke();
+            GameRun.Tap(TapBook(run, book.Book.BookId).m_topBanner.btnRecord);
             return Open<UIBookSetting>(run, UIBookSetting.AssetName);
         }
 
         [Fact]
         public void SaveSlotsSwitchAndTheChapterRereadIsRequested()
         {
-            using (var run = Home())
+            using (var run = Home(r => HotBook(r, 10101)))
             {
                 var book = Book(10101, "Tea");
                 book.SaveList.Add(new BookSaveInfo { SaveIndex = 2, CurrentChapter = 1, CurrentChapterEnd = StoryOverType.Start });
@@ -186,14 +200,14 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.ChangeSaveC, new ChangeSaveRet { SaveIndex = 2 });
                 book.CurrentSaveIndex = 2;
                 run.Reply(AvgBusiness.BookInfoC, book);
-                slots[1].itemButton.onClick.Invoke();
+                GameRun.Tap(slots[1].itemButton);
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.BookInfoC).Length == 2 && UIBookInfo.Instance.m_topBanner.m_txtRead.text == "开始阅读"));
                 var change = run.Sent<ChangeSave>(AvgBusiness.ChangeSaveC);
                 Assert.Equal(new[] { 10101, 2 }, new[] { change.BookId, change.SaveIndex });
                 Assert.True(slots[1].objCurrent.activeSelf);
 
-                setting.reReadChapterButton.onClick.Invoke();
-                Open<UIPromp>(run, "UIPromp").confirm2Button.onClick.Invoke();
+                GameRun.Tap(setting.reReadChapterButton);
+                GameRun.Tap(Open<UIPromp>(run, "UIPromp").confirm2Button);
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.ChapterRereadC).Any()));
                 var reread = run.Sent<ChapterReread>(AvgBusiness.ChapterRereadC);
                 Assert.Equal(new[] { 10101, 1 }, new[] { reread.BookId, reread.ChapterId });
@@ -205,14 +219,14 @@ namespace Game.Tests
         [Fact]
         public void AnUnboughtSlotIsBoughtOnlyAfterTheOfferIsAccepted()
         {
-            using (var run = Home())
+            using (var run = Home(r => HotBook(r, 10102)))
             {
                 var slot = Slots(run, Book(10102, "Tea")).GetComponentsInChildren<BookSettingItem>()[2];
                 Assert.True(slot.objLock.activeSelf);
-                slot.itemButton.onClick.Invoke();
+                GameRun.Tap(slot.itemButton);
                 Assert.Empty(run.Requests(AvgBusiness.BuySaveC));
                 run.Reply(AvgBusiness.BuySaveC, new BuySaveRet { SaveInfo = new BookSaveInfo { SaveIndex = 3, CurrentChapter = 1, CurrentChapterEnd = StoryOverType.Start } });
-                Open<UIPromp>(run, "UIPromp").confirm2Button.onClick.Invoke();
+                GameRun.Tap(Open<UIPromp>(run, "UIPromp").confirm2Button);
                 Assert.True(run.Until(() => slot.textChapter.text == "第1节"));
                 Assert.Equal(10102, run.Sent<BuySave>(AvgBusiness.BuySaveC).BookId);
                 Assert.False(slot.objLock.activeSelf);
@@ -228,12 +242,12 @@ namespace Game.Tests
                 FocusGraphList = { new FocusGraph { SkipInstance = new SkipInstance { SkipType = SkipType.PreviewNewBook, JumpNum = 36 } } } })))
             {
                 run.Reply(AvgBusiness.PreviewNewBookC, new PreviewNewBookRet { Pic = "collection_cg_thum" });
-                run.Page<UIPageHome>().bannerView.btnBanner.onClick.Invoke();
+                GameRun.Tap(run.Page<UIPageHome>().bannerView.btnBanner);
                 var preview = Open<UIPreviewNewBook>(run, "UIPreviewNewBook");
                 Assert.True(run.Until(() => preview.m_imgBook.sprite != null && preview.m_imgBook.sprite.name == "collection_cg_thum"));
                 Assert.Equal(36, run.Sent<PreviewNewBook>(AvgBusiness.PreviewNewBookC).ActivityId);
                 run.Until(() => false, 20); // the enter animation ends
-                preview.m_btnBg.onClick.Invoke();
+                GameRun.Tap(preview.m_btnBg);
                 Assert.True(run.Until(() => run.Window<UIPreviewNewBook>("UIPreviewNewBook") == null));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -252,28 +266,33 @@ namespace Game.Tests
         [Fact]
         public void NewbieSignInThenTheLoginAdvertsShowOnTheHomePage()
         {
-            using (var run = Home(r => SignInDue(r, new GetSignInInfoRet { SignInCount = 1, AwardList = { Item(1, 10), Item(2, 20) } }, "collection_cv_thum", "collection_story_thum")))
+            var week = new GetSignInInfoRet { SignInCount = 1 };
+            for (int i = 1; i <= 7; i++) week.AwardList.Add(Item(i, 10 * i));
+            using (var run = Home(r => SignInDue(r, week, "collection_cv_thum", "collection_story_thum")))
             {
                 var signIn = Open<UIFreshmanSignIn>(run, UIFreshmanSignIn.AssetName);
                 Assert.True(run.Until(() => signIn.btnSignIn.interactable));
                 Assert.Equal("已签到1天", signIn.textSignCount.text);
+                var days = signIn.itemRoot.GetComponentsInChildren<ContinueSignInItem>();
+                Assert.Equal(new[] { "第1天", "第7天" }, new[] { days.First().textDay.text, days.Last().textDay.text });
+                Assert.Equal(new[] { "x10", "x70" }, new[] { days.First().textCount.text, days.Last().textCount.text });
                 Assert.Null(run.Window<UIAdvert>(UIAdvert.AssetName));
                 run.Reply(AvgBusiness.SignInC, new SignInRet { Award = { Item(2, 20) } });
-                signIn.btnSignIn.onClick.Invoke();
+                GameRun.Tap(signIn.btnSignIn);
                 Assert.Contains("count:1", Open<UIGetRewards>(run, UIGetRewards.AssetName).GetWindowValue());
                 Assert.Equal("已签到2天", signIn.textSignCount.text);
                 Assert.True(signIn.objSigned.activeSelf);
                 Assert.False(Singleton<GameDataMgr>.Instance.needFreshmanSignIn);
 
                 // Closing the sign-in goes on to the adverts, one after another; "not today" hides them for the day.
-                signIn.btnClose.onClick.Invoke();
+                GameRun.Tap(signIn.btnClose);
                 var advert = Open<UIAdvert>(run, UIAdvert.AssetName);
                 Assert.True(run.Until(() => advert.imgAdvert.sprite != null && advert.imgAdvert.sprite.name == "collection_cv_thum"));
                 advert.toggleNotShowToday.isOn = true;
-                advert.btnClose.onClick.Invoke();
+                GameRun.Tap(advert.btnClose);
                 Assert.True(run.Until(() => advert.imgAdvert.sprite.name == "collection_story_thum"));
                 Assert.False(Singleton<BusinessMgr>.Instance.advertBusiness.showAdvert);
-                advert.btnClose.onClick.Invoke();
+                GameRun.Tap(advert.btnClose);
                 Assert.True(run.Until(() => run.Window<UIAdvert>(UIAdvert.AssetName) == null));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
@@ -296,7 +315,7 @@ namespace Game.Tests
         static PromptCDKey CDKey(GameRun run)
         {
             Tab(run, PageType.PagePersonal);
-            run.Page<UIPagePersonal>().btnCDKey.onClick.Invoke();
+            GameRun.Tap(run.Page<UIPagePersonal>().btnCDKey);
             return Open<PromptCDKey>(run, PromptCDKey.AssetName);
         }
 
@@ -309,7 +328,7 @@ namespace Game.Tests
                 UniPasteBoard.SetClipBoardString("code: AB12C-3D4E-5F6G7 !"); // copied outside, then back to the app
                 Engine.SendApplicationFocus(true);
                 Assert.Equal("AB12C-3D4E-5F6G7", prompt.inputCode.text);
-                prompt.btnConfirm.onClick.Invoke();
+                GameRun.Tap(prompt.btnConfirm);
                 Assert.Contains("count:1", Open<UIGetRewards>(run, UIGetRewards.AssetName).GetWindowValue());
                 Assert.Equal("AB12C-3D4E-5F6G7", run.Sent<ExchangeCoupon>(AvgBusiness.ExchangeCouponC).Coupon);
                 Assert.Null(run.Window<PromptCDKey>(PromptCDKey.AssetName));
@@ -323,12 +342,12 @@ namespace Game.Tests
             using (var run = Home(r => r.Fail(AvgBusiness.ExchangeCouponC, ErrorCode.CouponAlreadyUsed)))
             {
                 var prompt = CDKey(run);
-                prompt.btnConfirm.onClick.Invoke();
+                GameRun.Tap(prompt.btnConfirm);
                 Assert.Contains(StaticDataMgr.Instance.GetTextWithLanguageKey("record_code_003"), Toast(run));
                 Assert.Empty(run.Requests(AvgBusiness.ExchangeCouponC));
                 run.Until(() => false, 10); // the player types a code
                 prompt.inputCode.text = "AB12C-3D4E-5F6G7";
-                prompt.btnConfirm.onClick.Invoke();
+                GameRun.Tap(prompt.btnConfirm);
                 Assert.True(run.Until(() => Toast(run).Contains(StaticDataMgr.Instance.GetTextWithLanguageKey("record_code_005"))));
                 Assert.NotNull(run.Window<PromptCDKey>(PromptCDKey.AssetName));
                 Assert.Null(run.Window<UIGetRewards>(UIGetRewards.AssetName));

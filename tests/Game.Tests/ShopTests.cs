@@ -3,6 +3,7 @@ using System.Linq;
 using PB;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.UI.Extensions;
 using Xunit;
 
 namespace Game.Tests
@@ -14,9 +15,11 @@ namespace Game.Tests
     {
         const string Series = "demo";
 
+        // A launch whose home page holds the book 1001.
         static GameRun Launch()
         {
             var run = new GameRun();
+            run.Reply(AvgBusiness.HomeRequestC, new HomeRequestRet { HotBookList = new BookInfoList { BookList = { new HomeBookInfo { BookId = 1001 } } }, ExtraBookList = new BookInfoList() });
             return run;
         }
 
@@ -50,6 +53,60 @@ namespace Game.Tests
             return wnd;
         }
 
+        static void Back(WindowBase wnd) { GameRun.Tap(wnd.GetComponentInChildren<UITopHeader>().btnBack); }
+
+        static Button Tab(GameRun run, PageType page)
+        {
+            return run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons.Single(t => t.pageType == page).itemButton;
+        }
+
+        // The book page of the home page's book: an old reader lands on the tab of the character cards (one, Mo's).
+        static CharacterItemForGather CharacterCard(GameRun run)
+        {
+            GameRun.Tap(run.Page<UIPageHome>().GetComponentsInChildren<HomeBookItem>()[0].itemButton);
+            Assert.True(run.Until(() => UIBookInfo.Instance != null && UIBookInfo.Instance.bookInfo != null));
+            run.Until(() => false, 2);
+            return UIBookInfo.Instance.m_characterListForGather.m_grid.GetComponentInChildren<CharacterItemForGather>();
+        }
+
+        // The character collection, as the card's album button opens it.
+        static UIGatherCharacter Collection(GameRun run)
+        {
+            GameRun.Tap(CharacterCard(run).m_btnTuJian);
+            return Opened<UIGatherCharacter>(run, UIGatherCharacter.AssetName);
+        }
+
+        // The outfit wall (the home page's outfit button), then the first outfit of the progress tab (those with pieces) or
+        // of the tab of all outfits (new ones first).
+        static UIGachaClothesSingle OutfitFromWall(GameRun run, bool progressTab = false)
+        {
+            GameRun.Tap(run.Page<UIPageHome>().buttonDailyTask);
+            var list = Opened<UIGachaClothesList>(run, UIGachaClothesList.AssetName);
+            Assert.True(run.Until(() => run.Requests(AvgBusiness.GachaWallC).Length == 1));
+            run.Until(() => false, 2);
+            if (progressTab)
+            {
+                GameRun.Tap(list.tabgroup.tabButtonList[1].button);
+                Assert.False(list.tabpageAll.gameObject.activeSelf);
+                run.Until(() => false, 2);
+            }
+            GameRun.Tap((progressTab ? list.tabpageProg : list.tabpageAll).GetComponentsInChildren<GachaClothesListItem>()[0].button);
+            return Opened<UIGachaClothesSingle>(run, UIGachaClothesSingle.AssetName);
+        }
+
+        // The capsule-toy gacha as the room's capsule button opens it (no book chosen yet), Mo in the room.
+        static UIToyGacha ToyFromRoom(GameRun run)
+        {
+            run.Reply(AvgBusiness.HouseRequestC, new HouseRequestRet { CharacterId = 7, Name = "Mo", ResSeriesName = Series, Game = new HouseGame(),
+                HouseDecoration = new ItemInstance { Template = new ItemTemplate { Series = Series, House = new ItemHouse { Prefab = "room_tea" } } },
+                Clothes = new ItemInstance { Template = new ItemTemplate { Series = Series, Clothes = new ItemClothes { Asset = "mo_home" } } } });
+            GameRun.Tap(Tab(run, PageType.PageRoom));
+            UIRoom room = null;
+            Assert.True(run.Until(() => (room = run.Page<UIRoom>()) != null && room.toyButton.gameObject.activeInHierarchy));
+            GameRun.Tap(room.toyButton);
+            return Opened<UIToyGacha>(run, "UIToyGacha");
+        }
+
         static ActorHomeRet ActorHome(params ItemInstance[] items)
         {
             var home = new ActorHomeRet { BookId = 1001, BookName = "Tea After Rain", ResSeriesName = Series, CharacterCollections = new CollectionData {
@@ -61,7 +118,8 @@ namespace Game.Tests
 
         static BookInfoRet Book()
         {
-            var book = new BookInfoRet { Book = new HotBooksData { BookId = 1001, BookName = "Tea After Rain" }, ResSeriesName = Series };
+            var book = new BookInfoRet { Book = new HotBooksData { BookId = 1001, BookName = "Tea After Rain" }, ResSeriesName = Series, IsOldReader = true,
+                Characters = { new CharacterInfo { CharacterId = 7, Name = "Mo", Remind = new CharacterRemind() } } };
             book.SaveList.Add(new BookSaveInfo { CurrentChapter = 1 });
             return book;
         }
@@ -72,10 +130,19 @@ namespace Game.Tests
                 CharacterGraph = new ItemCharacterGraph { Asset = "cg" + id } }, Graph = new ItemGraphInstance { Status = status, NewStatus = fresh } };
         }
 
-        static ItemInstance Outfit()
+        // An outfit of nine pieces, the first `owned` of them owned.
+        static ItemInstance Outfit(int owned = 0)
         {
             return new ItemInstance { Id = 42, Template = new ItemTemplate { Id = 42, Type = ItemType.Clothes, Series = Series,
-                Clothes = new ItemClothes { ChipPrefab = "ChipsPrefab", Asset = "mo_dress" } }, Clothes = new ItemClothesInstance() };
+                Clothes = new ItemClothes { ChipPrefab = "ChipsPrefab", Asset = "mo_dress" } }, Clothes = new ItemClothesInstance { OwnList = { Enumerable.Range(0, owned) } } };
+        }
+
+        static GachaWallRet Wall(int owned = 0)
+        {
+            var wall = new GachaWallRet();
+            wall.ClothesList.Add(new GachaWallStruct { ClothesId = 41, CharacterId = 7, ChipCount = 9 });
+            wall.ClothesList.Add(new GachaWallStruct { ClothesId = 42, CharacterId = 8, ChipCount = 9, OwnChipCount = owned, IsVersionNew = 1 });
+            return wall;
         }
 
         // A shop page of one item: `type` is what the item is, `currency` what it costs.
@@ -97,10 +164,10 @@ namespace Game.Tests
 
         static Button BuyButton(WindowBase shop, int shopId) { return ShopRow(shop, shopId.ToString()).Find("BuyBtn").GetComponent<Button>(); }
 
-        static WindowBase OpenShop(GameRun run, ShopExchangeRequestRet list, string row)
+        static WindowBase OpenShop(GameRun run, ShopExchangeRequestRet list, string row, Button entry = null)
         {
             run.Reply(AvgBusiness.ShopExchangeRequestC, list);
-            run.Page<UIPageHome>().buttonShop.onClick.Invoke();
+            GameRun.Tap(entry ?? run.Page<UIPageHome>().buttonShop);
             WindowBase shop = null;
             Assert.True(run.Until(() => (shop = run.Window<WindowBase>("UIShopPro")) != null && ShopRow(shop, row) != null));
             return shop;
@@ -134,7 +201,7 @@ namespace Game.Tests
             quicksdk.QuickSDK.PayResultForTests = quicksdk.QuickSDK.PayAnswer.Paid;
             try
             {
-                buy.onClick.Invoke();
+                GameRun.Tap(buy);
                 Assert.True(run.Until(done));
             }
             finally { quicksdk.QuickSDK.PayResultForTests = quicksdk.QuickSDK.PayAnswer.Cancel; }
@@ -149,17 +216,17 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.ActorHomeC, ActorHome(Cg(71, CollectionStatus.Obtain, NewStatus.NewOn), Cg(72, CollectionStatus.NotObtain, NewStatus.NewOff)));
                 run.Reply(AvgBusiness.BookInfoC, Book());
 
-                UIGatherCharacter.OpenWith(1001, 7);
-                var wnd = Opened<UIGatherCharacter>(run, UIGatherCharacter.AssetName);
+                var wnd = Collection(run);
                 Assert.True(run.Until(() => wnd.tabOptGraphics.textProg.text == "1/2"));
                 Assert.Equal("Mo likes tea.", wnd.charIntroduction.textIntroDesc.text);
-                wnd.tabPageGraphics.ShowPage(true); // the artwork tab
-                Engine.Step();
+                Assert.False(wnd.tabPageVoice.gameObject.activeSelf); // the artwork tab shows first
+                Engine.Step(); // the cells' Start wires their buttons
                 var cells = wnd.tabPageGraphics.itemRoot.GetComponentsInChildren<PropItem>();
                 Assert.Equal(new[] { "CG 71", "CG 72" }, cells.Select(c => c.nameText.text).ToArray());
-                cells[0].itemButton.onClick.Invoke();
+                int bookAsked = run.Requests(AvgBusiness.BookInfoC).Length;
+                GameRun.Tap(cells[0].itemButton);
 
-                Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIPreviewGraphics.AssetName) && run.Requests(AvgBusiness.BookInfoC).Length == 1));
+                Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIPreviewGraphics.AssetName) && run.Requests(AvgBusiness.BookInfoC).Length > bookAsked));
                 run.Until(() => false, 10);
                 Assert.Equal(7, run.Sent<ActorHome>(AvgBusiness.ActorHomeC).CharacterId);
                 Assert.Equal(71, run.Sent<SetNew>(AvgBusiness.SetNewC).CollectionId); // seen: the book's marks are fetched again
@@ -173,26 +240,27 @@ namespace Game.Tests
             using (var run = Launch())
             {
                 run.StartToHome();
+                run.Reply(AvgBusiness.BookInfoC, Book());
                 var voice = new ItemInstance { Id = 91, Template = new ItemTemplate { Id = 91, Type = ItemType.CharacterVoice, Series = Series,
                     CharacterVoice = new ItemCharacterVoice { Type = ItemCharacterVoiceType.Extra } }, Voice = new ItemVoiceInstance { Status = CollectionStatus.Obtain } };
                 voice.Template.CharacterVoice.TalkContent.Add(new ItemVoiceStruct { ShowText = "Tea?" });
                 voice.Template.CharacterVoice.TalkContent.Add(new ItemVoiceStruct { Asset = "mole" });
                 run.Reply(AvgBusiness.ActorHomeC, ActorHome(voice));
 
-                UIGatherCharacter.OpenWith(1001, 7);
-                var wnd = Opened<UIGatherCharacter>(run, UIGatherCharacter.AssetName);
+                var wnd = Collection(run);
                 Assert.True(run.Until(() => wnd.tabOptVoice.textProg.text == "1/1"));
-                wnd.tabPageVoice.ShowPage(true); // the voice tab
+                GameRun.Tap(wnd.tabOptVoice.button);
+                Assert.False(wnd.tabPageGraphics.gameObject.activeSelf);
                 Engine.Step();
-                wnd.tabPageVoice.itemRoot.GetComponentInChildren<PropItem>().itemButton.onClick.Invoke();
+                GameRun.Tap(wnd.tabPageVoice.itemRoot.GetComponentInChildren<PropItem>().itemButton);
                 UIPreviewVioceSelect preview = null;
                 Assert.True(run.Until(() => (preview = run.Window<UIPreviewVioceSelect>(UIPreviewVioceSelect.AssetName)) != null && preview.speakOption.textOption.text == "Tea?"));
                 run.Until(() => false, 10);
-                preview.button.onClick.Invoke(); // the prompt is answered, the line plays
+                GameRun.Tap(preview.button); // the prompt is answered, the line plays
                 Assert.True(run.Until(() => !preview.speakOption.canvas.gameObject.activeSelf));
                 Assert.True(run.Until(() => // taps do nothing while the line plays; once all lines are played a tap closes
                 {
-                    if (WindowMgr.Instance.isOpen(UIPreviewVioceSelect.AssetName)) preview.button.onClick.Invoke();
+                    if (WindowMgr.Instance.isOpen(UIPreviewVioceSelect.AssetName)) GameRun.Tap(preview.button);
                     return !WindowMgr.Instance.isOpen(UIPreviewVioceSelect.AssetName);
                 }));
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -210,13 +278,10 @@ namespace Game.Tests
                     StoryItem = new ItemStoryItem { BookId = 1002, ChapterId = 5 } }, Story = new ItemStoryInstance { Status = CollectionStatus.Obtain, NewStatus = NewStatus.NewOn } };
                 run.Reply(AvgBusiness.GetRomanticC, new GetRomanticRet { BookId = 1001, CharacterId = 7, ResSeriesName = Series, Story = story });
 
-                UIBookInfo.OpenWith(1001);
-                Assert.True(run.Until(() => UIBookInfo.Instance != null && UIBookInfo.Instance.bookInfo != null));
-                UIRomantic.OpenWith(1001, 7, UIBookInfo.AssetName); // the romance button of the book's character card
+                GameRun.Tap(CharacterCard(run).m_btnLangMan);
                 var wnd = Opened<UIRomantic>(run, UIRomantic.AssetName);
                 Assert.True(run.Until(() => !wnd.m_collectRoot.activeSelf)); // a story: the collectibles give way to the read button
-                Assert.True(wnd.m_btnRead.interactable);
-                wnd.m_btnRead.onClick.Invoke();
+                GameRun.Tap(wnd.m_btnRead);
 
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.ReadBookC).Length == 1));
                 var read = run.Sent<ReadBook>(AvgBusiness.ReadBookC);
@@ -233,30 +298,22 @@ namespace Game.Tests
             using (var run = Launch())
             {
                 StartWith(run, Coin(121, ItemType.Ticket, 1));
-                var wall = new GachaWallRet();
-                wall.ClothesList.Add(new GachaWallStruct { ClothesId = 41, CharacterId = 7, ChipCount = 1 });
-                wall.ClothesList.Add(new GachaWallStruct { ClothesId = 42, CharacterId = 8, ChipCount = 1, IsVersionNew = 1 });
-                run.Reply(AvgBusiness.GachaWallC, wall);
-                run.Reply(AvgBusiness.GachaClothesC, new GachaClothesRet { ClothesInfo = Outfit() });
-                var one = new GachaOneRet { Chip = new ChipStruct { ChipId = 0 } };
+                run.Reply(AvgBusiness.GachaWallC, Wall(owned: 8));
+                run.Reply(AvgBusiness.GachaClothesC, new GachaClothesRet { ClothesInfo = Outfit(owned: 8) });
+                var one = new GachaOneRet { Chip = new ChipStruct { ChipId = 8 } };
                 one.CoinItemList.Add(Coin(121, ItemType.Ticket, 0));
                 run.Reply(AvgBusiness.GachaOneC, one);
 
-                run.Page<UIPageHome>().buttonDailyTask.onClick.Invoke(); // the home page's outfit button
-                var list = Opened<UIGachaClothesList>(run, UIGachaClothesList.AssetName);
-                Assert.True(run.Until(() => run.Requests(AvgBusiness.GachaWallC).Length == 1));
-                run.Until(() => false, 2);
-                list.tabpageAll.ClickItemByIndex(0); // new outfits come first
-                var single = Opened<UIGachaClothesSingle>(run, UIGachaClothesSingle.AssetName);
-                Assert.True(run.Until(() => single.textProg.text == "0/1"));
+                var single = OutfitFromWall(run, progressTab: true);
+                Assert.True(run.Until(() => single.textProg.text == "8/9"));
                 Assert.Equal(42, run.Sent<GachaClothes>(AvgBusiness.GachaClothesC).ClothesId);
                 Assert.Equal("1", single.textTicket1.text);
-                single.btnGachaOne.onClick.Invoke();
+                GameRun.Tap(single.btnGachaOne);
 
-                Opened<PromptGachaSuccess>(run, PromptGachaSuccess.AssetName).btnClose.onClick.Invoke(); // after the pieces' animation
+                GameRun.Tap(Opened<PromptGachaSuccess>(run, PromptGachaSuccess.AssetName).btnClose); // after the ninth piece's animation
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen("UIGachaReward")));
                 Assert.Equal(42, run.Sent<GachaOne>(AvgBusiness.GachaOneC).ClothesId);
-                Assert.Equal(new[] { "0", "1/1" }, new[] { single.textTicket1.text, single.textProg.text });
+                Assert.Equal(new[] { "0", "9/9" }, new[] { single.textTicket1.text, single.textProg.text });
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
@@ -278,11 +335,10 @@ namespace Game.Tests
                 draw.CoinItemList.Add(Coin(211, ItemType.Gold, 50));
                 run.Reply(AvgBusiness.ToyGaChaC, draw);
 
-                UIToyGacha.OpenWith(0, 7, null, UIPageHome.AssetName); // as the room's capsule button: no book chosen yet
-                var toy = Opened<UIToyGacha>(run, "UIToyGacha");
+                var toy = ToyFromRoom(run);
                 Assert.True(run.Until(() => toy.m_selectBookRoot.activeSelf));
                 Assert.Equal(new[] { "Snow", "100" }, new[] { toy.m_txtBookName.text, toy.m_txtSingleGachaCost.text });
-                toy.m_btnGacha.onClick.Invoke();
+                GameRun.Tap(toy.m_btnGacha);
 
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen("UIGetRewards")));
                 var sent = run.Sent<ToyGaCha>(AvgBusiness.ToyGaChaC);
@@ -299,17 +355,29 @@ namespace Game.Tests
             {
                 StartWith(run, Coin(111, ItemType.Diamond, 50), Coin(211, ItemType.Gold, 5));
                 var list = new ShopExchangeRequestRet();
-                list.Tags.Add(Tag(1, 11, 501, ItemType.Diamond, 171, 6, BuyBusinessModel.GameCoin, 60));
                 list.Tags.Add(Tag(2, 21, 601, ItemType.Gold, 111, 20, BuyBusinessModel.Common, 200));
+                list.Tags.Add(Tag(1, 11, 501, ItemType.Diamond, 171, 6, BuyBusinessModel.GameCoin, 60));
+                list.Tags.Add(Tag(4, 4, 502, ItemType.GiftPackage, 171, 12, BuyBusinessModel.Goods));
                 var bought = new ShopBuyCommonItemRequestRet { ShopId = 601, Shows = new ItemInstance { Count = 200, Template = new ItemTemplate { Id = 211, Type = ItemType.Gold, Name = "Gold" } } };
                 bought.CoinItemList.Add(Coin(111, ItemType.Diamond, 30));
                 bought.CoinItemList.Add(Coin(211, ItemType.Gold, 205));
                 run.Reply(AvgBusiness.ShopBuyCommonItemRequestC, bought);
 
+                // The page asked for shows, with its tab on: gift packages from the home page's shop button, diamonds
+                // from the top bar's; a tab switches the page.
                 var shop = OpenShop(run, list, "601");
-                Assert.Equal(new[] { "1", "2" }, Part(shop, "hssTabs").Cast<Transform>().Select(t => t.name).ToArray());
-                BuyButton(shop, 601).onClick.Invoke();
-                Opened<PopupShopConfirm>(run, "PopupShopConfirm").btnConfirm.onClick.Invoke();
+                Assert.Equal(new[] { "2", "1", "4" }, Part(shop, "hssTabs").Cast<Transform>().Select(t => t.name).ToArray());
+                Assert.True(run.Until(() => Part(shop, "hssRoot").GetComponent<HorizontalScrollSnap>().CurrentPage == 2));
+                Assert.True(Part(shop, "hssTabs").GetComponentsInChildren<Toggle>()[2].isOn);
+                Back(shop);
+                Assert.True(run.Until(() => !WindowMgr.Instance.isOpen("UIShopPro")));
+                shop = OpenShop(run, list, "601", run.Window<UIManagePage>(UIManagePage.AssetName).topResourceList.BtnAddDiamond);
+                var pages = Part(shop, "hssRoot").GetComponent<HorizontalScrollSnap>();
+                Assert.True(run.Until(() => pages.CurrentPage == 1));
+                Part(shop, "hssTabs").GetComponentsInChildren<Toggle>()[0].isOn = true;
+                Assert.Equal(0, pages.CurrentPage);
+                GameRun.Tap(BuyButton(shop, 601));
+                GameRun.Tap(Opened<PopupShopConfirm>(run, "PopupShopConfirm").btnConfirm);
 
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(NameConst.UIShopProBuySuccessPopup)));
                 var sent = run.Sent<ShopBuyCommonItemRequest>(AvgBusiness.ShopBuyCommonItemRequestC);
@@ -336,7 +404,7 @@ namespace Game.Tests
                 var getBtn = page.Find("Banner/GetBtn");
                 Assert.True(getBtn.gameObject.activeSelf);
                 Assert.Equal("立即续费", page.Find("ActiveBtn/Text").GetComponent<Text>().text); // an active card is renewed, not bought
-                getBtn.GetComponent<Button>().onClick.Invoke();
+                GameRun.Tap(getBtn.GetComponent<Button>());
 
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(NameConst.UIShopProBuySuccessPopup) && page.Find("Banner/GotAward").gameObject.activeSelf));
                 Assert.Single(run.Requests(AvgBusiness.GetCardAwardRequestC));
@@ -355,30 +423,34 @@ namespace Game.Tests
                 var login = Login(Coin(121, ItemType.Ticket, 7), Coin(211, ItemType.Gold, 150), Coin(111, ItemType.Diamond, 10));
                 login.GachaTenNeed = 900;
                 StartWith(run, login);
+                run.Reply(AvgBusiness.GachaWallC, Wall());
                 run.Reply(AvgBusiness.GachaClothesC, new GachaClothesRet { ClothesInfo = Outfit() });
-                // The "short of N X, go to the shop?" popup, closed again once read.
-                bool Offered(string need)
+                // The "short of N X, go to the shop?" popup, turned down once read.
+                void Offered(string need)
                 {
-                    var popup = run.Window<UIShopProBuyConfirmPopup>(NameConst.UIShopProBuyConfirmPopup);
-                    if (popup == null || !popup.successPopupDesc.text.StartsWith(need)) return false;
-                    WindowMgr.Instance.DestroyWindow(NameConst.UIShopProBuyConfirmPopup);
-                    return true;
+                    UIShopProBuyConfirmPopup popup = null;
+                    Assert.True(run.Until(() => (popup = run.Window<UIShopProBuyConfirmPopup>(NameConst.UIShopProBuyConfirmPopup)) != null && popup.successPopupDesc.text.StartsWith(need)));
+                    run.Until(() => false, 20); // the enter animation ends
+                    GameRun.Tap(popup.itemPopupCancelBtn);
+                    Assert.True(run.Until(() => !WindowMgr.Instance.isOpen(NameConst.UIShopProBuyConfirmPopup)));
                 }
 
-                UIGachaClothesSingle.OpenWith(42, null, UIGachaClothesList.AssetName); // ten pieces need ten tickets
-                var single = Opened<UIGachaClothesSingle>(run, UIGachaClothesSingle.AssetName);
-                Assert.True(run.Until(() => single.textProg.text == "0/1"));
-                single.btnGachaTen.onClick.Invoke();
-                Assert.True(run.Until(() => Offered("缺少3个Ticket")));
+                var single = OutfitFromWall(run); // ten pieces need ten tickets
+                Assert.True(run.Until(() => single.textProg.text == "0/9"));
+                GameRun.Tap(single.btnGachaTen);
+                Offered("缺少3个Ticket");
+                Back(single);
+                Back(run.Window<UIGachaClothesList>(UIGachaClothesList.AssetName));
 
-                UIToyGacha.OpenWith(1001, 7, null, UIPageHome.AssetName); // ten capsules cost 900 gold
-                Opened<UIToyGacha>(run, "UIToyGacha").m_btnGacha10.onClick.Invoke();
-                Assert.True(run.Until(() => Offered("缺少750个Gold")));
+                var toy = ToyFromRoom(run); // ten capsules cost 900 gold
+                GameRun.Tap(toy.m_btnGacha10);
+                Offered("缺少750个Gold");
+                Back(toy);
 
                 var list = new ShopExchangeRequestRet(); // 200 gold cost 20 diamonds
                 list.Tags.Add(Tag(2, 21, 601, ItemType.Gold, 111, 20, BuyBusinessModel.Common, 200));
-                BuyButton(OpenShop(run, list, "601"), 601).onClick.Invoke();
-                Assert.True(run.Until(() => Offered("缺少10个Diamond")));
+                GameRun.Tap(BuyButton(OpenShop(run, list, "601", run.Window<UIManagePage>(UIManagePage.AssetName).topResourceList.BtnAddDiamond), 601));
+                Offered("缺少10个Diamond");
 
                 Assert.Empty(run.Requests(AvgBusiness.GachaTenC));
                 Assert.Empty(run.Requests(AvgBusiness.ToyGaChaC));
@@ -395,23 +467,25 @@ namespace Game.Tests
                 var login = Login(Coin(121, ItemType.Ticket, 1), Coin(211, ItemType.Gold, 1000));
                 login.GachaOneNeed = 100;
                 StartWith(run, login);
+                run.Reply(AvgBusiness.GachaWallC, Wall());
                 run.Reply(AvgBusiness.GachaClothesC, new GachaClothesRet { ClothesInfo = Outfit() });
                 run.Fail(AvgBusiness.GachaOneC, ErrorCode.KeyShortage, "no ticket");
                 run.Fail(AvgBusiness.ToyGaChaC, ErrorCode.GoldCoinShortage, "no gold");
                 string Toast() { var t = run.Window<UIPromptMessage>(UIPromptMessage.AssetName); return t == null ? "" : t.GetWindowValue(); }
 
-                UIGachaClothesSingle.OpenWith(42, null, UIGachaClothesList.AssetName);
-                var single = Opened<UIGachaClothesSingle>(run, UIGachaClothesSingle.AssetName);
-                Assert.True(run.Until(() => single.textProg.text == "0/1"));
-                single.btnGachaOne.onClick.Invoke();
+                var single = OutfitFromWall(run);
+                Assert.True(run.Until(() => single.textProg.text == "0/9"));
+                GameRun.Tap(single.btnGachaOne);
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.GachaOneC).Length == 1 && Toast() != ""));
-                UIToyGacha.OpenWith(1001, 7, null, UIPageHome.AssetName);
-                Opened<UIToyGacha>(run, "UIToyGacha").m_btnGacha.onClick.Invoke();
-                Assert.True(run.Until(() => Toast() == "content:没有得到奖励")); // "no prize"
                 run.Until(() => false, 120); // longer than a draw's animation
-
-                Assert.Equal("0/1", single.textProg.text);
+                Assert.Equal("0/9", single.textProg.text);
                 Assert.False(WindowMgr.Instance.isOpen(PromptGachaSuccess.AssetName) || WindowMgr.Instance.isOpen("UIGachaReward"));
+                Back(single);
+                Back(run.Window<UIGachaClothesList>(UIGachaClothesList.AssetName));
+                GameRun.Tap(ToyFromRoom(run).m_btnGacha);
+                Assert.True(run.Until(() => Toast() == "content:没有得到奖励")); // "no prize"
+                run.Until(() => false, 120);
+
                 Assert.False(WindowMgr.Instance.isOpen("UIGetRewards"));
                 Assert.Equal(1000, Singleton<GameDataMgr>.Instance.coinItemMgr.GetItemCount(ItemType.Gold));
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -425,10 +499,10 @@ namespace Game.Tests
             {
                 StartWith(run, Coin(111, ItemType.Diamond, 50));
                 var shop = OpenMoneyShop(run);
-                BuyButton(shop, 501).onClick.Invoke(); // the billing stand-in answers unpaid
+                GameRun.Tap(BuyButton(shop, 501)); // the billing stand-in answers unpaid
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.ShopBuyDiamondRequestC).Length == 1 && !WindowMgr.Instance.isOpen(UINetLoading.AssetName)));
-                BuyButton(shop, 502).onClick.Invoke();
-                Opened<PopupShopPackage>(run, "PopupShopPackage").btnBuy.onClick.Invoke();
+                GameRun.Tap(BuyButton(shop, 502));
+                GameRun.Tap(Opened<PopupShopPackage>(run, "PopupShopPackage").btnBuy);
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.ShopBuyItemRequestC).Length == 1 && !WindowMgr.Instance.isOpen(UINetLoading.AssetName)));
                 run.Until(() => false, 60);
 
@@ -481,10 +555,16 @@ namespace Game.Tests
 
                 File.Delete(Path.Combine(run.Dir, "server", "game", (int)AvgBusiness.ShopQueryItemRequestC + ".err"));
                 run.Reply(AvgBusiness.ShopQueryItemRequestC, Delivered(110));
-                GameSceneMgr.JumpToLogin(); // back to login and in again: the main scene repairs the saved order
+                // Logged out (personal page, profile) and in again: the main scene repairs the saved order.
+                run.Reply(AvgBusiness.RequestUserInfoC, new RequestUserInfoRet { GlobalId = 10001, CgList = new UserCollectionList(),
+                    VoiceList = new UserCollectionList(), StoryList = new UserCollectionList() });
+                Back(shop);
+                GameRun.Tap(Tab(run, PageType.PagePersonal));
+                GameRun.Tap(run.Page<UIPagePersonal>().btnUserInfo);
+                GameRun.Tap(Opened<PopupUserInfo>(run, "PopupUserInfo").btnLogOut);
                 var login = Opened<UILogin>(run, "UILogin");
                 Assert.True(run.Until(() => login.loginThird.gameObject.activeSelf));
-                login.loginThird.onClick.Invoke();
+                GameRun.Tap(login.loginThird);
 
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.ShopQueryItemRequestC).Length == 3, 900));
                 var repair = run.Sent<ShopQueryItemRequest>(AvgBusiness.ShopQueryItemRequestC);
