@@ -267,11 +267,6 @@ namespace Game.Tests
             var signIn = new ContSignInList { SignInIndex = 2, SignInCount = 2 };
             for (int i = 0; i < 7; i++) signIn.SignIinList.Add(new ContSignInStruct { Index = i, Award = Gold(10 * (i + 1)) });
             run.Reply(AvgBusiness.GetOperationsPageC, new GetOperationsPageRet { ContSignInList = signIn, GoodsList = { offers } });
-            var prefab = ((GameObject)Engine.AssetFactory(UIOperateActivity.AssetName, typeof(GameObject), null)).GetComponent<UIOperateActivity>();
-            Transform days = prefab.m_continueSignIn.m_itemRoot;
-            days.Find("Text").SetParent(days.parent, false); // the prefab's sign-in row holds its seven days only
-            for (int i = 1; i <= 7; i++) days.Find("Day" + i);
-            prefab.m_limitPurchase.m_prefabItem.transform.SetParent(prefab.transform, false); // the offer template sits outside the list
             GameRun.Tap(run.Page<UIPageHome>().buttonActive);
             UIOperateActivity wnd = null;
             Assert.True(run.Until(() => (wnd = run.Window<UIOperateActivity>(UIOperateActivity.AssetName)) != null && wnd.m_continueSignIn.m_txtRewardCnt.text == "*30"));
