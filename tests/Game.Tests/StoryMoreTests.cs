@@ -8,7 +8,7 @@ using Xunit;
 namespace Game.Tests
 {
     // Jobs 14-16 and 18: text input and naming, an interactive option scene, a story mini-game and the in-story menu, each
-    // in a chapter of the demo book (data/Books/demo/chapter_p<n>) opened the way the book page's read button opens one.
+    // in a chapter of the demo book (data/Books/demo/chapter_p<n>) reached from the home page by tapping the book and its read button.
     [Collection("Engine")]
     public class StoryMoreTests
     {
@@ -32,12 +32,7 @@ namespace Game.Tests
             if (book != null) book(read);
             run.Reply(PB.AvgBusiness.ReadBookC, read);
             if (replies != null) replies(run);
-            run.StartToHome();
-            AvgPlayHelp.PlayAvgOutAvgScene(new AvgPlayParam
-            {
-                bookId = 1001, chapterId = chapter, saveIndex = 1, bookSeriesName = "demo", readType = BookReadType.ReadType_ReadNewChapter,
-                costType = PB.CostType.Key, fromUi = "UIBookInfo", enterAvgSource = PB.EnterAvgSource.BookInfo,
-            });
+            StoryTests.Read(run, chapter);
             return run;
         }
 
@@ -53,7 +48,7 @@ namespace Game.Tests
         static void Tap(GameRun run, int storyId, int next = 0)
         {
             At(run, storyId);
-            UIStoryView.Instance.btnTrigger.onClick.Invoke();
+            GameRun.Tap(UIStoryView.Instance.btnTrigger);
             if (next != 0) At(run, next);
         }
 
@@ -102,12 +97,12 @@ namespace Game.Tests
                 Assert.Equal("Name the cat", naming.textTitle.text);
                 Assert.Equal("Mochi", naming.inputName.text);
                 Assert.False(UIStoryView.Instance.OnTriggerBtnClick(), "a tap must not pass over the name");
-                naming.btnRandom.onClick.Invoke();
+                GameRun.Tap(naming.btnRandom);
                 Assert.True(run.Until(() => naming.inputName.text == "Tama"), "no random name");
-                Assert.Equal(1001, PB.AvgRoleName.Parser.ParseFrom(run.Requests(PB.AvgBusiness.AvgRoleNameC).Single().Payload).BookId);
+                Assert.Equal(1, PB.AvgRoleName.Parser.ParseFrom(run.Requests(PB.AvgBusiness.AvgRoleNameC).Single().Payload).BookId);
                 Assert.True(run.Until(() => PB.AvgRoleNameCheck.Parser.ParseFrom(run.Requests(NameCheck).Last().Payload).RoleName == "Tama"), "name not checked");
-                naming.btnConfirm.onClick.Invoke();
-                Prompt(run, "Call the cat Tama?").conformButton.onClick.Invoke();
+                GameRun.Tap(naming.btnConfirm);
+                GameRun.Tap(Prompt(run, "Call the cat Tama?").conformButton);
 
                 At(run, 203);
                 Assert.Equal("Tama", Sent(run, 202).InputContent);
@@ -116,7 +111,7 @@ namespace Game.Tests
                 StoryInputUnit answer = UIStoryView.Instance.inputStory;
                 Assert.Equal("What is Mei pouring?", answer.textQuestion.text);
                 answer.inputAnswer.text = "tea";
-                answer.btnConfirm.onClick.Invoke();
+                GameRun.Tap(answer.btnConfirm);
                 At(run, 205);
                 Assert.Equal("tea", Sent(run, 204).InputContent);
                 Assert.Equal(0, Engine.ExceptionCount);
@@ -133,7 +128,7 @@ namespace Game.Tests
                 Tap(run, 201, 202);
                 StorySetNameUnit naming = UIStoryView.Instance.setNameStory;
                 Assert.True(run.Until(() => naming.textTips.text == "This name cannot be used"), "the rejected name is not flagged");
-                naming.btnConfirm.onClick.Invoke();
+                GameRun.Tap(naming.btnConfirm);
                 Assert.True(Toast(run, "名字不能包含非法字符"));
                 int checks = run.Requests(NameCheck).Length;
                 naming.inputName.text = "Mochi Two";
@@ -143,8 +138,8 @@ namespace Game.Tests
                 run.Reply(NameCheck, new PB.AvgRoleNameCheckRet { IsPass = true });
                 naming.inputName.text = "Tama";
                 Assert.True(run.Until(() => run.Requests(NameCheck).Length == checks + 1));
-                naming.btnConfirm.onClick.Invoke();
-                Prompt(run, "Call the cat Tama?").conformButton.onClick.Invoke();
+                GameRun.Tap(naming.btnConfirm);
+                GameRun.Tap(Prompt(run, "Call the cat Tama?").conformButton);
                 Assert.True(Toast(run, "输入名字非法"), "the server's refusal is not shown");
                 Assert.Equal("This name cannot be used", naming.textTips.text);
                 Assert.Equal(202, UIStoryView.Instance.currentStoryData.StoryId);
@@ -159,23 +154,13 @@ namespace Game.Tests
             AdvOpt_Lottery lottery = null;
             Assert.True(run.Until(() => (lottery = UIStoryView.Instance.advanceOptionRt.GetComponentsInChildren<AdvOpt_Lottery>().FirstOrDefault()) != null), "no lottery");
             Assert.False(UIStoryView.Instance.OnTriggerBtnClick(), "a tap must not pass over the lottery");
-            // The scene's prefab as its file holds it: the hint text in its own panel, and the drum's animator whose "open"
-            // plays the draw, at whose end the ball shows.
-            Transform panel = new GameObject("Hint", typeof(RectTransform)).transform;
-            panel.SetParent(lottery.transform, false);
-            lottery.m_txtDesp.transform.SetParent(panel, false);
-            RuntimeAnimatorController drum = new RuntimeAnimatorController();
-            drum.AddState("idle", 0f);
-            drum.AddState("open", 1f, ScriptableObject.CreateInstance<LotteryAnimEnd>());
-            drum.AddState("ball", 0f);
-            drum.AddTransition("idle", "open", "open");
-            drum.AddTransition("open", "ball", null);
-            lottery.m_animator.runtimeAnimatorController = drum;
-            lottery.m_btnStartLottery.onClick.Invoke();
+            GameRun.Tap(lottery.m_btnStartLottery);
             Assert.True(run.Until(() => lottery.m_txtDesp.text == "点击号码球继续"), "the draw never ends");
+            Assert.True(lottery.m_animator.GetCurrentAnimatorStateInfo(0).IsName("ball"), "the drum does not end on the ball");
             float shown = Time.time;
             run.Until(() => Time.time > shown + 1.5f);
-            lottery.m_btnResult.onClick.Invoke();
+            GameRun.Tap(lottery.m_btnResult);
+            Assert.False(lottery.m_txtDesp.gameObject.activeInHierarchy, "the hint stays");
             return lottery;
         }
 
@@ -267,7 +252,7 @@ namespace Game.Tests
                 Tap(run, 401);
                 StopAnim_3 result = RoundOver(run);
                 Press(result, "ButtonRestart");
-                Prompt(run, "缺少50个Diamond，是否前往商城购买？").cancelButton.onClick.Invoke();
+                GameRun.Tap(Prompt(run, "缺少50个Diamond，是否前往商城购买？").cancelButton);
                 run.Until(() => false, 30);
                 Assert.Equal(PB.AvgGameOperate.Start, Sent(run, 402).GameOperate);
                 Assert.True(result.gameObject.activeSelf);
@@ -278,29 +263,30 @@ namespace Game.Tests
         [Fact]
         public void TheMenuShowsTheHistoryAndTheSettingsRereadsTheChapterAndLeavesTheStory()
         {
-            using (GameRun run = Open(1, null, r => r.Reply(PB.AvgBusiness.BookInfoC, new PB.BookInfoRet { Book = new PB.HotBooksData { BookId = 1001 } })))
+            using (GameRun run = Open(1))
             {
                 Tap(run, 101, 102);
                 UIStoryMainMenu menu = UIStoryView.Instance.m_storyMainMenu;
-                menu.m_btnReview.onClick.Invoke();
+                GameRun.Tap(menu.m_btnReview);
                 PopupStoryHistory history = null;
                 Assert.True(run.Until(() => (history = run.Window<PopupStoryHistory>(PopupStoryHistory.AssetName)) != null), "no history");
-                Assert.Equal(new[] { "The rain stopped just as the kettle began to sing." },
-                    history.scrollRect.content.GetComponentsInChildren<StoryHistoryItem>().Select(i => i.storyPlot.content));
+                // The line in a colour that shows, not a transparent one.
+                Assert.Matches("^<color=#[0-9A-F]{6}(?!00)[0-9A-F]{2}>The rain stopped just as the kettle began to sing.</color>$",
+                    history.scrollRect.content.GetComponentsInChildren<StoryHistoryItem>().Single().textContent.text);
                 run.Until(() => false, 2);
-                history.btnClose.onClick.Invoke();
-                menu.m_btnSetting.onClick.Invoke();
+                GameRun.Tap(history.btnClose);
+                GameRun.Tap(menu.m_btnSetting);
                 PopupSettings settings = null;
                 Assert.True(run.Until(() => (settings = run.Window<PopupSettings>("PopupSettings")) != null), "no settings");
                 run.Until(() => false, 2);
-                settings.btnClose.onClick.Invoke();
+                GameRun.Tap(settings.btnClose);
                 Assert.True(run.Until(() => run.Requests(PB.AvgBusiness.SettingRequestC).Length == 1), "settings not saved");
 
-                menu.m_btnReRead.onClick.Invoke();
-                Prompt(run, "Start this chapter again from the beginning?").conformButton.onClick.Invoke();
+                GameRun.Tap(menu.m_btnReRead);
+                GameRun.Tap(Prompt(run, "Start this chapter again from the beginning?").conformButton);
                 Assert.True(run.Until(() => run.Requests(PB.AvgBusiness.ChapterRereadC).Length == 1, Frames), "no reread request");
                 At(run, 101);
-                UIStoryView.Instance.m_storyMainMenu.m_btnBack.onClick.Invoke();
+                GameRun.Tap(UIStoryView.Instance.m_storyMainMenu.m_btnBack);
                 Assert.True(run.Until(() => UIStoryView.Instance == null, Frames), "the story stays");
                 Assert.Single(run.Requests(PB.AvgBusiness.AvgCloseC));
                 Assert.NotNull(run.Page<UIPageHome>());

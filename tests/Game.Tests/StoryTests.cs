@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -8,74 +7,37 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The story job: a chapter of the demo book (data/Books/demo) opened the normal way
-    /// (AvgPlayHelp.PlayAvgOutAvgScene, as the book page's read button does) against the stand-in
-    /// server: dialogue advances by click, a choice is made, and the chapter ends on the
-    /// chapter-over panel.
+    /// The story job: a chapter of the demo book (data/Books/demo) reached from the home page by
+    /// tapping the book and the book page's read button, against the stand-in server: dialogue
+    /// advances by tap, one of three choices is made, and the chapter ends on the chapter-over panel.
     /// </summary>
     [Collection("Engine")]
     public class StoryTests : IDisposable
     {
-        private const int BookId = 1001;
+        private const int BookId = 1;
         private const string Series = "demo";
         private const int MaxFrames = 3000;
 
         private readonly GameRun run = new GameRun();
-
-        public StoryTests()
-        {
-            // The CDN files the chapter downloads, and the login the story needs.
-            foreach (string folder in new[] { "Public", "Books/" + Series })
-                GameRun.Copy(Path.Combine(GameRun.RepoData, "AssetBundles/Android", folder), Path.Combine(run.Dir, "AssetBundles/Android", folder));
-            run.Reply(PB.AvgBusiness.LoginC, LoginReply());
-        }
 
         public void Dispose()
         {
             run.Dispose();
         }
 
-        /// What the login reply gives the story: play speeds, the player's settings and auto-play times.
-        private static PB.LoginRet LoginReply()
+        /// From the home page as a player taps: the demo book the page lists, then the book page's read button,
+        /// with the player's save at the start of that chapter.
+        internal static void Read(GameRun run, int chapterId)
         {
-            PB.LoginRet login = new PB.LoginRet
-            {
-                GlobalId = 10001UL,
-                UserInfo = new PB.UserInfoStruct { NickName = "player" },
-                UserSetting = new PB.SettingData { IsAutoDownload = true, IsSoundOpen = true, TalkSpeed = PB.AvgTalkSpeed.Fast, AutoSpeed = PB.AvgTalkSpeed.Fast },
-                SysConf = new PB.SystemConfig(),
-                MainSceneLoop = new PB.MainSceneLoopRet(),
-                AvgAutoSkipTime = "1_2_3",
-            };
-            login.RateConfig.Add(new PB.SpeedRate { Type = PB.PlayRateType.Text, Slow = 1f, Normal = 1.5f, Fast = 3f, AutoSlow = 1f, AutoNormal = 1.5f, AutoFast = 3f });
-            login.RateConfig.Add(new PB.SpeedRate { Type = PB.PlayRateType.Sound, Slow = 1f, Normal = 1f, Fast = 1f, AutoSlow = 1f, AutoNormal = 1.25f, AutoFast = 1.5f });
-            login.RateConfig.Add(new PB.SpeedRate { Type = PB.PlayRateType.Other, Slow = 1f, Normal = 1.5f, Fast = 2f, AutoSlow = 1f, AutoNormal = 1.5f, AutoFast = 2f });
-            return login;
-        }
-
-        /// The app root as the login scene builds it, logged in (LoginC) and entered (Public manifest), without the
-        /// login screens, which are another job.
-        private void StartLoggedIn()
-        {
-            Engine.LoadScene(Player.Scenes.Login);
-            UnityEngine.Object.DestroyImmediate(UnityEngine.Object.FindObjectOfType<Checkupdate>().gameObject);
-            Engine.Step();
-
-            PB.LoginRet login = null;
-            Singleton<BusinessMgr>.Instance.logInBusiness.RequestLogin(r => login = r);
-            bool manifest = false;
-            BundleManifestService.Instance.RequestManifest(BundleUtil.PublicManifestName, m => manifest = m != null);
-            Assert.True(Engine.RunUntil(() => login != null && manifest, MaxFrames), "not logged in");
-        }
-
-        private static void Open(int chapterId)
-        {
-            AvgPlayHelp.PlayAvgOutAvgScene(new AvgPlayParam
-            {
-                bookId = BookId, chapterId = chapterId, saveIndex = 1, bookSeriesName = Series,
-                readType = BookReadType.ReadType_ReadNewChapter, costType = PB.CostType.Key,
-                fromUi = "UIBookInfo", enterAvgSource = PB.EnterAvgSource.BookInfo,
-            });
+            run.Reply(PB.AvgBusiness.BookInfoC, new PB.BookInfoRet { CurrentSaveIndex = 1, ResSeriesName = Series,
+                Book = new PB.HotBooksData { BookId = BookId, BookName = "Tea After Rain", NewChapter = 4, ChapterNum = 4 },
+                SaveList = { new PB.BookSaveInfo { SaveIndex = 1, CurrentChapter = chapterId, CurrentChapterEnd = PB.StoryOverType.Start } } });
+            run.StartToHome();
+            run.Until(() => false, 5); // the page's parts start (and wire their buttons) on the next frame
+            GameRun.Tap(run.Page<HomeBookItem>().itemButton);
+            Assert.True(run.Until(() => UIBookInfo.Instance != null && UIBookInfo.Instance.bookInfo != null, MaxFrames), "no book page");
+            run.Until(() => false, 5);
+            GameRun.Tap(UIBookInfo.Instance.m_topBanner.btnRead);
         }
 
         /// Steps until the story shows the line and waits for the player (its step finished).
@@ -92,7 +54,7 @@ namespace Game.Tests
         /// A tap on the story screen.
         private static void Tap()
         {
-            UIStoryView.Instance.btnTrigger.onClick.Invoke();
+            GameRun.Tap(UIStoryView.Instance.btnTrigger);
         }
 
         /// Presses and releases the choice button at that place, as a finger would.
@@ -111,8 +73,7 @@ namespace Game.Tests
         [Fact]
         public void ChapterPlaysThroughAChoiceToTheChapterOverPanel()
         {
-            StartLoggedIn();
-            Open(1);
+            Read(run, 1);
 
             WaitForLine(101);
             PB.ReadBook read = PB.ReadBook.Parser.ParseFrom(run.Requests(PB.AvgBusiness.ReadBookC).First().Payload);
@@ -122,7 +83,10 @@ namespace Game.Tests
             Tap();
 
             WaitForLine(102);
-            Assert.Equal("Stay for tea", UIStoryView.Instance.optionStory.btnOptions[0].textContent.text);
+            StoryOptionUnit options = UIStoryView.Instance.optionStory;
+            Assert.True(Engine.RunUntil(() => options.btnOptions[2].gameObject.activeInHierarchy, MaxFrames), "the third choice is not shown");
+            Assert.Equal(new[] { "Stay for tea", "Leave quietly", "Help with the kettle" },
+                options.btnOptions.Where(b => b.gameObject.activeInHierarchy).Select(b => b.textContent.text));
             Assert.False(UIStoryView.Instance.OnTriggerBtnClick(), "a tap must not pass over a choice");
             Choose(0);
 
