@@ -197,6 +197,60 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void AnActionSelectShowsItsThreeCharactersAndTheOneTappedGoesOnWithTheStory()
+        {
+            // Line 302 as a choice between three characters.
+            using (GameRun run = Open(3, b =>
+            {
+                PB.AvgStoryData line = b.StoryPlay.StoryList.First(d => d.StoryId == 302);
+                line.StoryType = PB.AvgStoryType.ActionSelect;
+                line.AdvanceOption = null;
+                line.OptionList = null;
+                line.ActionSelectData = new PB.ActionSelectNode { Type = PB.ActionSelectType.NpcSelect, Title = "Who draws?" };
+                for (int i = 0; i < 3; i++)
+                    line.ActionSelectData.NpcList.Add(new PB.ActionNpcNode { PlayerId = 1, SelectContent = "Let her draw" });
+            }, r => r.Reply(Play, Next(303))))
+            {
+                Tap(run, 301, 302);
+                StoryActionSelectUnit select = UIStoryView.Instance.actionSelectStory;
+                ActionSelectUiItem[] items = null;
+                Assert.True(run.Until(() => (items = select.GetComponentsInChildren<ActionSelectUiItem>()).Length == 3, Frames), "no three characters");
+                Assert.Equal("HasItem3", items[0].GetComponentInParent<ActionSelectStyle>().name);
+                Assert.Equal("Who draws?", select.titleText.text);
+                GameRun.Tap(items[1].button);
+                GameRun.Tap(select.selectButton);
+                At(run, 303);
+                Assert.Equal(1, Sent(run, 302).SelectIndex);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void AStoryDescriptionPlaysItsTitleThenItsTextAndOnlyThenATapGoesOn()
+        {
+            PB.StoryDescription desc = new PB.StoryDescription { ChapterIndex = "III", Title = "The Lottery", Description = "The drum is older than the shop.", StoryDescType = PB.StoryDescType.Classic };
+            using (GameRun run = Open(3, b => b.StoryPlay.StoryList.First(d => d.StoryId == 302).AdvanceOption
+                = new PB.AdvanceOption { OptionShowType = PB.AdvanceOptionShowType.ShowTypeStoryDescription, StoryDesc = desc }, r => r.Reply(Play, Next(303))))
+            {
+                Tap(run, 301, 302);
+                AdvOpt_StoryDesc scene = null;
+                Assert.True(run.Until(() => (scene = UIStoryView.Instance.advanceOptionRt.GetComponentInChildren<AdvOpt_StoryDesc>()) != null
+                    && scene.m_animTitle.gameObject.activeInHierarchy, Frames), "no title");
+                Assert.Equal(new[] { "III", "The Lottery" }, new[] { scene.m_txtChapterIndex.text, scene.m_txtTitle.text });
+                Assert.True(run.Until(() => scene.m_txtDesc.curText.text == desc.Description, Frames), "no description");
+                Assert.False(scene.m_animTitle.gameObject.activeSelf);
+                GameRun.Tap(scene.m_btnBg);
+                Assert.Empty(run.Requests(Play));
+                Assert.True(run.Until(() => scene.m_txtDesc.curText.text == "", Frames), "the description stays");
+                run.Until(() => false, 60);
+                GameRun.Tap(scene.m_btnBg);
+                At(run, 303);
+                Assert.Equal(0, Sent(run, 302).SelectIndex);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
         /// Waits until the mole game's round has run out of time and its result shows; the result's buttons by name.
         static StopAnim_3 RoundOver(GameRun run)
         {
