@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 14-16 and 18: text input and naming, an interactive option scene, a story mini-game and the in-story menu, each
+    // Jobs 13-16 and 18: an action select, text input and naming, interactive option scenes, a story mini-game and the in-story menu, each
     // in a chapter of the demo book (data/Books/demo/chapter_p<n>) reached from the home page by tapping the book and its read button.
     [Collection("Engine")]
     public class StoryMoreTests
