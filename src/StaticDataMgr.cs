@@ -18,7 +18,8 @@ public class StaticDataMgr : UnitySingleton<StaticDataMgr>
     public bool IsInitFinish { get { return initFinish; } }
 
     /// <summary>
-    /// IsInitFinish reads false until both tables below are parsed.
+    /// IsInitFinish reads false until the tables below (language, loading tips, guide steps and
+    /// guide groups) are parsed.
     /// </summary>
     public void Init() {
         initFinish = false;
@@ -27,10 +28,15 @@ public class StaticDataMgr : UnitySingleton<StaticDataMgr>
 
     private IEnumerator InitCo()
     {
-        // Language loads before loading tips; each null yield adds one frame between steps.
+        // Language, loading tips, guide steps, guide groups, in that order; each null yield adds one
+        // frame between steps.
         yield return InitLanguageCo();
         yield return null;
         yield return InitLoadingTipseCo();
+        yield return null;
+        yield return InitGuideStepCo();
+        yield return null;
+        yield return InitGuideGroupCo();
         yield return null;
 
         // Set before StopAllCoroutines, which stops every coroutine on this component, this one

@@ -8,7 +8,7 @@ namespace guide
     /// condition holds is started, and GuideUi shows its steps one by one. GuideUi calls FinishStep
     /// when a step is done. A step whose trigerView names another window waits until that window
     /// asks for a guide. A finished group is added to GuideBusiness.guideFinished and remembered
-    /// locally, so it does not run again.
+    /// locally, so it does not run again, and the server is told (GuideFinishC).
     /// </summary>
     public class GuideManager : Singleton<GuideManager>
     {
@@ -134,6 +134,7 @@ namespace guide
                 guideBusiness.guideFinished.Add(groupId);
             }
             Singleton<GuideMgr>.Instance.SetGuideFinish(GetLocalKey(groupId));
+            guideBusiness.RequestFinishGuide();
             LoveLog.InfoFormat(LoveLogTag.Guide, "[GuideManager] finish group {0}", groupId);
 
             ClearState();

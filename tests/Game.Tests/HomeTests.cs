@@ -295,6 +295,43 @@ namespace Game.Tests
             }
         }
 
+        /// The guide's step once its talk shows and it takes taps (a moment after it opens).
+        static guide.GuideUi Step(GameRun run, string talk)
+        {
+            guide.GuideUi ui = null;
+            Assert.True(run.Until(() => (ui = run.Window<guide.GuideUi>(guide.GuideUi.AssetName)) != null && ui.rootUi.activeInHierarchy && ui.talkText.text == talk), "no step: " + talk);
+            float shown = Time.time;
+            run.Until(() => Time.time > shown + 1f);
+            return ui;
+        }
+
+        [Fact]
+        public void TheOutfitWallsStepGuideGoesOnByTapsAndTellsTheServerAtItsEnd()
+        {
+            using (var run = Home(r =>
+            {
+                r.Reply(AvgBusiness.GachaWallC, new GachaWallRet { ClothesList = { new GachaWallStruct { ClothesId = 42, CharacterId = 8, ChipCount = 1 } } });
+                r.Reply(AvgBusiness.GachaClothesC, new GachaClothesRet { ClothesInfo = new ItemInstance { Id = 42, Template = new ItemTemplate { Id = 42, Type = ItemType.Clothes,
+                    Series = "demo", Clothes = new ItemClothes { ChipPrefab = "ChipsPrefab", Asset = "mo_dress" } }, Clothes = new ItemClothesInstance() } });
+            }))
+            {
+                run.Page<UIPageHome>().buttonDailyTask.onClick.Invoke(); // the outfit wall
+                Step(run, "Collect pieces of an outfit to wear it in your room.").exitButton.onClick.Invoke();
+                var ui = Step(run, "Tap an outfit to see its pieces.");
+                ui.exitButton.onClick.Invoke(); // this step goes on only by a tap on the outfit
+                Assert.Equal("Tap an outfit to see its pieces.", ui.talkText.text);
+                ui.touchButton.onClick.Invoke();
+                Open<UIGachaClothesSingle>(run, UIGachaClothesSingle.AssetName);
+                ui = Step(run, "Draw pieces with tickets. With every piece the outfit is yours.");
+                Assert.Empty(run.Requests(AvgBusiness.GuideFinishC));
+                ui.exitButton.onClick.Invoke();
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.GuideFinishC).Length == 1), "the server is not told");
+                Assert.True(run.Until(() => run.Window<guide.GuideUi>(guide.GuideUi.AssetName) == null), "the guide stays");
+                Assert.Contains(14, Singleton<BusinessMgr>.Instance.guideBusiness.guideFinished);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
         static PromptCDKey CDKey(GameRun run)
         {
             Tab(run, PageType.PagePersonal);
@@ -326,12 +363,12 @@ namespace Game.Tests
             {
                 var prompt = CDKey(run);
                 prompt.btnConfirm.onClick.Invoke();
-                Assert.Contains(StaticDataMgr.Instance.GetTextWithLanguageKey("record_code_003"), Toast(run));
+                Assert.Contains("Please enter a gift code.", Toast(run));
                 Assert.Empty(run.Requests(AvgBusiness.ExchangeCouponC));
                 run.Until(() => false, 10); // the player types a code
                 prompt.inputCode.text = "AB12C-3D4E-5F6G7";
                 prompt.btnConfirm.onClick.Invoke();
-                Assert.True(run.Until(() => Toast(run).Contains(StaticDataMgr.Instance.GetTextWithLanguageKey("record_code_005"))));
+                Assert.True(run.Until(() => Toast(run).Contains("This gift code has already been used.")));
                 Assert.NotNull(run.Window<PromptCDKey>(PromptCDKey.AssetName));
                 Assert.Null(run.Window<UIGetRewards>(UIGetRewards.AssetName));
                 Assert.Equal(0, Engine.ExceptionCount);

@@ -131,7 +131,7 @@ namespace Game.Tests
                 var detail = Read(run, main, 1, new MailStruct { MailId = 2, MailType = MailType.GiftMail, Title = "Gift", ItemList = { Item(111, ItemType.Diamond, 50) } });
                 run.Fail(AvgBusiness.GetMailAwardC, ErrorCode.DiamondShortage);
                 detail.operationButton.onClick.Invoke();
-                Assert.True(Toasted(run, "record_card_001"));
+                Assert.True(Toasted(run, "Not enough diamonds."));
                 Assert.False(WindowMgr.Instance.isOpen("PopupGetReward"));
                 Assert.True(WindowMgr.Instance.isOpen("UIMailDetail"));
                 Assert.Equal(new[] { "Notice", "Gift" }, Rows(main));
@@ -328,7 +328,7 @@ namespace Game.Tests
                 Engine.Step();
                 heads.tabPgeImage.GetComponentsInChildren<HeadImageItem>()[1].button.onClick.Invoke();
                 heads.tabPgeImage.btnConfirm.onClick.Invoke();
-                Assert.True(Toasted(run, "record_headpic_003"));
+                Assert.True(Toasted(run, "Head image changed."));
                 Assert.Equal(2502, Sent<ModifyHeadImg>(run, AvgBusiness.ModifyHeadImgC).HeadImgId);
                 Assert.Equal(2502, GameDataMgr.Instance.UserInfo.HeadImgItem.Template.Id);
                 Assert.True(run.Until(() => info.imgPlayer.sprite != null && info.imgPlayer.sprite.name == "mo_home", 30)); // the profile shows the new head
@@ -348,7 +348,7 @@ namespace Game.Tests
                 var nick = Open<PopupNickName>(run, "PopupNickName");
                 Assert.Equal("500", nick.textPrice.text);
                 nick.btnConfirm.onClick.Invoke(); // the name unchanged
-                Assert.True(Toasted(run, "record_changename_001"));
+                Assert.True(Toasted(run, "That is already your nickname."));
                 nick.inputName.text = "Mia";
                 nick.btnConfirm.onClick.Invoke(); // 500 diamonds asked, 100 held: the shop offers the 400 missing
                 Assert.StartsWith("缺少400个", Open<UIShopProBuyConfirmPopup>(run, "UIShopProBuyConfirmPopup").successPopupDesc.text);
@@ -395,7 +395,7 @@ namespace Game.Tests
                 Assert.Equal("身份证号：110101199003071234", confirm.textIdentify.text);
                 Assert.Empty(run.Requests(AvgBusiness.RealNameC)); // nothing goes out before the player confirms
                 confirm.btnConfirm.onClick.Invoke();
-                Assert.True(Toasted(run, "record_login_011"));
+                Assert.True(Toasted(run, "Real-name verification done."));
                 Assert.True(GameDataMgr.Instance.IsRealName && WindowMgr.Instance.isOpen(UIGetRewards.AssetName));
                 var sent = Sent<RealName>(run, AvgBusiness.RealNameC);
                 Assert.Equal(new[] { "13800138000", "246810", "张晓", "110101199003071234", GameDataMgr.Instance.UserTokentId },
@@ -413,14 +413,14 @@ namespace Game.Tests
             {
                 var auth = RealNameForm(run, "11010119900307123"); // one digit short
                 auth.btnConfirm.onClick.Invoke();
-                Assert.True(Toasted(run, "record_login_010"));
+                Assert.True(Toasted(run, "The ID card number is not valid."));
                 Assert.False(WindowMgr.Instance.isOpen("PopupRealNameInfo"));
 
                 auth.inputIdentity.text = "110101199003071234";
                 run.Fail(AvgBusiness.RealNameC, ErrorCode.SmscodeError, "bad code");
                 auth.btnConfirm.onClick.Invoke();
                 Open<PopupRealNameInfo>(run, "PopupRealNameInfo").btnConfirm.onClick.Invoke();
-                Assert.True(Toasted(run, "record_login_006"));
+                Assert.True(Toasted(run, "Please enter the right verification code."));
                 Assert.False(GameDataMgr.Instance.IsRealName);
                 Assert.True(WindowMgr.Instance.isOpen("PopupRealNameAuth")); // the player can correct and retry
                 Assert.Equal(0, Engine.ExceptionCount);
