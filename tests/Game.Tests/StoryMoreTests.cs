@@ -212,6 +212,41 @@ namespace Game.Tests
             }
         }
 
+        /// The interactive scene the story shows at its line; taps on the story screen do not pass over it.
+        static T Scene<T>(GameRun run, int storyId) where T : AdvanceOptionBase
+        {
+            At(run, storyId);
+            T scene = null;
+            Assert.True(run.Until(() => (scene = UIStoryView.Instance.advanceOptionRt.GetComponentsInChildren<T>().FirstOrDefault()) != null), "no " + typeof(T).Name);
+            Assert.False(UIStoryView.Instance.OnTriggerBtnClick(), "a tap must not pass over the scene");
+            return scene;
+        }
+
+        [Fact]
+        public void TheShopsBallAndNewspaperScenesArePlayedByTapsAndGoOnWithTheStory()
+        {
+            using (GameRun run = Open(5, null, r => r.Reply(Play, Next(503))))
+            {
+                Tap(run, 501);
+                AdvOpt_CombineSprite ball = Scene<AdvOpt_CombineSprite>(run, 502);
+                ball.m_btnBall.onClick.Invoke();
+                Assert.True(ball.m_effCombine.activeSelf);
+
+                AdvOpt_OpenNewspaper paper = Scene<AdvOpt_OpenNewspaper>(run, 503);
+                Assert.Equal(0, Sent(run, 502).SelectIndex);
+                Assert.True(run.Until(() => ball == null), "the ball stays");
+                run.Reply(Play, Next(504));
+                Assert.True(run.Until(() => paper.m_btnOpen.gameObject.activeSelf), "the paper cannot be opened");
+                paper.m_btnOpen.onClick.Invoke();
+                Assert.True(run.Until(() => paper.m_txtDesp.text == "点击报纸继续"), "the paper does not open");
+                paper.m_btnExit.onClick.Invoke();
+                At(run, 504);
+                Assert.False(Sent(run, 503).IsCountdownTimeOut);
+                Assert.True(run.Until(() => paper == null), "the paper stays");
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
         /// Waits until the mole game's round has run out of time and its result shows; the result's buttons by name.
         static StopAnim_3 RoundOver(GameRun run)
         {
