@@ -351,16 +351,17 @@ namespace Game.Tests
                     Series = "demo", Clothes = new ItemClothes { ChipPrefab = "ChipsPrefab", Asset = "mo_dress" } }, Clothes = new ItemClothesInstance() } });
             }))
             {
-                run.Page<UIPageHome>().buttonDailyTask.onClick.Invoke(); // the outfit wall
-                Step(run, "Collect pieces of an outfit to wear it in your room.").exitButton.onClick.Invoke();
+                GameRun.Tap(run.Page<UIPageHome>().buttonDailyTask); // the outfit wall
+                GameRun.Tap(Step(run, "Collect pieces of an outfit to wear it in your room.").exitButton);
                 var ui = Step(run, "Tap an outfit to see its pieces.");
-                ui.exitButton.onClick.Invoke(); // this step goes on only by a tap on the outfit
+                Assert.True(ui.touchObjectRt.gameObject.activeSelf, "the step does not point at the outfit");
+                GameRun.Tap(ui.exitButton); // this step goes on only by a tap on the outfit
                 Assert.Equal("Tap an outfit to see its pieces.", ui.talkText.text);
-                ui.touchButton.onClick.Invoke();
+                GameRun.Tap(ui.touchButton);
                 Open<UIGachaClothesSingle>(run, UIGachaClothesSingle.AssetName);
                 ui = Step(run, "Draw pieces with tickets. With every piece the outfit is yours.");
                 Assert.Empty(run.Requests(AvgBusiness.GuideFinishC));
-                ui.exitButton.onClick.Invoke();
+                GameRun.Tap(ui.exitButton);
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.GuideFinishC).Length == 1), "the server is not told");
                 Assert.True(run.Until(() => run.Window<guide.GuideUi>(guide.GuideUi.AssetName) == null), "the guide stays");
                 Assert.Contains(14, Singleton<BusinessMgr>.Instance.guideBusiness.guideFinished);

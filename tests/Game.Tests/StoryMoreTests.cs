@@ -229,7 +229,7 @@ namespace Game.Tests
             {
                 Tap(run, 501);
                 AdvOpt_CombineSprite ball = Scene<AdvOpt_CombineSprite>(run, 502);
-                ball.m_btnBall.onClick.Invoke();
+                GameRun.Tap(ball.m_btnBall);
                 Assert.True(ball.m_effCombine.activeSelf);
 
                 AdvOpt_OpenNewspaper paper = Scene<AdvOpt_OpenNewspaper>(run, 503);
@@ -237,9 +237,9 @@ namespace Game.Tests
                 Assert.True(run.Until(() => ball == null), "the ball stays");
                 run.Reply(Play, Next(504));
                 Assert.True(run.Until(() => paper.m_btnOpen.gameObject.activeSelf), "the paper cannot be opened");
-                paper.m_btnOpen.onClick.Invoke();
+                GameRun.Tap(paper.m_btnOpen);
                 Assert.True(run.Until(() => paper.m_txtDesp.text == "点击报纸继续"), "the paper does not open");
-                paper.m_btnExit.onClick.Invoke();
+                GameRun.Tap(paper.m_btnExit);
                 At(run, 504);
                 Assert.False(Sent(run, 503).IsCountdownTimeOut);
                 Assert.True(run.Until(() => paper == null), "the paper stays");

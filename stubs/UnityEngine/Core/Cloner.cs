@@ -147,7 +147,7 @@ namespace UnityEngine
             {
                 Events.UnityEventBase ne = (Events.UnityEventBase)Activator.CreateInstance(t, true);
                 foreach (Events.UnityEventBase.PersistentCall p in ev.m_persistent)
-                    ne.AddPersistentListener((Object)Copy(p.target, engine, depth), p.method, p.argument);
+                    ne.AddPersistentListener((Object)Copy(p.target, engine, depth), p.method, Copy(p.argument, engine, depth));
                 return ne;
             }
             if (depth > 8) return engine ? v : null;
