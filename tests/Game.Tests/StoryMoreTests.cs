@@ -197,6 +197,41 @@ namespace Game.Tests
             }
         }
 
+        /// The interactive scene the story shows at its line; taps on the story screen do not pass over it.
+        static T Scene<T>(GameRun run, int storyId) where T : AdvanceOptionBase
+        {
+            At(run, storyId);
+            T scene = null;
+            Assert.True(run.Until(() => (scene = UIStoryView.Instance.advanceOptionRt.GetComponentsInChildren<T>().FirstOrDefault()) != null), "no " + typeof(T).Name);
+            Assert.False(UIStoryView.Instance.OnTriggerBtnClick(), "a tap must not pass over the scene");
+            return scene;
+        }
+
+        [Fact]
+        public void TheShopsBallAndNewspaperScenesArePlayedByTapsAndGoOnWithTheStory()
+        {
+            using (GameRun run = Open(5, null, r => r.Reply(Play, Next(503))))
+            {
+                Tap(run, 501);
+                AdvOpt_CombineSprite ball = Scene<AdvOpt_CombineSprite>(run, 502);
+                GameRun.Tap(ball.m_btnBall);
+                Assert.True(ball.m_effCombine.activeSelf);
+
+                AdvOpt_OpenNewspaper paper = Scene<AdvOpt_OpenNewspaper>(run, 503);
+                Assert.Equal(0, Sent(run, 502).SelectIndex);
+                Assert.True(run.Until(() => ball == null), "the ball stays");
+                run.Reply(Play, Next(504));
+                Assert.True(run.Until(() => paper.m_btnOpen.gameObject.activeSelf), "the paper cannot be opened");
+                GameRun.Tap(paper.m_btnOpen);
+                Assert.True(run.Until(() => paper.m_txtDesp.text == "点击报纸继续"), "the paper does not open");
+                GameRun.Tap(paper.m_btnExit);
+                At(run, 504);
+                Assert.False(Sent(run, 503).IsCountdownTimeOut);
+                Assert.True(run.Until(() => paper == null), "the paper stays");
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
         [Fact]
         public void AnActionSelectShowsItsThreeCharactersAndTheOneTappedGoesOnWithTheStory()
         {
