@@ -5,7 +5,7 @@ using Xunit;
 namespace Game.Tests
 {
     // The person's finger and keys as the host gives them (Engine.TouchDown/TouchMove/TouchUp/PressKey): a mole hit in the
-    // story's mole game, a drawing scene, the back key on the home page.
+    // story's mole game, the brush scene, the back key on the home page.
     [Collection("Engine")]
     public class InputTests
     {
@@ -43,6 +43,32 @@ namespace Game.Tests
                 StoryMoreTests.Press(result, "ButtonContinue");
                 StoryMoreTests.At(run, 403);
                 Assert.Equal(10, StoryMoreTests.Sent(run, 402).Score);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void AFingerRubbingTheShopSignFinishesTheBrushSceneBeforeItsTimerAndTheStoryGoesOn()
+        {
+            // The chapter read on from line 513, the brush scene with its 15 s timer.
+            using (GameRun run = StoryMoreTests.Open(5, b => b.StoryPlay.StoryId = 513, r => r.Reply(StoryMoreTests.Play, StoryMoreTests.Next(514))))
+            {
+                StoryMoreTests.At(run, 513);
+                UIAdvOpt_Brush brush = null;
+                Assert.True(run.Until(() => (brush = UIStoryView.Instance.advanceOptionRt.GetComponentsInChildren<UIAdvOpt_Brush>().FirstOrDefault()) != null), "no brush");
+                run.Until(() => false, 2);
+                Vector2 sign = OnScreen(brush.m_brush.m_imgTarget.transform);
+                Engine.TouchDown(sign);
+                foreach (Vector2 step in new[] { new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f), new Vector2(-0.5f, -0.5f), Vector2.zero })
+                {
+                    run.Until(() => false, 1);
+                    Engine.TouchMove(sign + step);
+                }
+                run.Until(() => false, 1);
+                Engine.TouchUp();
+                StoryMoreTests.At(run, 514);
+                Assert.False(StoryMoreTests.Sent(run, 513).IsCountdownTimeOut);
+                Assert.True(run.Until(() => brush == null), "the brush scene stays");
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
