@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 13-16 and 18: an action select, text input and naming, interactive option scenes, a story mini-game and the in-story menu, each
+    // Jobs 13-16 and 18: an action select, text input and naming, interactive option scenes, the mole and memory mini-games and the in-story menu, each
     // in a chapter of the demo book (data/Books/demo/chapter_p<n>) reached from the home page by tapping the book and its read button.
     [Collection("Engine")]
     public class StoryMoreTests
@@ -309,6 +309,16 @@ namespace Game.Tests
             ExecuteEvents.Execute(target.gameObject, press, ExecuteEvents.pointerUpHandler);
         }
 
+        /// The result's continue button: the game ends, its score goes to the server and the story shows the next line.
+        static void Continue(GameRun run, StopAnim_3 result, int gameLine, int next, int score)
+        {
+            Press(result, "ButtonContinue");
+            At(run, next);
+            Assert.Equal(PB.AvgGameOperate.Finish, Sent(run, gameLine).GameOperate);
+            Assert.Equal(score, Sent(run, gameLine).Score);
+            Assert.True(run.Until(() => result == null), "the game stays");
+        }
+
         [Fact]
         public void TheMoleGameRunsOutOfTimeIsPlayedAgainAndItsScoreGoesOnWithTheStory()
         {
@@ -316,7 +326,6 @@ namespace Game.Tests
             {
                 Tap(run, 401);
                 StopAnim_3 result = RoundOver(run);
-                MiniGame_3001 game = result.GetComponentInParent<MiniGame_3001>();
                 Assert.Equal(PB.AvgGameOperate.Start, Sent(run, 402).GameOperate);
                 Assert.False(UIStoryView.Instance.OnTriggerBtnClick(), "a tap must not pass over the game");
                 Press(result, "ButtonRestart");
@@ -324,11 +333,7 @@ namespace Game.Tests
                 Assert.Equal(PB.AvgGameOperate.ReStart, Sent(run, 402).GameOperate);
 
                 Assert.Same(result, RoundOver(run));
-                Press(result, "ButtonContinue");
-                At(run, 403);
-                Assert.Equal(PB.AvgGameOperate.Finish, Sent(run, 402).GameOperate);
-                Assert.Equal(0, Sent(run, 402).Score);
-                Assert.True(run.Until(() => game == null), "the game stays");
+                Continue(run, result, 402, 403, 0);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
@@ -345,6 +350,53 @@ namespace Game.Tests
                 run.Until(() => false, 30);
                 Assert.Equal(PB.AvgGameOperate.Start, Sent(run, 402).GameOperate);
                 Assert.True(result.gameObject.activeSelf);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        /// A finger on a card of the memory game: down where its camera shows the card (the event system hands the press to
+        /// the game behind it), held a frame, lifted.
+        static void TouchCard(GameRun run, MiniGameBase game, string card)
+        {
+            Transform target = game.GetComponentsInChildren<Transform>().Single(t => t.name == card);
+            Engine.TouchDown(RectTransformUtility.WorldToScreenPoint(game.GetComponentInChildren<Camera>(), target.position));
+            PointerEventData press = new PointerEventData(EventSystem.current);
+            ExecuteEvents.ExecuteHierarchy(target.gameObject, press, ExecuteEvents.pointerDownHandler);
+            run.Until(() => false, 2);
+            Engine.TouchUp();
+            ExecuteEvents.ExecuteHierarchy(target.gameObject, press, ExecuteEvents.pointerUpHandler);
+            run.Until(() => false, 2);
+        }
+
+        [Fact]
+        public void TheMemoryGameShowsItsOrderTakesItBackByTouchesAndItsResultGoesOnWithTheStory()
+        {
+            using (GameRun run = Open(6, null, r => r.Reply(Play, Next(603))))
+            {
+                Tap(run, 601);
+                MiniGameBase game = null;
+                Assert.True(run.Until(() => (game = WindowMgr.Instance.windowsParent.GetComponentInChildren<MiniGameBase>()) != null, Frames), "no game");
+                Assert.Equal(PB.AvgGameOperate.Start, Sent(run, 602).GameOperate);
+                MiniGameDialog dialog = null;
+                Assert.True(run.Until(() => (dialog = game.GetComponentInChildren<MiniGameDialog>()) != null, Frames), "no teaching dialog");
+                Assert.Equal("Watch the order I touch the cards, then touch them the same way.", dialog.contentTxt.text);
+                run.Until(() => false, 30);
+                GameRun.Tap(dialog.transform.Find("FullBtn").GetComponent<UnityEngine.UI.Button>());
+
+                MiniGameTips turn = game.GetComponentsInChildren<MiniGameTips>(true).Single(t => t.name == "gameLowerTips2");
+                Assert.True(run.Until(() => turn.gameObject.activeSelf, Frames), "the order is not shown");
+                Assert.Equal("Your turn", turn.textTips.text);
+                float shown = Time.time;
+                run.Until(() => Time.time > shown + 1f);
+                TouchCard(run, game, "Item2");
+                TouchCard(run, game, "Item1");
+
+                StopAnim_3 result = null;
+                Assert.True(run.Until(() => (result = game.GetComponentsInChildren<StopAnim_3>(true).Single()).gameObject.activeSelf, Frames), "no result");
+                Assert.Equal("Just right!", result.transform.Find("ResultContent/NpcTalkBg/Text").GetComponent<UnityEngine.UI.Text>().text);
+                Assert.Equal("Play again for a better score or go on with the story.", result.textTips.text);
+                run.Until(() => false, 30);
+                Continue(run, result, 602, 603, 100);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
