@@ -354,17 +354,13 @@ namespace Game.Tests
             }
         }
 
-        /// A finger on a card of the memory game: down where its camera shows the card (the event system hands the press to
-        /// the game behind it), held a frame, lifted.
+        /// A finger on a card of the memory game: down where its camera shows the card, held a frame, lifted.
         static void TouchCard(GameRun run, MiniGameBase game, string card)
         {
             Transform target = game.GetComponentsInChildren<Transform>().Single(t => t.name == card);
             Engine.TouchDown(RectTransformUtility.WorldToScreenPoint(game.GetComponentInChildren<Camera>(), target.position));
-            PointerEventData press = new PointerEventData(EventSystem.current);
-            ExecuteEvents.ExecuteHierarchy(target.gameObject, press, ExecuteEvents.pointerDownHandler);
             run.Until(() => false, 2);
             Engine.TouchUp();
-            ExecuteEvents.ExecuteHierarchy(target.gameObject, press, ExecuteEvents.pointerUpHandler);
             run.Until(() => false, 2);
         }
 

@@ -1,4 +1,5 @@
-// Stand-in for Unity's UI (engine not rebuilt): the event system types; events are delivered by ExecuteEvents, not by raycasts.
+// Stand-in for Unity's UI (engine not rebuilt): the event system types; events are delivered by ExecuteEvents, and a finger's
+// press and release reach the 2D physics object under it (Physics2DRaycaster), not UI graphics.
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -20,8 +21,43 @@ namespace UnityEngine.EventSystems
     {
         public static EventSystem current { get; set; }
 
+        GameObject m_pressed;
+        PointerEventData m_press;
+
         protected override void OnEnable() { base.OnEnable(); current = this; }
         protected override void OnDisable() { if (current == this) current = null; base.OnDisable(); }
+
+        // The input module's part: the finger going down or up is handed as a pointer press to the object the 2D physics
+        // raycasters find under it (the nearest collider), and up its parents to the first that handles it.
+        void Update()
+        {
+            if (Input.touchCount == 0) return;
+            Touch touch = Input.GetTouch(0);
+            if (touch.phase == TouchPhase.Began)
+            {
+                m_press = new PointerEventData(this) { position = touch.position };
+                GameObject hit = Raycast(touch.position);
+                m_pressed = hit == null ? null : ExecuteEvents.ExecuteHierarchy(hit, m_press, ExecuteEvents.pointerDownHandler);
+            }
+            else if (touch.phase == TouchPhase.Ended && m_pressed != null)
+            {
+                m_press.position = touch.position;
+                ExecuteEvents.Execute(m_pressed, m_press, ExecuteEvents.pointerUpHandler);
+                m_pressed = null;
+            }
+        }
+
+        static GameObject Raycast(Vector2 screen)
+        {
+            RaycastHit2D[] hits = new RaycastHit2D[1];
+            foreach (Physics2DRaycaster r in Physics2DRaycaster.s_enabled.ToArray())
+            {
+                Camera cam = r.GetComponent<Camera>();
+                if (cam != null && Physics2D.GetRayIntersectionNonAlloc(cam.ScreenPointToRay(screen), hits, float.PositiveInfinity, r.eventMask) > 0)
+                    return hits[0].collider.gameObject;
+            }
+            return null;
+        }
     }
 
     public class BaseEventData
@@ -132,9 +168,13 @@ namespace UnityEngine.EventSystems
         public virtual void OnSubmit(BaseEventData eventData) { Execute(EventTriggerType.Submit, eventData); }
     }
 
-    // Raycasts for 2D physics objects; only its mask is kept (no physics picking headless).
+    // Raycasts for 2D physics objects: the event system picks the collider under the finger through its camera.
     public class Physics2DRaycaster : UIBehaviour
     {
+        internal static readonly List<Physics2DRaycaster> s_enabled = new List<Physics2DRaycaster>();
         public LayerMask eventMask { get; set; } = -1;
+
+        protected override void OnEnable() { base.OnEnable(); s_enabled.Add(this); }
+        protected override void OnDisable() { s_enabled.Remove(this); base.OnDisable(); }
     }
 }
