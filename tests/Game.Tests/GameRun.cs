@@ -81,6 +81,17 @@ namespace Game.Tests
             button.onClick.Invoke();
         }
 
+        /// A finger pressed and lifted on a part that reacts to the press itself (not a Button): refused when hidden.
+        public static void Press(GameObject target)
+        {
+            if (target == null || !target.activeInHierarchy)
+                throw new Exception((target == null ? "nothing" : target.name) + " can't be pressed");
+            var press = new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current);
+            press.hovered.Add(target);
+            UnityEngine.EventSystems.ExecuteEvents.Execute(target, press, UnityEngine.EventSystems.ExecuteEvents.pointerDownHandler);
+            UnityEngine.EventSystems.ExecuteEvents.Execute(target, press, UnityEngine.EventSystems.ExecuteEvents.pointerUpHandler);
+        }
+
         public T Window<T>(string assetName) where T : WindowBase
         {
             return WindowMgr.Instance == null ? null : WindowMgr.Instance.GetWindow(assetName) as T;

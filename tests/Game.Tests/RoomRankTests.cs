@@ -90,10 +90,9 @@ namespace Game.Tests
                 GameRun.Tap(Item(room.decorationItemListContentRoot, "52").Find("SetBtn").GetComponent<UnityEngine.UI.Button>());
                 Assert.True(run.Until(() => Item(room.decorationItemListContentRoot, "52").Find("CurrentFlag").gameObject.activeSelf));
                 Assert.Equal(52, run.Sent<ChangeDecoration>(AvgBusiness.ChangeDecorationC).Id);
-                var touch = room.spineTouchButton.GetComponent<UnityEngine.EventSystems.EventTrigger>();
-                touch.OnPointerDown(null);
+                GameRun.Press(room.spineTouchButton.gameObject);
                 Assert.True(room.spineAction.IsTalkDialogShowing());
-                touch.OnPointerDown(null);
+                GameRun.Press(room.spineTouchButton.gameObject);
                 Assert.True(run.Until(() => room.roomGift.canReceivObjct.activeInHierarchy));
                 Assert.Equal(2, run.Sent<HouseGameRequest>(AvgBusiness.HouseGameRequestC).Count);
                 GameRun.Tap(room.roomGift.itemButton);

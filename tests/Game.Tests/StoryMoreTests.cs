@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
 
 namespace Game.Tests
@@ -302,11 +301,7 @@ namespace Game.Tests
 
         internal static void Press(StopAnim_3 result, string button)
         {
-            Transform target = result.transform.Find("ResultContent/BottomBtnList/" + button);
-            PointerEventData press = new PointerEventData(EventSystem.current);
-            press.hovered.Add(target.gameObject);
-            ExecuteEvents.Execute(target.gameObject, press, ExecuteEvents.pointerDownHandler);
-            ExecuteEvents.Execute(target.gameObject, press, ExecuteEvents.pointerUpHandler);
+            GameRun.Press(result.transform.Find("ResultContent/BottomBtnList/" + button).gameObject);
         }
 
         /// The result's continue button: the game ends, its score goes to the server and the story shows the next line.

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
 
 namespace Game.Tests
@@ -63,11 +62,7 @@ namespace Game.Tests
             StoryOptionUnit options = UIStoryView.Instance.optionStory;
             Assert.True(Engine.RunUntil(() => options.btnOptions[button].gameObject.activeInHierarchy
                 && UIStoryView.Instance.raycastMaskObject.activeSelf == false, MaxFrames), "choices not shown");
-            GameObject target = options.btnOptions[button].stateButton.gameObject;
-            PointerEventData press = new PointerEventData(EventSystem.current);
-            press.hovered.Add(target);
-            ExecuteEvents.Execute(target, press, ExecuteEvents.pointerDownHandler);
-            ExecuteEvents.Execute(target, press, ExecuteEvents.pointerUpHandler);
+            GameRun.Press(options.btnOptions[button].stateButton.gameObject);
         }
 
         [Fact]
