@@ -81,6 +81,14 @@ namespace Game.Tests
             button.onClick.Invoke();
         }
 
+        /// A tap on a toggle (a tab, a tick box): it goes on, refused when hidden or not interactable.
+        public static void Tap(UnityEngine.UI.Toggle toggle)
+        {
+            if (toggle == null || !toggle.gameObject.activeInHierarchy || !toggle.IsInteractable())
+                throw new Exception((toggle == null ? "no toggle" : toggle.name) + " can't be tapped");
+            toggle.isOn = true;
+        }
+
         /// A finger pressed and lifted on a part that reacts to the press itself (not a Button): refused when hidden.
         public static void Press(GameObject target)
         {

@@ -307,7 +307,7 @@ namespace Game.Tests
                 GameRun.Tap(signIn.btnClose);
                 var advert = Open<UIAdvert>(run, UIAdvert.AssetName);
                 Assert.True(run.Until(() => advert.imgAdvert.sprite != null && advert.imgAdvert.sprite.name == "collection_cv_thum"));
-                advert.toggleNotShowToday.isOn = true;
+                GameRun.Tap(advert.toggleNotShowToday);
                 GameRun.Tap(advert.btnClose);
                 Assert.True(run.Until(() => advert.imgAdvert.sprite.name == "collection_story_thum"));
                 Assert.False(Singleton<BusinessMgr>.Instance.advertBusiness.showAdvert);

@@ -374,7 +374,7 @@ namespace Game.Tests
                 shop = OpenShop(run, list, "601", run.Window<UIManagePage>(UIManagePage.AssetName).topResourceList.BtnAddDiamond);
                 var pages = Part(shop, "hssRoot").GetComponent<HorizontalScrollSnap>();
                 Assert.True(run.Until(() => pages.CurrentPage == 1));
-                Part(shop, "hssTabs").GetComponentsInChildren<Toggle>()[0].isOn = true;
+                GameRun.Tap(Part(shop, "hssTabs").GetComponentsInChildren<Toggle>()[0]);
                 Assert.Equal(0, pages.CurrentPage);
                 GameRun.Tap(BuyButton(shop, 601));
                 GameRun.Tap(Opened<PopupShopConfirm>(run, "PopupShopConfirm").btnConfirm);

@@ -177,7 +177,7 @@ namespace Game.Tests
                 Assert.Equal(new[] { 0, 10 }, new[] { asked.Offset, asked.Length }); // the first page
 
                 run.Reply(AvgBusiness.GetSnsfriendsListC, new Get3rdFriendsListRet { FriendsList = { Friend(30003, "Qi") } });
-                panel.Find("TopBtns/SNSTab").GetComponent<Toggle>().isOn = true;
+                GameRun.Tap(panel.Find("TopBtns/SNSTab").GetComponent<Toggle>());
                 Assert.True(run.Until(() => Row(panel.Find("ListContentRoot/SNS"), 30003) != null, 60));
 
                 run.Reply(AvgBusiness.RefreshGameFriendC, new RefreshGameFriendRet { FriendsList = { Stranger(40004, "Yu") } });
