@@ -76,17 +76,22 @@ namespace Game.Tests
         /// A tap on a button as the screen shows it: refused when the button is hidden or can't be pressed.
         public static void Tap(UnityEngine.UI.Button button)
         {
-            if (button == null || !button.gameObject.activeInHierarchy || !button.IsInteractable())
-                throw new Exception((button == null ? "no button" : button.name) + " can't be tapped");
+            Tappable(button);
             button.onClick.Invoke();
         }
 
         /// A tap on a toggle (a tab, a tick box): it goes on, refused when hidden or not interactable.
         public static void Tap(UnityEngine.UI.Toggle toggle)
         {
-            if (toggle == null || !toggle.gameObject.activeInHierarchy || !toggle.IsInteractable())
-                throw new Exception((toggle == null ? "no toggle" : toggle.name) + " can't be tapped");
+            Tappable(toggle);
             toggle.isOn = true;
+        }
+
+        /// Refuses a control that is missing, hidden or not interactable, as a finger could not tap it.
+        static void Tappable(UnityEngine.UI.Selectable control)
+        {
+            if (control == null || !control.gameObject.activeInHierarchy || !control.IsInteractable())
+                throw new Exception((control == null ? "no control" : control.name) + " can't be tapped");
         }
 
         /// A finger pressed and lifted on a part that reacts to the press itself (not a Button): refused when hidden.

@@ -21,7 +21,9 @@ namespace UnityEngine.Events
 
         protected void AddCall(Delegate d) { if (d != null) m_calls.Add(d); }
         protected void RemoveCall(Delegate d) { m_calls.RemoveAll(x => x.Equals(d)); }
-        protected Delegate[] Calls(params object[] args)
+        protected Delegate[] Calls() { return m_calls.ToArray(); }
+        /// The persistent calls, which run before the runtime listeners: with their fixed argument, else the event's.
+        protected void InvokePersistent(params object[] args)
         {
             foreach (PersistentCall p in m_persistent.ToArray())
             {
@@ -32,7 +34,6 @@ namespace UnityEngine.Events
                 object[] a = n == 0 ? new object[0] : p.argument != null ? new[] { p.argument } : args.Length >= n ? args : null;
                 if (a != null) m.Invoke(p.target, a);
             }
-            return m_calls.ToArray();
         }
         public void RemoveAllListeners() { m_calls.Clear(); }
         public int GetPersistentEventCount() { return m_persistent.Count; }
@@ -50,7 +51,7 @@ namespace UnityEngine.Events
     {
         public void AddListener(UnityAction call) { AddCall(call); }
         public void RemoveListener(UnityAction call) { RemoveCall(call); }
-        public void Invoke() { foreach (Delegate d in Calls()) ((UnityAction)d)(); }
+        public void Invoke() { InvokePersistent(); foreach (Delegate d in Calls()) ((UnityAction)d)(); }
     }
 
     [Serializable]
@@ -58,7 +59,7 @@ namespace UnityEngine.Events
     {
         public void AddListener(UnityAction<T0> call) { AddCall(call); }
         public void RemoveListener(UnityAction<T0> call) { RemoveCall(call); }
-        public void Invoke(T0 arg0) { foreach (Delegate d in Calls(arg0)) ((UnityAction<T0>)d)(arg0); }
+        public void Invoke(T0 arg0) { InvokePersistent(arg0); foreach (Delegate d in Calls()) ((UnityAction<T0>)d)(arg0); }
     }
 
     [Serializable]
@@ -66,6 +67,6 @@ namespace UnityEngine.Events
     {
         public void AddListener(UnityAction<T0, T1> call) { AddCall(call); }
         public void RemoveListener(UnityAction<T0, T1> call) { RemoveCall(call); }
-        public void Invoke(T0 arg0, T1 arg1) { foreach (Delegate d in Calls(arg0, arg1)) ((UnityAction<T0, T1>)d)(arg0, arg1); }
+        public void Invoke(T0 arg0, T1 arg1) { InvokePersistent(arg0, arg1); foreach (Delegate d in Calls()) ((UnityAction<T0, T1>)d)(arg0, arg1); }
     }
 }
