@@ -243,8 +243,8 @@ namespace Game.Tests
                 var panel = FriendsWindow(run, Friend(20002, "Lin"));
                 Assert.True(run.Until(() => Row(panel, 20002) != null, 60));
                 run.Reply(AvgBusiness.RequestUserInfoC, new RequestUserInfoRet { GlobalId = 20002, NickName = "Lin",
-                    CgList = new UserCollectionList { Items = { Item(501, ItemType.CharacterGraph), Item(502, ItemType.CharacterGraph) }, MaxNum = 5 },
-                    VoiceList = new UserCollectionList(), StoryList = new UserCollectionList() });
+                    CgList = new UserCollectionList { Items = { Collected(501, ItemType.CharacterGraph), Collected(502, ItemType.CharacterGraph) }, MaxNum = 5 },
+                    VoiceList = new UserCollectionList { Items = { Collected(601, ItemType.CharacterVoice) }, MaxNum = 3 }, StoryList = new UserCollectionList() });
                 GameRun.Tap(Row(panel, 20002).GetComponent<Button>());
                 var info = Open<PopupUserInfo>(run, "PopupUserInfo");
                 Assert.True(run.Until(() => info.textName.text == "Lin", 60));
@@ -252,6 +252,10 @@ namespace Game.Tests
                 Assert.Equal(new[] { "ID:20002", "她的收集", "2/5" }, new[] { info.textID.text, info.textCollection.text, info.tabOptGraphics.textProg.text });
                 Assert.Equal(new[] { true, false, false, false, false }, new[] { info.btnDelFriend, info.btnAddFriend, info.btnLogOut, info.btnName, info.btnHeadFrame }
                     .Select(b => b.gameObject.activeSelf).ToArray());
+                Assert.Equal(2, info.tabPageGraphics.itemRoot.GetComponentsInChildren<PropItem>().Length); // the first tab's page shows
+                GameRun.Tap(info.tabOptVoice.button);
+                Assert.True(info.tabPageVoice.gameObject.activeSelf && !info.tabPageGraphics.gameObject.activeSelf);
+                Assert.Equal(new[] { "item601" }, info.tabPageVoice.itemRoot.GetComponentsInChildren<PropItem>().Select(c => c.nameText.text));
 
                 run.Reply(AvgBusiness.GetGameFriendsListC, new GetGameFriendsListRet { ShareInfo = new ShareInfo() });
                 GameRun.Tap(info.btnDelFriend);
@@ -264,6 +268,15 @@ namespace Game.Tests
                 Assert.Equal("暂无好友，快去添加些吧", TextAt(panel, "ListContentRoot/EmptyTips"));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
+        }
+
+        // An artwork or a voice of a player's collection, obtained.
+        static ItemInstance Collected(int id, ItemType type)
+        {
+            var item = Item(id, type);
+            if (type == ItemType.CharacterVoice) item.Voice = new ItemVoiceInstance { Status = CollectionStatus.Obtain };
+            else item.Graph = new ItemGraphInstance { Status = CollectionStatus.Obtain };
+            return item;
         }
 
         static ItemInstance Head(int id, ItemType type, bool worn, CollectionStatus status = CollectionStatus.Obtain)
