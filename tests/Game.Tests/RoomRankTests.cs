@@ -229,6 +229,7 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.DailyTaskAwardC, new GetTaskAwardRet { TaskList = Quests(TaskAwardGetStatus.Already), AwardList = { Gold(20) } });
                 var wnd = DailyQuests(run);
                 var items = wnd.m_dailyQuestList.m_grid.GetComponentsInChildren<DailyQuestItem>();
+                Assert.Equal(new[] { "Quest 1", "Quest 2" }, wnd.GetComponentsInChildren<DailyQuestItem>().Select(i => i.m_txtDesc.text)); // only the server's quests show
                 Assert.Equal("40", wnd.m_txtActivityCnt.text);
                 Assert.Equal(new[] { true, false }, items.Select(i => i.m_btnGet.gameObject.activeSelf));
                 GameRun.Tap(items[0].m_btnGet);
