@@ -88,6 +88,7 @@ namespace Game.Tests
             {
                 var home = run.Page<UIPageHome>();
                 Assert.Equal(new[] { "Hot", "Extra", "Autumn", "续看:Tea i..." }, new[] { home.hotBookTitleText.text, home.extraBookTitleText.text, home.bannerView.textTitle.text, home.continueReadText.text });
+                Assert.True(home.continueReadRtRoot.gameObject.activeSelf);
                 run.Reply(AvgBusiness.BookInfoC, Book(7102, "Autumn"));
                 GameRun.Tap(home.bannerView.btnBanner);
                 Assert.Equal("Autumn", BookPage(run, 7102).m_topBanner.txtBookName.text);
@@ -143,6 +144,7 @@ namespace Game.Tests
             book.Characters.Add(new CharacterInfo { CharacterId = 2, Name = "Jun", Remind = new CharacterRemind() });
             using (var run = Home(r => { HotBook(r, 9101); r.Reply(AvgBusiness.BookInfoC, book); }))
             {
+                Assert.False(run.Page<UIPageHome>().continueReadRtRoot.gameObject.activeSelf); // no last book, no continue bar
                 run.Reply(AvgBusiness.ShareInfoRequestC, new ShareInfoRequestRet { HotNum = 12, ReadNum = 30, ShareNum = 4 });
                 var info = TapBook(run, 9101);
                 var top = info.m_topBanner;
