@@ -268,17 +268,29 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void RomanceWithAStoryReadsItAsAnExtraChapter()
+        public void RomanceListsItsCollectiblesUntilItsStoryIsReadAsAnExtraChapter()
         {
             using (var run = Launch())
             {
                 run.StartToHome();
                 run.Reply(AvgBusiness.BookInfoC, Book());
+                run.Reply(AvgBusiness.GetRomanticC, new GetRomanticRet { BookId = 1001, CharacterId = 7, ResSeriesName = Series, CollectionList = {
+                    new ItemInstance { Id = 82, Count = 0, Template = new ItemTemplate { Id = 82, Type = ItemType.Goods, Name = "Scarf", Series = Series } },
+                    new ItemInstance { Id = 83, Template = new ItemTemplate { Id = 83, Type = ItemType.CharacterGraph, Name = "Letter" }, Graph = new ItemGraphInstance { Status = CollectionStatus.Obtain } } } });
+                var card = CharacterCard(run);
+                GameRun.Tap(card.m_btnLangMan);
+                var locked = Opened<UIRomantic>(run, UIRomantic.AssetName);
+                Assert.True(run.Until(() => locked.m_grid.GetComponentsInChildren<RomanticItem>().Length == 2)); // no story yet: its collectibles show
+                Assert.Equal(new[] { "Scarf:True", "Letter:False" }, locked.m_grid.GetComponentsInChildren<RomanticItem>().Select(i => i.m_txtName.text + ":" + i.m_lockBg.activeSelf));
+                Assert.False(locked.m_btnRead.interactable);
+                GameRun.Tap(locked.m_btnExit);
+                Assert.True(run.Until(() => !WindowMgr.Instance.isOpen(UIRomantic.AssetName)));
+
                 var story = new ItemInstance { Id = 81, Template = new ItemTemplate { Id = 81, Type = ItemType.StoryItem, Series = Series,
                     StoryItem = new ItemStoryItem { BookId = 1002, ChapterId = 5 } }, Story = new ItemStoryInstance { Status = CollectionStatus.Obtain, NewStatus = NewStatus.NewOn } };
                 run.Reply(AvgBusiness.GetRomanticC, new GetRomanticRet { BookId = 1001, CharacterId = 7, ResSeriesName = Series, Story = story });
 
-                GameRun.Tap(CharacterCard(run).m_btnLangMan);
+                GameRun.Tap(card.m_btnLangMan);
                 var wnd = Opened<UIRomantic>(run, UIRomantic.AssetName);
                 Assert.True(run.Until(() => !wnd.m_collectRoot.activeSelf)); // a story: the collectibles give way to the read button
                 GameRun.Tap(wnd.m_btnRead);
