@@ -376,6 +376,8 @@ namespace Game.Tests
                 GameRun.Tap(Step(run, "Collect pieces of an outfit to wear it in your room.").exitButton);
                 var ui = Step(run, "Tap an outfit to see its pieces.");
                 Assert.True(ui.touchObjectRt.gameObject.activeSelf, "the step does not point at the outfit");
+                var wall = run.Window<UIGachaClothesList>(UIGachaClothesList.AssetName);
+                Assert.Equal((Vector2)run.Page<GachaClothesListItem>().transform.position, (Vector2)wall.posObjectList[0].transform.position);
                 GameRun.Tap(ui.exitButton); // this step goes on only by a tap on the outfit
                 Assert.Equal("Tap an outfit to see its pieces.", ui.talkText.text);
                 GameRun.Tap(ui.touchButton);
