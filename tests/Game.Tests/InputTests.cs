@@ -73,6 +73,34 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void ASignatureOnTheReceiptEndsTheSignSceneBeforeItsTimerAndTheStoryGoesOn()
+        {
+            // The chapter read on from line 512, the signature scene with its 15 s timer.
+            using (GameRun run = StoryMoreTests.Open(5, b => b.StoryPlay.StoryId = 512, r => r.Reply(StoryMoreTests.Play, StoryMoreTests.Next(513))))
+            {
+                StoryMoreTests.At(run, 512);
+                AdvOpt_DrawSign sign = null;
+                Assert.True(run.Until(() => (sign = UIStoryView.Instance.advanceOptionRt.GetComponentsInChildren<AdvOpt_DrawSign>().FirstOrDefault()) != null), "no receipt");
+                run.Until(() => false, 31); // the pen is given after a second
+                Vector2 receipt = OnScreen(sign.m_cutArea);
+                Engine.TouchDown(receipt);
+                foreach (Vector2 step in new[] { new Vector2(2f, 1f), new Vector2(4f, -1f), new Vector2(6f, 1f) })
+                {
+                    run.Until(() => false, 1);
+                    Engine.TouchMove(receipt + step);
+                }
+                run.Until(() => false, 1);
+                Engine.TouchUp();
+                float signed = Time.time;
+                StoryMoreTests.At(run, 513);
+                Assert.False(StoryMoreTests.Sent(run, 512).IsCountdownTimeOut);
+                Assert.True(Time.time - signed < 5f, "the signature does not end the scene");
+                Assert.True(run.Until(() => sign == null), "the receipt stays");
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
         /// The back key, and the exit prompt it brings up.
         static UIPromp Back(GameRun run)
         {

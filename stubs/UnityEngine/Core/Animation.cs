@@ -1,6 +1,6 @@
 // Stand-in for Unity's Animator and state machine behaviours (engine not rebuilt): an Animator holds its parameters and runs a
 // small state machine (states with a length, transitions on triggers/bools or on exit time) from its controller, calling the
-// states' StateMachineBehaviours. Nothing is animated. The controller's Add* methods are stand-in only (the host builds
+// states' StateMachineBehaviours. Nothing is animated but a part's scale a state names. The controller's Add* methods are stand-in only (the host builds
 // what a Unity controller asset would hold).
 using System;
 using System.Collections.Generic;
@@ -9,7 +9,8 @@ namespace UnityEngine
 {
     public class RuntimeAnimatorController : Object
     {
-        internal sealed class State { public string name; public float length; public List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour>(); }
+        internal sealed class State { public string name; public float length; public List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour>(); public List<Scale> scales = new List<Scale>(); }
+        internal sealed class Scale { public string part; public float from, to; }
         internal sealed class Transition { public string from, to, trigger, boolName; public bool boolValue; }
         internal readonly List<State> m_states = new List<State>();
         internal readonly List<Transition> m_transitions = new List<Transition>();
@@ -21,9 +22,12 @@ namespace UnityEngine
             s.behaviours.AddRange(behaviours);
             m_states.Add(s);
         }
+        /// Stand-in only: over the state's length the part (a path under the animator) scales from `from` to `to`.
+        public void AddScale(string state, string part, float from, float to) { Find(state).scales.Add(new Scale { part = part, from = from, to = to }); }
         /// Stand-in only: from (null = any state) to `to` when `trigger` is set, or at the end of `from` when trigger is null.
         public void AddTransition(string from, string to, string trigger) { m_transitions.Add(new Transition { from = from, to = to, trigger = trigger }); }
-        /// Stand-in only: from (null = any state) to `to` while the bool parameter has the given value.
+        /// Stand-in only: from (null = any state) to `to` once the bool parameter is set to the given value (an unset one
+        /// holds the controller's default, which takes no transition).
         public void AddBoolTransition(string from, string to, string boolName, bool value) { m_transitions.Add(new Transition { from = from, to = to, boolName = boolName, boolValue = value }); }
         internal State Find(string name) { return m_states.Find(s => s.name == name); }
     }
@@ -106,6 +110,11 @@ namespace UnityEngine
             if (m_pending != null) { RuntimeAnimatorController.State s = c.Find(m_pending); m_pending = null; if (s != null) Enter(s); }
             if (m_state == null) Enter(c.m_states[0]);
             else m_time += dt * speed;
+            foreach (RuntimeAnimatorController.Scale k in m_state.scales)
+            {
+                Transform part = transform.Find(k.part);
+                if (part != null) part.localScale = Vector3.one * Mathf.Lerp(k.from, k.to, Info().normalizedTime);
+            }
             foreach (StateMachineBehaviour b in Behaviours(m_state))
             {
                 b.OnStateUpdate(this, Info(), 0);
@@ -117,7 +126,7 @@ namespace UnityEngine
                 if (t.from != null && t.from != m_state.name) continue;
                 bool go;
                 if (t.trigger != null) go = m_triggers.Remove(t.trigger);
-                else if (t.boolName != null) go = GetBool(t.boolName) == t.boolValue && t.to != m_state.name;
+                else if (t.boolName != null) go = m_params.ContainsKey(t.boolName) && GetBool(t.boolName) == t.boolValue && t.to != m_state.name;
                 else go = Info().normalizedTime >= 1f;
                 if (!go) continue;
                 RuntimeAnimatorController.State next = c.Find(t.to);
