@@ -101,6 +101,31 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void TwentyTapsAroundTheCircleDrawItsLinesAndEndTheSceneWithinItsTimer()
+        {
+            // The chapter read on from line 511, the line-drawing scene with its 45 s timer; a tap every half second.
+            using (GameRun run = StoryMoreTests.Open(5, b => b.StoryPlay.StoryId = 511, r => r.Reply(StoryMoreTests.Play, StoryMoreTests.Next(512))))
+            {
+                StoryMoreTests.At(run, 511);
+                AdvOpt_DrawLines scene = null;
+                Assert.True(run.Until(() => (scene = UIStoryView.Instance.advanceOptionRt.GetComponentsInChildren<AdvOpt_DrawLines>().FirstOrDefault()) != null), "no circle");
+                run.Until(() => false, 31); // the taps count after a second
+                RectTransform center = scene.GetComponentInChildren<TapDrawLine>().m_circleCenter;
+                for (int i = 0; i < 20; i++)
+                {
+                    float angle = i * 2.3f; // round the circle, off its centre
+                    Touch(run, RectTransformUtility.WorldToScreenPoint(WindowMgr.Instance.uiCamera, center.TransformPoint(new Vector3(System.MathF.Cos(angle), System.MathF.Sin(angle), 0f) * 100f)));
+                    run.Until(() => false, 13);
+                }
+                Assert.Equal("剩余点击次数：0", scene.m_txtDesp.text);
+                StoryMoreTests.At(run, 512);
+                Assert.False(StoryMoreTests.Sent(run, 511).IsCountdownTimeOut);
+                Assert.True(run.Until(() => scene == null), "the circle stays");
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
         /// The back key, and the exit prompt it brings up.
         static UIPromp Back(GameRun run)
         {
