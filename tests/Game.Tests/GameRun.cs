@@ -94,7 +94,7 @@ namespace Game.Tests
                 throw new Exception((control == null ? "no control" : control.name) + " can't be tapped");
         }
 
-        /// A finger pressed and lifted on a part that reacts to the press itself (not a Button): refused when hidden.
+        /// A finger pressed and lifted on a part that reacts to the press or the click itself (not a Button): refused when hidden.
         public static void Press(GameObject target)
         {
             if (target == null || !target.activeInHierarchy)
@@ -103,6 +103,7 @@ namespace Game.Tests
             press.hovered.Add(target);
             UnityEngine.EventSystems.ExecuteEvents.Execute(target, press, UnityEngine.EventSystems.ExecuteEvents.pointerDownHandler);
             UnityEngine.EventSystems.ExecuteEvents.Execute(target, press, UnityEngine.EventSystems.ExecuteEvents.pointerUpHandler);
+            UnityEngine.EventSystems.ExecuteEvents.Execute(target, press, UnityEngine.EventSystems.ExecuteEvents.pointerClickHandler);
         }
 
         public T Window<T>(string assetName) where T : WindowBase

@@ -232,6 +232,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TouchingMeisHandOfHerTwoBodyPartsSendsItsIndexAndGoesOnWithTheStory()
+        {
+            // The chapter read on from line 518, Mei on the stage with a body option for her head and her hand.
+            using (GameRun run = Open(5, b => b.StoryPlay.StoryId = 518, r => r.Reply(Play, Next(517))))
+            {
+                UICharacterBodyOption option = Scene<UICharacterBodyOption>(run, 518);
+                PointClickItem[] parts = option.GetComponentsInChildren<PointClickItem>();
+                Assert.Equal(new[] { "Pat her head", "Shake her hand" }, parts.Select(p => p.GetComponentInChildren<BodyDescription>().descriptionText.text));
+                GameRun.Press(parts[1].gameObject);
+                At(run, 517);
+                Assert.Equal(1, Sent(run, 518).SelectIndex);
+                Assert.True(run.Until(() => option == null), "the body option stays");
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
         public void AnActionSelectShowsItsThreeCharactersAndTheOneTappedGoesOnWithTheStory()
         {
             // Line 302 as a choice between three characters.
