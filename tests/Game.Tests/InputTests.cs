@@ -5,7 +5,7 @@ using Xunit;
 namespace Game.Tests
 {
     // The person's finger and keys as the host gives them (Engine.TouchDown/TouchMove/TouchUp/PressKey): a mole hit in the
-    // story's mole game, the brush scene, the back key on the home page.
+    // story's mole game, the brush, signature and line-drawing scenes, the back key on the home page.
     [Collection("Engine")]
     public class InputTests
     {

@@ -1,7 +1,7 @@
 // Stand-in for Unity's Animator and state machine behaviours (engine not rebuilt): an Animator holds its parameters and runs a
 // small state machine (states with a length, transitions on triggers/bools or on exit time) from its controller, calling the
-// states' StateMachineBehaviours. Nothing is animated but a part's scale a state names. The controller's Add* methods are stand-in only (the host builds
-// what a Unity controller asset would hold).
+// states' StateMachineBehaviours. Nothing is animated but a part's scale a state names. The controller's Add* methods are
+// stand-in only (the host builds what a Unity controller asset would hold).
 using System;
 using System.Collections.Generic;
 
