@@ -5,7 +5,7 @@ using Xunit;
 namespace Game.Tests
 {
     // The person's finger and keys as the host gives them (Engine.TouchDown/TouchMove/TouchUp/PressKey): a mole hit in the
-    // story's mole game, the brush scene, the back key on the home page.
+    // story's mole game, the brush, signature and line-drawing scenes, the back key on the home page.
     [Collection("Engine")]
     public class InputTests
     {
@@ -69,6 +69,59 @@ namespace Game.Tests
                 StoryMoreTests.At(run, 514);
                 Assert.False(StoryMoreTests.Sent(run, 513).IsCountdownTimeOut);
                 Assert.True(run.Until(() => brush == null), "the brush scene stays");
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void ASignatureOnTheReceiptEndsTheSignSceneBeforeItsTimerAndTheStoryGoesOn()
+        {
+            // The chapter read on from line 512, the signature scene with its 15 s timer.
+            using (GameRun run = StoryMoreTests.Open(5, b => b.StoryPlay.StoryId = 512, r => r.Reply(StoryMoreTests.Play, StoryMoreTests.Next(513))))
+            {
+                StoryMoreTests.At(run, 512);
+                AdvOpt_DrawSign sign = null;
+                Assert.True(run.Until(() => (sign = UIStoryView.Instance.advanceOptionRt.GetComponentsInChildren<AdvOpt_DrawSign>().FirstOrDefault()) != null), "no receipt");
+                run.Until(() => false, 31); // the pen is given after a second
+                Vector2 receipt = OnScreen(sign.m_cutArea);
+                Engine.TouchDown(receipt);
+                foreach (Vector2 step in new[] { new Vector2(2f, 1f), new Vector2(4f, -1f), new Vector2(6f, 1f) })
+                {
+                    run.Until(() => false, 1);
+                    Engine.TouchMove(receipt + step);
+                }
+                run.Until(() => false, 1);
+                Engine.TouchUp();
+                float signed = Time.time;
+                StoryMoreTests.At(run, 513);
+                Assert.False(StoryMoreTests.Sent(run, 512).IsCountdownTimeOut);
+                Assert.True(Time.time - signed < 5f, "the signature does not end the scene");
+                Assert.True(run.Until(() => sign == null), "the receipt stays");
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void TwentyTapsAroundTheCircleDrawItsLinesAndEndTheSceneWithinItsTimer()
+        {
+            // The chapter read on from line 511, the line-drawing scene with its 45 s timer; a tap every half second.
+            using (GameRun run = StoryMoreTests.Open(5, b => b.StoryPlay.StoryId = 511, r => r.Reply(StoryMoreTests.Play, StoryMoreTests.Next(512))))
+            {
+                StoryMoreTests.At(run, 511);
+                AdvOpt_DrawLines scene = null;
+                Assert.True(run.Until(() => (scene = UIStoryView.Instance.advanceOptionRt.GetComponentsInChildren<AdvOpt_DrawLines>().FirstOrDefault()) != null), "no circle");
+                run.Until(() => false, 31); // the taps count after a second
+                RectTransform center = scene.GetComponentInChildren<TapDrawLine>().m_circleCenter;
+                for (int i = 0; i < 20; i++)
+                {
+                    float angle = i * 2.3f; // round the circle, off its centre
+                    Touch(run, RectTransformUtility.WorldToScreenPoint(WindowMgr.Instance.uiCamera, center.TransformPoint(new Vector3(System.MathF.Cos(angle), System.MathF.Sin(angle), 0f) * 100f)));
+                    run.Until(() => false, 13);
+                }
+                Assert.Equal("剩余点击次数：0", scene.m_txtDesp.text);
+                StoryMoreTests.At(run, 512);
+                Assert.False(StoryMoreTests.Sent(run, 511).IsCountdownTimeOut);
+                Assert.True(run.Until(() => scene == null), "the circle stays");
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 13-16 and 18: an action select, text input and naming, interactive option scenes, the mole and memory mini-games and the in-story menu, each
+    // Jobs 13-16 and 18: an action select, a body option, text input and naming, interactive option scenes, the mole and memory mini-games and the in-story menu, each
     // in a chapter of the demo book (data/Books/demo/chapter_p<n>) reached from the home page by tapping the book and its read button.
     [Collection("Engine")]
     public class StoryMoreTests
@@ -227,6 +227,23 @@ namespace Game.Tests
                 At(run, 504);
                 Assert.False(Sent(run, 503).IsCountdownTimeOut);
                 Assert.True(run.Until(() => paper == null), "the paper stays");
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void TouchingMeisHandOfHerTwoBodyPartsSendsItsIndexAndGoesOnWithTheStory()
+        {
+            // The chapter read on from line 518, Mei on the stage with a body option for her head and her hand.
+            using (GameRun run = Open(5, b => b.StoryPlay.StoryId = 518, r => r.Reply(Play, Next(517))))
+            {
+                UICharacterBodyOption option = Scene<UICharacterBodyOption>(run, 518);
+                PointClickItem[] parts = option.GetComponentsInChildren<PointClickItem>();
+                Assert.Equal(new[] { "Pat her head", "Shake her hand" }, parts.Select(p => p.GetComponentInChildren<BodyDescription>().descriptionText.text));
+                GameRun.Press(parts[1].gameObject);
+                At(run, 517);
+                Assert.Equal(1, Sent(run, 518).SelectIndex);
+                Assert.True(run.Until(() => option == null), "the body option stays");
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
