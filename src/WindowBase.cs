@@ -4,8 +4,8 @@ using guide;
 
 /// <summary>
 /// Base of every window WindowMgr opens. WindowMgr calls Create right after the prefab is
-/// instantiated, Hide when another window opens over it, ReloadWnd when it is back on top and
-/// DestoryWnd when it is closed.
+/// instantiated, Hide when a normal window opens over it, ReloadWnd when it is back on top after a
+/// normal window closed, and DestoryWnd when it is closed.
 /// </summary>
 public abstract class WindowBase : MonoBehaviour
 {
@@ -19,6 +19,12 @@ public abstract class WindowBase : MonoBehaviour
     /// Objects the guide can point at in this window, looked up by their Id.
     /// </summary>
     public List<GuidePosObject> posObjectList = new List<GuidePosObject>();
+
+    /// <summary>
+    /// The kind of window its prefab makes it. Only a normal window covers the window under it
+    /// (Hide) and reloads it when it closes (ReloadWnd); a popup or tip leaves it as it is.
+    /// </summary>
+    public WindowType winType = WindowType.Win_Normal;
 
     private bool isDestroy = false;
 
@@ -66,14 +72,14 @@ public abstract class WindowBase : MonoBehaviour
     }
 
     /// <summary>
-    /// The window is on top again because the window above it was closed.
+    /// The window is on top again because the normal window above it was closed.
     /// </summary>
     public virtual void ReloadWnd()
     {
     }
 
     /// <summary>
-    /// Another window was opened over this one. The window stays active; this only lets it pause
+    /// A normal window was opened over this one. The window stays active; this only lets it pause
     /// what should not run underneath.
     /// </summary>
     public virtual void Hide()

@@ -7,8 +7,9 @@ using AssetBundles.Manager;
 /// <summary>
 /// Opens, stacks and closes the windows. A window is a prefab of the "System" manifest named by
 /// its asset name; one instance per asset name is kept. Stack windows go under windowsParent, and
-/// the window opened last is the current one: it is told when another window covers it (Hide)
-/// and when it is on top again (ReloadWnd). Overlay windows (the network wait and the toast) go
+/// the window opened last is the current one: it is told when a normal window covers it (Hide)
+/// and when it is on top again after that window closed (ReloadWnd); a popup or tip over it
+/// leaves it as it is (WindowBase.winType). Overlay windows (the network wait and the toast) go
 /// under topParent and never change the stack.
 /// </summary>
 public class WindowMgr : MonoBehaviour
@@ -297,7 +298,7 @@ public class WindowMgr : MonoBehaviour
         windowDict[assetName] = wnd;
         if (!isOverlay)
         {
-            PushToStack(assetName);
+            PushToStack(assetName, wnd);
         }
         wnd.Create(assetName);
         wnd.TLogOpenWnd(assetName, string.Format("from:{0},{1}", fromUi, wnd.GetWindowValue()));
@@ -314,21 +315,21 @@ public class WindowMgr : MonoBehaviour
         wnd.transform.SetAsLastSibling();
         if (!overlayWindows.Contains(assetName))
         {
-            PushToStack(assetName);
+            PushToStack(assetName, wnd);
         }
     }
 
     /// <summary>
     /// Puts the window on top of the stack. The window that was current before is told it is
-    /// covered, unless it is this same window.
+    /// covered when this is a normal window, unless it is this same window.
     /// </summary>
-    private void PushToStack(string assetName)
+    private void PushToStack(string assetName, WindowBase wnd)
     {
         WindowBase lastWnd;
         bool hasLast = TryGetCurrentWindow(out lastWnd);
         windowStack.Remove(assetName);
         windowStack.Add(assetName);
-        if (hasLast && lastWnd.mAssetName != assetName)
+        if (hasLast && lastWnd.mAssetName != assetName && wnd.winType == WindowType.Win_Normal)
         {
             lastWnd.Hide();
         }
@@ -364,7 +365,8 @@ public class WindowMgr : MonoBehaviour
 
     /// <summary>
     /// Closes and destroys the window. If it was the current window, the one under it becomes
-    /// current and is reloaded. Closing a window that is not open does nothing.
+    /// current and is reloaded when the closed one was a normal window. Closing a window that is
+    /// not open does nothing.
     /// </summary>
     public void DestroyWindow(string assetName, string fromUi = "NULL")
     {
@@ -386,7 +388,7 @@ public class WindowMgr : MonoBehaviour
             wnd.DestoryWnd();
         }
 
-        if (wasCurrent)
+        if (wasCurrent && wnd.winType == WindowType.Win_Normal)
         {
             ReloadCurrentWindow();
         }
@@ -404,7 +406,7 @@ public class WindowMgr : MonoBehaviour
         }
         bool wasCurrent = IsCurrentWindow(assetName);
         wnd.gameObject.SetActive(false);
-        if (wasCurrent)
+        if (wasCurrent && wnd.winType == WindowType.Win_Normal)
         {
             ReloadCurrentWindow();
         }

@@ -100,6 +100,9 @@ namespace Game.Tests
                 GameRun.Tap(items[1].itemButton);
                 Assert.Contains("书籍暂时下架", Toast(run));
                 Assert.Equal(2, run.Requests(AvgBusiness.BookInfoC).Length);
+                int asked = run.Requests(AvgBusiness.HomeRequestC).Length;
+                GameRun.Tap(UIBookInfo.Instance.GetComponentInChildren<UITopHeader>().btnBack); // the book page closed reloads the home page
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.HomeRequestC).Length == asked + 1));
 
                 Tab(run, PageType.PagePersonal);
                 Assert.True(run.Until(() => run.Requests(AvgBusiness.RequestPersonalC).Any()));

@@ -69,7 +69,23 @@ namespace Game.Tests
                 GameRun.Tap(run.Window<PopupSetCharacterConfirm>("PopupSetCharacterConfirm").btnConfirm);
 
                 Assert.True(run.Until(() => room.leftInfoName.text == "Mo" && !room.loadingTipsRoot.gameObject.activeSelf));
-                Assert.Equal(7, run.Sent<HouseRequest>(AvgBusiness.HouseRequestC).CharacterId);
+                // The room asked for on entering, then with Mo: closing the two popups asks for it no more.
+                Assert.Equal(new[] { 0, 7 }, run.Requests(AvgBusiness.HouseRequestC).Select(r => HouseRequest.Parser.ParseFrom(r.Payload).CharacterId));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void AnEmptyRoomsInvitePromptTurnedDownStaysClosed()
+        {
+            using (var run = Launch())
+            {
+                OpenRoom(run, Room(0, "", GameState.NotGet));
+                Assert.True(run.Until(() => WindowMgr.Instance.isOpen(PopupSetCharacterTips.AssetName)));
+                GameRun.Tap(run.Window<PopupSetCharacterTips>(PopupSetCharacterTips.AssetName).setCharacterCancelBtn);
+                run.Until(() => false, 30); // longer than the room's reply takes
+                Assert.Null(run.Window<PopupSetCharacterTips>(PopupSetCharacterTips.AssetName));
+                Assert.Single(run.Requests(AvgBusiness.HouseRequestC));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
@@ -155,16 +171,33 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void GiftShortOfGoldOpensTheShopInsteadOfBuying()
+        public void GiftShortOfGoldOffersTheShopAndThePanelStaysOpenUnderItAndUnderTheBuyPromptOfAGiftBought()
         {
-            using (var run = Launch())
+            using (var run = new GameRun())
             {
-                var gift = GiftPanel(run, new[] { 302, 0, 1000000 });
+                var login = LoginRet.Parser.ParseFrom(System.IO.File.ReadAllBytes(System.IO.Path.Combine(GameRun.RepoData, "server", "game", (int)AvgBusiness.LoginC + ".bin")));
+                login.Items.Add(Gold(100));
+                run.Reply(AvgBusiness.LoginC, login);
+                run.StartToHome();
+                var gift = GiftPanel(run, new[] { 302, 0, 1000000 }, new[] { 303, 0, 50 });
                 Assert.True(gift.priceText.gameObject.activeInHierarchy);
                 GameRun.Tap(gift.sendOrBuyButton);
-                Assert.True(run.Until(() => WindowMgr.Instance.isOpen(NameConst.UIShopProBuyConfirmPopup)));
+                UIShopProBuyConfirmPopup shop = null;
+                Assert.True(run.Until(() => (shop = run.Window<UIShopProBuyConfirmPopup>(NameConst.UIShopProBuyConfirmPopup)) != null));
                 Assert.Empty(run.Requests(AvgBusiness.BuyGuardItemC));
                 Assert.Empty(run.Requests(AvgBusiness.GuardCharacterC));
+                run.Until(() => false, 20); // the popup's enter animation
+                GameRun.Tap(shop.itemPopupCancelBtn);
+
+                GameRun.Tap(gift.itemsRoot.GetComponentsInChildren<RoomGuardItem>()[1].itemButton); // 50 gold of 100
+                GameRun.Tap(gift.sendOrBuyButton);
+                UIPromp prompt = null;
+                Assert.True(run.Until(() => (prompt = run.Window<UIPromp>("UIPromp")) != null));
+                run.Until(() => false, 20);
+                GameRun.Tap(prompt.confirm2Button);
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.GuardCharacterC).Length == 1));
+                Assert.Equal(303, run.Sent<BuyGuardItem>(AvgBusiness.BuyGuardItemC).ItemList.Single().ItemId);
+                Assert.True(gift.sendOrBuyButton.gameObject.activeInHierarchy);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
