@@ -96,9 +96,9 @@ public class WindowMgr : MonoBehaviour
     }
 
     /// <summary>
-    /// The back key goes to the current window's SpecialExitWindow, which decides what it does
-    /// (the main window asks whether to quit; Ignore does nothing). A window without one, or no
-    /// window, leaves it unanswered.
+    /// The back key goes to the current window's object: to its own OnPressEscKey and to its
+    /// SpecialExitWindow, which decides what it does (the main window asks whether to quit; Ignore
+    /// does nothing). A window without either, or no window, leaves it unanswered.
     /// </summary>
     private void OnPressEscKey()
     {
@@ -107,11 +107,7 @@ public class WindowMgr : MonoBehaviour
         {
             return;
         }
-        SpecialExitWindow exit = current.GetComponent<SpecialExitWindow>();
-        if (exit != null)
-        {
-            exit.OnPressEscKey();
-        }
+        current.gameObject.SendMessage("OnPressEscKey", SendMessageOptions.DontRequireReceiver);
     }
 
     void OnDestroy()

@@ -5,7 +5,7 @@ using Xunit;
 namespace Game.Tests
 {
     // The person's finger and keys as the host gives them (Engine.TouchDown/TouchMove/TouchUp/PressKey): a mole hit in the
-    // story's mole game, the brush scene, the back key on the home page.
+    // story's mole game, the brush scene, the back key on the home page and on an outfit.
     [Collection("Engine")]
     public class InputTests
     {
@@ -76,6 +76,7 @@ namespace Game.Tests
         /// The back key, and the exit prompt it brings up.
         static UIPromp Back(GameRun run)
         {
+            Assert.True(run.Until(() => run.Window<UIAdvert>(UIAdvert.AssetName) == null)); // the start's advert, closed once its empty list comes
             Engine.PressKey(KeyCode.Escape);
             UIPromp prompt = null;
             Assert.True(run.Until(() => (prompt = run.Window<UIPromp>("UIPromp")) != null && prompt.gameObject.activeSelf), "no exit prompt");
@@ -97,6 +98,34 @@ namespace Game.Tests
                 Assert.NotNull(run.Page<UIPageHome>());
                 GameRun.Tap(Back(run).confirm2Button);
                 Assert.True(Engine.QuitRequested);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
+        public void TheBackKeyOnAnOutfitSkipsItsDrawAnimationThenClosesIt()
+        {
+            using (GameRun run = ShopTests.Launch())
+            {
+                ShopTests.StartWith(run, ShopTests.Coin(121, PB.ItemType.Ticket, 1));
+                run.Reply(PB.AvgBusiness.GachaWallC, ShopTests.Wall());
+                run.Reply(PB.AvgBusiness.GachaClothesC, new PB.GachaClothesRet { ClothesInfo = ShopTests.Outfit() });
+                run.Reply(PB.AvgBusiness.GachaOneC, new PB.GachaOneRet { Chip = new PB.ChipStruct { ChipId = 3 } });
+                var single = ShopTests.OutfitFromWall(run);
+                Assert.True(run.Until(() => single.textProg.text == "0/9"));
+                GameRun.Tap(single.btnGachaOne);
+                Assert.True(run.Until(() => single.effectSkip.gameObject.activeSelf));
+                float pressed = Time.time;
+                Engine.PressKey(KeyCode.Escape);
+                var reward = ShopTests.Opened<UIGachaReward>(run, "UIGachaReward");
+                Assert.True(Time.time - pressed < 1f, "the piece's animation (2.8 s) played on"); // skipped, it ends in 0.5 s
+                run.Until(() => false, 20); // the reward's enter animation
+                GameRun.Tap(reward.btnClose);
+                Assert.True(run.Until(() => run.Window<UIGachaReward>("UIGachaReward") == null));
+
+                Engine.PressKey(KeyCode.Escape);
+                Assert.True(run.Until(() => run.Window<UIGachaClothesSingle>(UIGachaClothesSingle.AssetName) == null));
+                Assert.NotNull(run.Window<UIGachaClothesList>(UIGachaClothesList.AssetName));
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }

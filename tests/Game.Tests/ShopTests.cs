@@ -16,7 +16,7 @@ namespace Game.Tests
         const string Series = "demo";
 
         // A launch whose home page holds the book 1001.
-        static GameRun Launch()
+        internal static GameRun Launch()
         {
             var run = new GameRun();
             run.Reply(AvgBusiness.HomeRequestC, new HomeRequestRet { HotBookList = new BookInfoList { BookList = { new HomeBookInfo { BookId = 1001 } } }, ExtraBookList = new BookInfoList() });
@@ -24,7 +24,7 @@ namespace Game.Tests
         }
 
         // Currencies are items: 111 diamonds, 121 tickets, 211 gold (171 is real money in shop prices).
-        static ItemInstance Coin(int templateId, ItemType type, int count)
+        internal static ItemInstance Coin(int templateId, ItemType type, int count)
         {
             return new ItemInstance { Id = templateId, Count = count, Template = new ItemTemplate { Id = templateId, Type = type, Name = type.ToString() } };
         }
@@ -43,9 +43,9 @@ namespace Game.Tests
             run.StartToHome();
         }
 
-        static void StartWith(GameRun run, params ItemInstance[] coins) { StartWith(run, Login(coins)); }
+        internal static void StartWith(GameRun run, params ItemInstance[] coins) { StartWith(run, Login(coins)); }
 
-        static T Opened<T>(GameRun run, string assetName) where T : WindowBase
+        internal static T Opened<T>(GameRun run, string assetName) where T : WindowBase
         {
             T wnd = null;
             Assert.True(run.Until(() => (wnd = run.Window<T>(assetName)) != null));
@@ -78,7 +78,7 @@ namespace Game.Tests
 
         // The outfit wall (the home page's outfit button), then the first outfit of the progress tab (those with pieces) or
         // of the tab of all outfits (new ones first).
-        static UIGachaClothesSingle OutfitFromWall(GameRun run, bool progressTab = false)
+        internal static UIGachaClothesSingle OutfitFromWall(GameRun run, bool progressTab = false)
         {
             GameRun.Tap(run.Page<UIPageHome>().buttonDailyTask);
             var list = Opened<UIGachaClothesList>(run, UIGachaClothesList.AssetName);
@@ -131,13 +131,13 @@ namespace Game.Tests
         }
 
         // An outfit of nine pieces, the first `owned` of them owned.
-        static ItemInstance Outfit(int owned = 0)
+        internal static ItemInstance Outfit(int owned = 0)
         {
             return new ItemInstance { Id = 42, Template = new ItemTemplate { Id = 42, Type = ItemType.Clothes, Series = Series,
                 Clothes = new ItemClothes { ChipPrefab = "ChipsPrefab", Asset = "mo_dress" } }, Clothes = new ItemClothesInstance { OwnList = { Enumerable.Range(0, owned) } } };
         }
 
-        static GachaWallRet Wall(int owned = 0)
+        internal static GachaWallRet Wall(int owned = 0)
         {
             var wall = new GachaWallRet();
             wall.ClothesList.Add(new GachaWallStruct { ClothesId = 41, CharacterId = 7, ChipCount = 9 });
