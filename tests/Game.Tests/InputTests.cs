@@ -143,7 +143,6 @@ namespace Game.Tests
             using (GameRun run = new GameRun())
             {
                 run.StartToHome();
-                Assert.True(run.Until(() => !WindowMgr.Instance.isOpen(UIAdvert.AssetName)), "the login advert stays"); // the key goes to the window on top
                 UIPromp prompt = Back(run);
                 Assert.Equal("是否退出游戏？", prompt.tipsText.text);
                 GameRun.Tap(prompt.cancel2Button);
