@@ -118,6 +118,7 @@ namespace Game.Tests
                 Tab(run, PageType.PageRoom);
                 var room = run.Page<UIRoom>();
                 Assert.True(run.Until(() => room.leftInfoName.text == "Mo" && !room.loadingTipsRoot.gameObject.activeSelf));
+                Assert.False(room.roomGuard.gameObject.activeSelf, "the gift panel shows before its button is tapped");
                 GameRun.Tap(room.changeCharacterBtn);
                 Assert.True(run.Until(() => Item(room.roomCharacterList.characterListContentRoot, "8") != null));
                 GameRun.Tap(room.clothBtn);
