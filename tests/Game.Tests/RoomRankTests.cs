@@ -125,8 +125,7 @@ namespace Game.Tests
             {
                 run.Reply(AvgBusiness.GuardCharacterC, new GuardCharacterRet { SpeakText = "Thank you!", SpeakSpine = "smile" });
                 var rank = new GuardRankRet { CharacterId = 7, MyRankIndex = 3, MyGuardValue = 120, LevelUpNeedGuard = 30, Asset = "mo_home", ResSeriesName = "demo",
-                    RankList = { new GuardRankItem { RankIndex = 1, NickName = "Ann", HeadIconItem = Gold(1), HeadFrameItem = Gold(1) },
-                        new GuardRankItem { RankIndex = 5, NickName = "Bo", HeadIconItem = Gold(1), HeadFrameItem = Gold(1) } } };
+                    RankList = { new[] { "Ann", "Bo", "Cy", "Di", "Ed" }.Select((n, i) => new GuardRankItem { RankIndex = i + 1, NickName = n, HeadIconItem = Gold(1), HeadFrameItem = Gold(1) }) } };
                 run.Reply(AvgBusiness.GuardRankC, rank);
                 run.Reply(AvgBusiness.RankDiscussInfoC, new RankDiscussInfoRet { DiscussList = { new CharacterDiscussStruct { CharacterId = 7 } } });
                 var gift = GiftPanel(run, new[] { 301, 3, 10 }, new[] { 302, 0, 50 });
@@ -145,8 +144,8 @@ namespace Game.Tests
                 Assert.True(run.Until(() => (wnd = run.Window<UIGuardRank>(UIGuardRank.AssetName)) != null && wnd.myRankText.text == "我的守护排名：3"));
                 Assert.Equal("30", wnd.charGuardText_2.text);
                 var rows = wnd.GetComponentsInChildren<UIGuardRankItem>();
-                Assert.Equal(new[] { "Ann", "Bo" }, rows.Select(r => r.nameText.text));
-                Assert.Equal(new[] { false, false, false, true }, rows[1].rankIndexImg.Select(b => b.activeSelf)); // the badge above rank 3
+                Assert.Equal(new[] { "Ann", "Bo", "Cy", "Di", "Ed" }, rows.Select(r => r.nameText.text)); // all five guards
+                Assert.Equal(new[] { false, false, false, true }, rows[4].rankIndexImg.Select(b => b.activeSelf)); // the badge above rank 3
                 Assert.True(run.Until(() => wnd.m_roomGuard.itemsRoot.GetComponentsInChildren<RoomGuardItem>().Length == 2 && wnd.m_roomGuard.sendOrBuyButton.gameObject.activeInHierarchy));
                 GameRun.Tap(wnd.m_btnDiscuss);
                 Assert.True(run.Until(() => WindowMgr.Instance.isOpen(UIRankEditMessage.AssetName)));

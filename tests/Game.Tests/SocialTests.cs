@@ -87,7 +87,7 @@ namespace Game.Tests
             {
                 var main = Mailbox(run, Mail(1, MailType.SystemMail, "Notice"), Mail(2, MailType.GiftMail, "Gift"), Mail(3, MailType.GiftMail, "Gift 2"),
                     Mail(4, MailType.SystemMail, "Old", MailReadState.Read));
-                Assert.Equal(new[] { "Notice", "Gift" }, Rows(main)); // the rows that fit the list
+                Assert.Equal(new[] { "Notice", "Gift", "Gift 2", "Old" }, Rows(main));
 
                 var detail = Read(run, main, 0, new MailStruct { MailId = 1, MailType = MailType.SystemMail, Title = "Notice", Content = "Hello" });
                 Assert.Equal("Hello", detail.mailContent.text);
@@ -95,7 +95,7 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.DeleteSingleMailC, new DeleteSingleMailRet { MailId = 1 });
                 GameRun.Tap(detail.operationButton); // a system mail's button deletes it
                 Closed(run, "UIMailDetail");
-                Assert.Equal(new[] { "Gift", "Gift 2" }, Rows(main));
+                Assert.Equal(new[] { "Gift", "Gift 2", "Old" }, Rows(main));
 
                 detail = Read(run, main, 0, new MailStruct { MailId = 2, MailType = MailType.GiftMail, Title = "Gift", ItemList = { Item(111, ItemType.Diamond, 50) } });
                 Assert.Equal("领取", detail.operationButtonText.text);
@@ -320,7 +320,7 @@ namespace Game.Tests
                 mo.Template.Series = "demo";
                 mo.Template.Icon = "mo_home";
                 var heads = HeadsAndFrames(run, info, new GetUserHeadFrameRet { HeadFrame = { Head(1601, ItemType.HeadFrame, true), Head(1602, ItemType.HeadFrame, false) },
-                    HeadImg = { Head(2501, ItemType.HeadImg, true), mo } });
+                    HeadImg = { Head(2501, ItemType.HeadImg, true), Head(2503, ItemType.HeadImg, false), mo } });
                 GameRun.Tap(heads.tabPgeFrame.GetComponentsInChildren<HeadFrameItem>()[1].button);
                 GameRun.Tap(heads.tabPgeFrame.btnConfirm);
                 Assert.True(Toasted(run, "更换头像框成功"));
@@ -328,7 +328,7 @@ namespace Game.Tests
                 Assert.Equal(1602, GameDataMgr.Instance.UserInfo.HeadFrameItem.Template.Id);
                 GameRun.Tap(heads.tabOptImage.button);
                 Engine.Step();
-                GameRun.Tap(heads.tabPgeImage.GetComponentsInChildren<HeadImageItem>()[1].button);
+                GameRun.Tap(heads.tabPgeImage.GetComponentsInChildren<HeadImageItem>()[2].button); // the third head
                 GameRun.Tap(heads.tabPgeImage.btnConfirm);
                 Assert.True(Toasted(run, "Head image changed."));
                 Assert.Equal(2502, Sent<ModifyHeadImg>(run, AvgBusiness.ModifyHeadImgC).HeadImgId);
