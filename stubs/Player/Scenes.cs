@@ -83,7 +83,7 @@ namespace Player
             var uiRoot = new GameObject("UIRoot", typeof(RectTransform));
             var camera = new GameObject("UICamera", typeof(Camera));
             camera.transform.SetParent(uiRoot.transform, false);
-            var canvas = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas), typeof(CanvasScaler));
+            var canvas = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas), typeof(CanvasScaler), typeof(GraphicRaycaster));
             canvas.transform.SetParent(uiRoot.transform, false);
             var windows = new GameObject("Windows", typeof(RectTransform));
             windows.transform.SetParent(canvas.transform, false);

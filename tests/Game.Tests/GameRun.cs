@@ -105,6 +105,22 @@ namespace Game.Tests
             UnityEngine.EventSystems.ExecuteEvents.Execute(target, press, UnityEngine.EventSystems.ExecuteEvents.pointerUpHandler);
         }
 
+        /// A finger put down where the screen shows one part, moved in steps to where it shows another, and lifted.
+        public void Drag(Transform from, Transform to)
+        {
+            Vector2 a = RectTransformUtility.WorldToScreenPoint(WindowMgr.Instance.uiCamera, from.position);
+            Vector2 b = RectTransformUtility.WorldToScreenPoint(WindowMgr.Instance.uiCamera, to.position);
+            Engine.TouchDown(a);
+            for (int i = 1; i <= 10; i++)
+            {
+                Until(() => false, 1);
+                Engine.TouchMove(Vector2.Lerp(a, b, i / 10f));
+            }
+            Until(() => false, 1);
+            Engine.TouchUp();
+            Until(() => false, 1);
+        }
+
         public T Window<T>(string assetName) where T : WindowBase
         {
             return WindowMgr.Instance == null ? null : WindowMgr.Instance.GetWindow(assetName) as T;

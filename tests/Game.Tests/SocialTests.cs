@@ -140,6 +140,22 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void TheMailboxShowsTheMailsThatFitAndAFingerDragsTheRestIntoView()
+        {
+            using (var run = Home())
+            {
+                var main = Mailbox(run, Enumerable.Range(1, 12).Select(i => Mail(i, MailType.SystemMail, "Mail " + i)).ToArray());
+                Assert.Equal(Enumerable.Range(1, 8).Select(i => "Mail " + i), Rows(main)); // the list's area shows six and a bit
+                var rows = main.GetComponentsInChildren<UIMailItem>();
+                run.Drag(rows[6].transform, rows[0].transform);
+                Assert.Equal(Enumerable.Range(5, 8).Select(i => "Mail " + i), Rows(main));
+                Read(run, main, 7, new MailStruct { MailId = 12, MailType = MailType.SystemMail, Title = "Mail 12" });
+                Assert.Equal(12, Sent<GetMailInfo>(run, AvgBusiness.GetMailInfoC).MailId);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
         static Friend Friend(ulong id, string name) { return new Friend { Id = id, Name = name, ReadCount = 12, HeadFrameItem = Item(1601, ItemType.HeadFrame) }; }
         static SearchFriend Stranger(ulong id, string name) { return new SearchFriend { Id = id, Name = name, IsStranger = true }; }
 
@@ -170,11 +186,16 @@ namespace Game.Tests
         {
             using (var run = Home())
             {
-                var panel = FriendsWindow(run, Friend(20002, "Lin"));
+                var panel = FriendsWindow(run, Enumerable.Range(0, 10).Select(i => Friend(20002 + (ulong)i, i == 0 ? "Lin" : "Friend " + i)).ToArray());
                 Assert.True(run.Until(() => Row(panel, 20002) != null, 60));
                 Assert.Equal(new[] { "1", "Lin", "阅读 12 节" }, new[] { "Rank", "Name", "Tips" }.Select(p => TextAt(Row(panel, 20002), p)).ToArray());
                 var asked = Sent<GetGameFriendsList>(run, AvgBusiness.GetGameFriendsListC);
                 Assert.Equal(new[] { 0, 10 }, new[] { asked.Offset, asked.Length }); // the first page
+
+                run.Reply(AvgBusiness.GetGameFriendsListC, new GetGameFriendsListRet { ShareInfo = new ShareInfo(), FriendsList = { Friend(20012, "Kai") } });
+                run.Drag(Row(panel, 20006), Row(panel, 20002)); // the list dragged to its bottom asks for the next page
+                Assert.True(run.Until(() => Row(panel, 20012) != null, 60));
+                Assert.Equal(new[] { 0, 10 }, run.Requests(AvgBusiness.GetGameFriendsListC).Select(r => GetGameFriendsList.Parser.ParseFrom(r.Payload).Offset)); // from the 10 it holds
 
                 run.Reply(AvgBusiness.GetSnsfriendsListC, new Get3rdFriendsListRet { FriendsList = { Friend(30003, "Qi") } });
                 GameRun.Tap(panel.Find("TopBtns/SNSTab").GetComponent<Toggle>());

@@ -1,4 +1,5 @@
-// Stand-in for Unity's UI (engine not rebuilt): Shadow/Outline effects (state only), GraphicRaycaster (settings only) and CanvasScaler (computes the canvas scale factor).
+// Stand-in for Unity's UI (engine not rebuilt): Shadow/Outline effects (state only), GraphicRaycaster (the canvases the event system raycasts) and CanvasScaler (computes the canvas scale factor).
+using System.Collections.Generic;
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
@@ -14,11 +15,16 @@ namespace UnityEngine.UI
 
     public class Outline : Shadow { }
 
+    // Raycasts for the UI: the event system finds the part of its canvas under the finger.
     [RequireComponent(typeof(Canvas))]
     public class GraphicRaycaster : UIBehaviour
     {
+        internal static readonly List<GraphicRaycaster> s_enabled = new List<GraphicRaycaster>();
         [SerializeField] private bool m_IgnoreReversedGraphics = true;
         public bool ignoreReversedGraphics { get { return m_IgnoreReversedGraphics; } set { m_IgnoreReversedGraphics = value; } }
+
+        protected override void OnEnable() { base.OnEnable(); s_enabled.Add(this); }
+        protected override void OnDisable() { s_enabled.Remove(this); base.OnDisable(); }
     }
 
     [RequireComponent(typeof(Canvas))]

@@ -1,5 +1,5 @@
 // Stand-in for Unity's UI (engine not rebuilt): the event system types; events are delivered by ExecuteEvents, and a finger's
-// press and release reach the 2D physics object under it (Physics2DRaycaster), not UI graphics.
+// press, drag and release reach the 2D physics object under it (Physics2DRaycaster), else the UI object under it.
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -21,14 +21,20 @@ namespace UnityEngine.EventSystems
     {
         public static EventSystem current { get; set; }
 
-        GameObject m_pressed;
+        // Unity's default distance, in pixels, a finger moves before a press becomes a drag.
+        const float DragThreshold = 10f;
+
+        GameObject m_pressed, m_dragged;
         PointerEventData m_press;
+        Vector2 m_pressPosition;
+        bool m_dragging;
 
         protected override void OnEnable() { base.OnEnable(); current = this; }
         protected override void OnDisable() { if (current == this) current = null; base.OnDisable(); }
 
-        // The input module's part: the finger going down or up is handed as a pointer press to the object the 2D physics
-        // raycasters find under it (the nearest collider), and up its parents to the first that handles it.
+        // The input module's part: the finger going down or up is handed as a pointer press to the object the raycast
+        // finds under it, and up its parents to the first that handles it; moved past the drag threshold, it drags the
+        // first object up from there that takes drags (begin, drag, end on lifting).
         void Update()
         {
             if (Input.touchCount == 0) return;
@@ -36,25 +42,74 @@ namespace UnityEngine.EventSystems
             if (touch.phase == TouchPhase.Began)
             {
                 m_press = new PointerEventData(this) { position = touch.position };
-                GameObject hit = Raycast(touch.position);
+                m_pressPosition = touch.position;
+                m_dragging = false;
+                GameObject hit = Raycast(m_press);
                 m_pressed = hit == null ? null : ExecuteEvents.ExecuteHierarchy(hit, m_press, ExecuteEvents.pointerDownHandler);
+                m_dragged = ExecuteEvents.GetEventHandler<IDragHandler>(hit);
+                return;
             }
-            else if (touch.phase == TouchPhase.Ended && m_pressed != null)
+            if (m_press == null) return;
+            m_press.position = touch.position;
+            if (touch.phase == TouchPhase.Moved && m_dragged != null)
             {
-                m_press.position = touch.position;
-                ExecuteEvents.Execute(m_pressed, m_press, ExecuteEvents.pointerUpHandler);
-                m_pressed = null;
+                if (!m_dragging && (touch.position - m_pressPosition).sqrMagnitude >= DragThreshold * DragThreshold)
+                {
+                    ExecuteEvents.Execute(m_dragged, m_press, ExecuteEvents.beginDragHandler);
+                    m_dragging = true;
+                }
+                if (m_dragging) ExecuteEvents.Execute(m_dragged, m_press, ExecuteEvents.dragHandler);
+            }
+            else if (touch.phase == TouchPhase.Ended)
+            {
+                if (m_pressed != null) ExecuteEvents.Execute(m_pressed, m_press, ExecuteEvents.pointerUpHandler);
+                if (m_dragging) ExecuteEvents.Execute(m_dragged, m_press, ExecuteEvents.endDragHandler);
+                m_pressed = m_dragged = null;
+                m_press = null;
             }
         }
 
-        static GameObject Raycast(Vector2 screen)
+        // The nearest collider the 2D physics raycasters find under the point, else the UI object under it; the press
+        // keeps the camera that saw it.
+        static GameObject Raycast(PointerEventData press)
         {
             RaycastHit2D[] hits = new RaycastHit2D[1];
             foreach (Physics2DRaycaster r in Physics2DRaycaster.s_enabled.ToArray())
             {
                 Camera cam = r.GetComponent<Camera>();
-                if (cam != null && Physics2D.GetRayIntersectionNonAlloc(cam.ScreenPointToRay(screen), hits, float.PositiveInfinity, r.eventMask) > 0)
+                if (cam != null && Physics2D.GetRayIntersectionNonAlloc(cam.ScreenPointToRay(press.position), hits, float.PositiveInfinity, r.eventMask) > 0)
+                {
+                    press.pressEventCamera = cam;
                     return hits[0].collider.gameObject;
+                }
+            }
+            foreach (UnityEngine.UI.GraphicRaycaster r in UnityEngine.UI.GraphicRaycaster.s_enabled.ToArray())
+            {
+                Canvas canvas = r.GetComponent<Canvas>();
+                press.pressEventCamera = canvas.renderMode == RenderMode.ScreenSpaceOverlay ? null : canvas.worldCamera;
+                GameObject hit = RaycastUI(canvas.transform, press);
+                if (hit != null) return hit;
+            }
+            return null;
+        }
+
+        // The UI's part (a canvas's GraphicRaycaster): the topmost active part under the point that takes raycasts, a raycast-target
+        // graphic or a handler of events; a later sibling is drawn over an earlier one and a child over its parent.
+        static GameObject RaycastUI(Transform part, PointerEventData press)
+        {
+            if (!part.gameObject.activeInHierarchy) return null;
+            for (int i = part.childCount - 1; i >= 0; i--)
+            {
+                GameObject hit = RaycastUI(part.GetChild(i), press);
+                if (hit != null) return hit;
+            }
+            RectTransform rect = part as RectTransform;
+            if (rect == null || !RectTransformUtility.RectangleContainsScreenPoint(rect, press.position, press.pressEventCamera)) return null;
+            foreach (Component c in part.GetComponents<Component>())
+            {
+                Behaviour b = c as Behaviour;
+                if ((b == null || b.isActiveAndEnabled) && (c is UnityEngine.UI.Graphic ? ((UnityEngine.UI.Graphic)c).raycastTarget : c is IEventSystemHandler))
+                    return part.gameObject;
             }
             return null;
         }
@@ -114,6 +169,15 @@ namespace UnityEngine.EventSystems
             }
             foreach (T h in handlers) functor(h, eventData);
             return handlers.Count > 0;
+        }
+
+        // The first object from root up through its parents that handles T.
+        public static GameObject GetEventHandler<T>(GameObject root) where T : IEventSystemHandler
+        {
+            for (Transform t = root == null ? null : root.transform; t != null; t = t.parent)
+                foreach (Component c in t.GetComponents<Component>())
+                    if (c is T && (!(c is Behaviour) || ((Behaviour)c).isActiveAndEnabled)) return t.gameObject;
+            return null;
         }
 
         // Walks from root up through its parents and executes on the first object that handles T; returns it.
