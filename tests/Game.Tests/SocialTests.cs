@@ -200,11 +200,14 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.GetSnsfriendsListC, new Get3rdFriendsListRet { FriendsList = { Friend(30003, "Qi") } });
                 GameRun.Tap(panel.Find("TopBtns/SNSTab").GetComponent<Toggle>());
                 Assert.True(run.Until(() => Row(panel.Find("ListContentRoot/SNS"), 30003) != null, 60));
+                run.Reply(AvgBusiness.GetGameFriendsListC, new GetGameFriendsListRet { ShareInfo = new ShareInfo(), FriendsList = { Friend(20020, "Mo") } });
+                GameRun.Tap(panel.Find("TopBtns/GameTab").GetComponent<Toggle>()); // back to the game list, loaded anew
+                Assert.True(run.Until(() => Row(panel.Find("ListContentRoot/Game"), 20020) != null, 60));
 
                 run.Reply(AvgBusiness.RefreshGameFriendC, new RefreshGameFriendRet { FriendsList = { Stranger(40004, "Yu") } });
                 Transform popup = panel.Find("AddFriend");
                 Assert.False(popup.gameObject.activeSelf);
-                Tap(panel, "ListContentRoot/SNS/AddFriend");
+                Tap(panel, "ListContentRoot/Game/AddFriend");
                 Assert.True(popup.gameObject.activeSelf);
                 Assert.True(run.Until(() => Row(popup, 40004) != null, 60));
                 Assert.Equal("我的Id: 10001", TextAt(popup, "Bg/MyIdTxt"));

@@ -61,9 +61,14 @@ namespace UnityEngine.UI
             get
             {
                 // Stand-in only: a toggle that is a blank part of a placeholder prefab, asked for its group, is in the
-                // group of its row (made on its blank parent), as the prefab's tab toggles are.
+                // group of its row (made on its blank parent) with the row's other toggles, as the prefab's tab toggles are.
                 if (m_Group == null && Engine.IsBlank(gameObject) && transform.parent != null)
-                    group = transform.parent.GetComponent<ToggleGroup>();
+                {
+                    ToggleGroup row = transform.parent.GetComponent<ToggleGroup>();
+                    foreach (Transform part in transform.parent)
+                        foreach (Toggle t in part.GetComponents<Toggle>())
+                            if (t.m_Group == null) t.group = row;
+                }
                 return m_Group;
             }
             set
