@@ -87,7 +87,7 @@ namespace Game.Tests
             {
                 var main = Mailbox(run, Mail(1, MailType.SystemMail, "Notice"), Mail(2, MailType.GiftMail, "Gift"), Mail(3, MailType.GiftMail, "Gift 2"),
                     Mail(4, MailType.SystemMail, "Old", MailReadState.Read));
-                Assert.Equal(new[] { "Notice", "Gift" }, Rows(main)); // the rows that fit the list
+                Assert.Equal(new[] { "Notice", "Gift", "Gift 2", "Old" }, Rows(main));
 
                 var detail = Read(run, main, 0, new MailStruct { MailId = 1, MailType = MailType.SystemMail, Title = "Notice", Content = "Hello" });
                 Assert.Equal("Hello", detail.mailContent.text);
@@ -95,7 +95,7 @@ namespace Game.Tests
                 run.Reply(AvgBusiness.DeleteSingleMailC, new DeleteSingleMailRet { MailId = 1 });
                 GameRun.Tap(detail.operationButton); // a system mail's button deletes it
                 Closed(run, "UIMailDetail");
-                Assert.Equal(new[] { "Gift", "Gift 2" }, Rows(main));
+                Assert.Equal(new[] { "Gift", "Gift 2", "Old" }, Rows(main));
 
                 detail = Read(run, main, 0, new MailStruct { MailId = 2, MailType = MailType.GiftMail, Title = "Gift", ItemList = { Item(111, ItemType.Diamond, 50) } });
                 Assert.Equal("领取", detail.operationButtonText.text);
@@ -140,6 +140,22 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void TheMailboxShowsTheMailsThatFitAndAFingerDragsTheRestIntoView()
+        {
+            using (var run = Home())
+            {
+                var main = Mailbox(run, Enumerable.Range(1, 12).Select(i => Mail(i, MailType.SystemMail, "Mail " + i)).ToArray());
+                Assert.Equal(Enumerable.Range(1, 8).Select(i => "Mail " + i), Rows(main)); // the list's area shows six and a bit
+                var rows = main.GetComponentsInChildren<UIMailItem>();
+                run.Drag(rows[6].transform, rows[0].transform);
+                Assert.Equal(Enumerable.Range(5, 8).Select(i => "Mail " + i), Rows(main));
+                Read(run, main, 7, new MailStruct { MailId = 12, MailType = MailType.SystemMail, Title = "Mail 12" });
+                Assert.Equal(12, Sent<GetMailInfo>(run, AvgBusiness.GetMailInfoC).MailId);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
         static Friend Friend(ulong id, string name) { return new Friend { Id = id, Name = name, ReadCount = 12, HeadFrameItem = Item(1601, ItemType.HeadFrame) }; }
         static SearchFriend Stranger(ulong id, string name) { return new SearchFriend { Id = id, Name = name, IsStranger = true }; }
 
@@ -170,20 +186,28 @@ namespace Game.Tests
         {
             using (var run = Home())
             {
-                var panel = FriendsWindow(run, Friend(20002, "Lin"));
+                var panel = FriendsWindow(run, Enumerable.Range(0, 10).Select(i => Friend(20002 + (ulong)i, i == 0 ? "Lin" : "Friend " + i)).ToArray());
                 Assert.True(run.Until(() => Row(panel, 20002) != null, 60));
                 Assert.Equal(new[] { "1", "Lin", "阅读 12 节" }, new[] { "Rank", "Name", "Tips" }.Select(p => TextAt(Row(panel, 20002), p)).ToArray());
                 var asked = Sent<GetGameFriendsList>(run, AvgBusiness.GetGameFriendsListC);
                 Assert.Equal(new[] { 0, 10 }, new[] { asked.Offset, asked.Length }); // the first page
 
+                run.Reply(AvgBusiness.GetGameFriendsListC, new GetGameFriendsListRet { ShareInfo = new ShareInfo(), FriendsList = { Friend(20012, "Kai") } });
+                run.Drag(Row(panel, 20006), Row(panel, 20002)); // the list dragged to its bottom asks for the next page
+                Assert.True(run.Until(() => Row(panel, 20012) != null, 60));
+                Assert.Equal(new[] { 0, 10 }, run.Requests(AvgBusiness.GetGameFriendsListC).Select(r => GetGameFriendsList.Parser.ParseFrom(r.Payload).Offset)); // from the 10 it holds
+
                 run.Reply(AvgBusiness.GetSnsfriendsListC, new Get3rdFriendsListRet { FriendsList = { Friend(30003, "Qi") } });
                 GameRun.Tap(panel.Find("TopBtns/SNSTab").GetComponent<Toggle>());
                 Assert.True(run.Until(() => Row(panel.Find("ListContentRoot/SNS"), 30003) != null, 60));
+                run.Reply(AvgBusiness.GetGameFriendsListC, new GetGameFriendsListRet { ShareInfo = new ShareInfo(), FriendsList = { Friend(20020, "Mo") } });
+                GameRun.Tap(panel.Find("TopBtns/GameTab").GetComponent<Toggle>()); // back to the game list, loaded anew
+                Assert.True(run.Until(() => Row(panel.Find("ListContentRoot/Game"), 20020) != null, 60));
 
                 run.Reply(AvgBusiness.RefreshGameFriendC, new RefreshGameFriendRet { FriendsList = { Stranger(40004, "Yu") } });
                 Transform popup = panel.Find("AddFriend");
                 Assert.False(popup.gameObject.activeSelf);
-                Tap(panel, "ListContentRoot/SNS/AddFriend");
+                Tap(panel, "ListContentRoot/Game/AddFriend");
                 Assert.True(popup.gameObject.activeSelf);
                 Assert.True(run.Until(() => Row(popup, 40004) != null, 60));
                 Assert.Equal("我的Id: 10001", TextAt(popup, "Bg/MyIdTxt"));
@@ -333,7 +357,7 @@ namespace Game.Tests
                 mo.Template.Series = "demo";
                 mo.Template.Icon = "mo_home";
                 var heads = HeadsAndFrames(run, info, new GetUserHeadFrameRet { HeadFrame = { Head(1601, ItemType.HeadFrame, true), Head(1602, ItemType.HeadFrame, false) },
-                    HeadImg = { Head(2501, ItemType.HeadImg, true), mo } });
+                    HeadImg = { Head(2501, ItemType.HeadImg, true), Head(2503, ItemType.HeadImg, false), mo } });
                 GameRun.Tap(heads.tabPgeFrame.GetComponentsInChildren<HeadFrameItem>()[1].button);
                 GameRun.Tap(heads.tabPgeFrame.btnConfirm);
                 Assert.True(Toasted(run, "更换头像框成功"));
@@ -341,7 +365,7 @@ namespace Game.Tests
                 Assert.Equal(1602, GameDataMgr.Instance.UserInfo.HeadFrameItem.Template.Id);
                 GameRun.Tap(heads.tabOptImage.button);
                 Engine.Step();
-                GameRun.Tap(heads.tabPgeImage.GetComponentsInChildren<HeadImageItem>()[1].button);
+                GameRun.Tap(heads.tabPgeImage.GetComponentsInChildren<HeadImageItem>()[2].button); // the third head
                 GameRun.Tap(heads.tabPgeImage.btnConfirm);
                 Assert.True(Toasted(run, "Head image changed."));
                 Assert.Equal(2502, Sent<ModifyHeadImg>(run, AvgBusiness.ModifyHeadImgC).HeadImgId);
