@@ -119,6 +119,8 @@ namespace Game.Tests
                 var room = run.Page<UIRoom>();
                 Assert.True(run.Until(() => room.leftInfoName.text == "Mo" && !room.loadingTipsRoot.gameObject.activeSelf));
                 Assert.False(room.roomGuard.gameObject.activeSelf, "the gift panel shows before its button is tapped");
+                Assert.False(room.clothItemListContentRoot.gameObject.activeInHierarchy || room.setCharacterOKBtn.gameObject.activeInHierarchy,
+                    "the outfits or the set-character prompt show before their buttons are tapped");
                 GameRun.Tap(room.changeCharacterBtn);
                 Assert.True(run.Until(() => Item(room.roomCharacterList.characterListContentRoot, "8") != null));
                 GameRun.Tap(room.clothBtn);
@@ -146,6 +148,7 @@ namespace Game.Tests
                 GameRun.Tap(personal.btnDailyTask);
                 var quests = Opened<UIDailyQuest>(run, "UIDailyQuest");
                 Assert.Equal(2, quests.m_dailyQuestList.m_grid.GetComponentsInChildren<DailyQuestItem>().Length);
+                Assert.Equal(2, quests.m_activityQuestList.GetComponentsInChildren<ActivityQuestItem>().Length);
                 GameRun.Tap(quests.m_btnBg);
                 run.Until(() => false, 20);
                 GameRun.Tap(personal.btnMail);
