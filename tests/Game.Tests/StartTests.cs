@@ -85,6 +85,11 @@ namespace Game.Tests
                 GameRun.Tap(home.buttonActive);
                 var operations = Opened<UIOperateActivity>(run, UIOperateActivity.AssetName);
                 Assert.Equal("*10", operations.m_continueSignIn.m_txtRewardCnt.text);
+                GameRun.Tap(operations.m_continueSignIn.m_btnSpecicalReward);
+                var preview = Opened<UIGetRewards>(run, UIGetRewards.AssetName);
+                Assert.Single(preview.rewardScroll.content.Cast<Transform>());
+                GameRun.Tap(preview.confirmButton);
+                run.Until(() => false, 20);
                 Back(run, operations);
 
                 // The character ranking.
@@ -99,6 +104,13 @@ namespace Game.Tests
                 var pages = (Transform)shop.GetType().GetField("hssContent").GetValue(shop);
                 Assert.Equal(new[] { "1", "2", "3", "4", "5" }, pages.Cast<Transform>().Select(p => p.name));
                 Assert.All(pages.Cast<Transform>(), p => Assert.NotEmpty(p.Find("Viewport/Content").Cast<Transform>()));
+                // Gold bought with diamonds.
+                GameRun.Tap(pages.Find("3/Viewport/Content/601/BuyBtn").GetComponent<UnityEngine.UI.Button>());
+                GameRun.Tap(Opened<PopupShopConfirm>(run, "PopupShopConfirm").btnConfirm);
+                var bought = Opened<UIShopProBuySuccessPopup>(run, NameConst.UIShopProBuySuccessPopup);
+                Assert.NotNull(bought.successPopupContent.Find("Gold"));
+                GameRun.Tap(bought.itemPopupOKBtn);
+                run.Until(() => false, 20);
                 Back(run, shop);
 
                 // The outfit wall, its step guide on the way to the outfit's pieces.
