@@ -96,6 +96,7 @@ namespace Game.Tests
                 GameRun.Tap(home.buttonCharacterRank);
                 var rank = Opened<UIRank>(run, UIRank.AssetName);
                 Assert.Equal("Mo", rank.commonRank.m_listTop3[0].m_txtName.text);
+                Assert.Equal(2, rank.commonRank.GetComponentsInChildren<CommonCharacterRankItem>().Length);
                 Back(run, rank);
 
                 // The shop's goods, a page for each tab.
