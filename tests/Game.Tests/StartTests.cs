@@ -124,6 +124,13 @@ namespace Game.Tests
                 Assert.True(run.Until(() => outfit.textProg.text == "0/9"));
                 GameRun.Tap(Step(run, 3).exitButton);
                 Assert.True(run.Until(() => run.Window<guide.GuideUi>(guide.GuideUi.AssetName) == null));
+                // Too few tickets for ten draws: the shop opens on its items page, which sells them.
+                GameRun.Tap(outfit.btnGachaTen);
+                GameRun.Tap(Opened<UIShopProBuyConfirmPopup>(run, "UIShopProBuyConfirmPopup").itemPopupOKBtn);
+                var itemsShop = Opened<WindowBase>(run, "UIShopPro");
+                var snap = ((Transform)itemsShop.GetType().GetField("hssRoot").GetValue(itemsShop)).GetComponent<UnityEngine.UI.Extensions.HorizontalScrollSnap>();
+                Assert.Equal(3, snap.CurrentPage);
+                Back(run, itemsShop);
                 Back(run, outfit);
                 Back(run, wall);
 
