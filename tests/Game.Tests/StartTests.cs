@@ -67,6 +67,7 @@ namespace Game.Tests
                 run.StartToHome();
                 run.Until(() => false, 5);
                 var home = run.Page<UIPageHome>();
+                Assert.Equal("Tea After Rain", home.bannerView.textTitle.text);
                 // The book page of the home page's book, its description and its save slots.
                 GameRun.Tap(home.GetComponentInChildren<HomeBookItem>().itemButton);
                 var book = Opened<UIBookInfo>(run, UIBookInfo.AssetName);
