@@ -300,6 +300,9 @@ namespace Game.Tests
                 Assert.Equal(new[] { 1002, 5 }, new[] { read.BookId, read.ChapterId });
                 Assert.Equal(EnterAvgSource.Romantic, read.Source);
                 Assert.Equal(81, run.Sent<SetNew>(AvgBusiness.SetNewC).CollectionId);
+                StoryMoreTests.At(run, 101);
+                GameRun.Tap(UIStoryView.Instance.m_storyMainMenu.m_btnBack); // an extra story's menu hides only the normal grid
+                Assert.True(run.Until(() => UIStoryView.Instance == null, 600), "the story stays");
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
