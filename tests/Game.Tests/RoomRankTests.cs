@@ -131,6 +131,7 @@ namespace Game.Tests
             var room = OpenRoom(run, Room(7, "Mo", GameState.CdTime));
             GameRun.Tap(room.giftBtn);
             Assert.True(run.Until(() => room.roomGuard.itemsRoot.GetComponentsInChildren<RoomGuardItem>().Length == items.Length));
+            Assert.False(room.roomGuard.guardItemTemplate.gameObject.activeInHierarchy, "a blank gift shows");
             return room.roomGuard;
         }
 

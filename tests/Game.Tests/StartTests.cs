@@ -146,6 +146,7 @@ namespace Game.Tests
                 Assert.True(run.Until(() => Item(room.roomCharacterList.characterListContentRoot, "8") != null));
                 GameRun.Tap(room.clothBtn);
                 Assert.True(run.Until(() => Item(room.clothItemListContentRoot, "42") != null));
+                Assert.False(room.clothItemTemplate.gameObject.activeInHierarchy || room.decorationItemTemplate.gameObject.activeInHierarchy, "a blank template shows");
                 GameRun.Tap(room.clothShareBtn);
                 GameRun.Tap(room.changeDecorationBtn);
                 Assert.True(run.Until(() => Item(room.decorationItemListContentRoot, "52") != null));
