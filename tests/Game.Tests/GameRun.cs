@@ -106,11 +106,17 @@ namespace Game.Tests
             UnityEngine.EventSystems.ExecuteEvents.Execute(target, press, UnityEngine.EventSystems.ExecuteEvents.pointerClickHandler);
         }
 
+        /// Where the screen shows a part of the window root: the UI camera maps it.
+        public static Vector2 OnScreen(Transform part)
+        {
+            return RectTransformUtility.WorldToScreenPoint(WindowMgr.Instance.uiCamera, part.position);
+        }
+
         /// A finger put down where the screen shows one part, moved in steps to where it shows another, and lifted.
         public void Drag(Transform from, Transform to)
         {
-            Vector2 a = RectTransformUtility.WorldToScreenPoint(WindowMgr.Instance.uiCamera, from.position);
-            Vector2 b = RectTransformUtility.WorldToScreenPoint(WindowMgr.Instance.uiCamera, to.position);
+            Vector2 a = OnScreen(from);
+            Vector2 b = OnScreen(to);
             Engine.TouchDown(a);
             for (int i = 1; i <= 10; i++)
             {

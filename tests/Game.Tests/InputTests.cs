@@ -9,12 +9,6 @@ namespace Game.Tests
     [Collection("Engine")]
     public class InputTests
     {
-        /// Where the screen shows a part of the window root: the UI camera maps it.
-        static Vector2 OnScreen(Transform part)
-        {
-            return RectTransformUtility.WorldToScreenPoint(WindowMgr.Instance.uiCamera, part.position);
-        }
-
         /// A finger down at a screen point for a frame, then lifted.
         static void Touch(GameRun run, Vector2 at)
         {
@@ -22,6 +16,19 @@ namespace Game.Tests
             run.Until(() => false, 1);
             Engine.TouchUp();
             run.Until(() => false, 1);
+        }
+
+        /// A finger down at a screen point, moved a frame apart by each step from there, then lifted.
+        static void Stroke(GameRun run, Vector2 at, params Vector2[] steps)
+        {
+            Engine.TouchDown(at);
+            foreach (Vector2 step in steps)
+            {
+                run.Until(() => false, 1);
+                Engine.TouchMove(at + step);
+            }
+            run.Until(() => false, 1);
+            Engine.TouchUp();
         }
 
         [Fact]
@@ -34,7 +41,7 @@ namespace Game.Tests
                 ActorObject_3001 mole = null;
                 Assert.True(run.Until(() => (game = WindowMgr.Instance.windowsParent.GetComponentInChildren<MiniGame_3001>()) != null
                     && (mole = game.GetComponentsInChildren<ActorObject_3001>().FirstOrDefault()) != null, StoryMoreTests.Frames), "no mole comes up");
-                Touch(run, OnScreen(mole.transform));
+                Touch(run, GameRun.OnScreen(mole.transform));
                 StopAnim_3 result = null;
                 Assert.True(run.Until(() => (result = game.GetComponentsInChildren<StopAnim_3>(true).Single()).gameObject.activeSelf,
                     StoryMoreTests.Frames), "no result");
@@ -57,15 +64,8 @@ namespace Game.Tests
                 UIAdvOpt_Brush brush = null;
                 Assert.True(run.Until(() => (brush = UIStoryView.Instance.advanceOptionRt.GetComponentsInChildren<UIAdvOpt_Brush>().FirstOrDefault()) != null), "no brush");
                 run.Until(() => false, 2);
-                Vector2 sign = OnScreen(brush.m_brush.m_imgTarget.transform);
-                Engine.TouchDown(sign);
-                foreach (Vector2 step in new[] { new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f), new Vector2(-0.5f, -0.5f), Vector2.zero })
-                {
-                    run.Until(() => false, 1);
-                    Engine.TouchMove(sign + step);
-                }
-                run.Until(() => false, 1);
-                Engine.TouchUp();
+                Stroke(run, GameRun.OnScreen(brush.m_brush.m_imgTarget.transform),
+                    new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f), new Vector2(-0.5f, -0.5f), Vector2.zero);
                 StoryMoreTests.At(run, 514);
                 Assert.False(StoryMoreTests.Sent(run, 513).IsCountdownTimeOut);
                 Assert.True(run.Until(() => brush == null), "the brush scene stays");
@@ -83,15 +83,7 @@ namespace Game.Tests
                 AdvOpt_DrawSign sign = null;
                 Assert.True(run.Until(() => (sign = UIStoryView.Instance.advanceOptionRt.GetComponentsInChildren<AdvOpt_DrawSign>().FirstOrDefault()) != null), "no receipt");
                 run.Until(() => false, 31); // the pen is given after a second
-                Vector2 receipt = OnScreen(sign.m_cutArea);
-                Engine.TouchDown(receipt);
-                foreach (Vector2 step in new[] { new Vector2(2f, 1f), new Vector2(4f, -1f), new Vector2(6f, 1f) })
-                {
-                    run.Until(() => false, 1);
-                    Engine.TouchMove(receipt + step);
-                }
-                run.Until(() => false, 1);
-                Engine.TouchUp();
+                Stroke(run, GameRun.OnScreen(sign.m_cutArea), new Vector2(2f, 1f), new Vector2(4f, -1f), new Vector2(6f, 1f));
                 float signed = Time.time;
                 StoryMoreTests.At(run, 513);
                 Assert.False(StoryMoreTests.Sent(run, 512).IsCountdownTimeOut);

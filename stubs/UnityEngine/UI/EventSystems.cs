@@ -161,12 +161,7 @@ namespace UnityEngine.EventSystems
             if (target == null || !target.activeInHierarchy) return false;
             var handlers = new List<T>();
             foreach (Component c in target.GetComponents<Component>())
-            {
-                if (!(c is T)) continue;
-                Behaviour b = c as Behaviour;
-                if (b != null && !b.isActiveAndEnabled) continue;
-                handlers.Add((T)(object)c);
-            }
+                if (Handles<T>(c)) handlers.Add((T)(object)c);
             foreach (T h in handlers) functor(h, eventData);
             return handlers.Count > 0;
         }
@@ -176,8 +171,15 @@ namespace UnityEngine.EventSystems
         {
             for (Transform t = root == null ? null : root.transform; t != null; t = t.parent)
                 foreach (Component c in t.GetComponents<Component>())
-                    if (c is T && (!(c is Behaviour) || ((Behaviour)c).isActiveAndEnabled)) return t.gameObject;
+                    if (Handles<T>(c)) return t.gameObject;
             return null;
+        }
+
+        // A component that implements T and, if it is a Behaviour, is active and enabled.
+        static bool Handles<T>(Component c) where T : IEventSystemHandler
+        {
+            Behaviour b = c as Behaviour;
+            return c is T && (b == null || b.isActiveAndEnabled);
         }
 
         // Walks from root up through its parents and executes on the first object that handles T; returns it.
