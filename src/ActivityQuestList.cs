@@ -38,6 +38,7 @@ public class ActivityQuestList : MonoBehaviour
 			// this loop.
 			Object.Destroy(m_rtProgressBg.GetChild(j).gameObject);
 		}
+		m_listActItem.Clear();
 		Vector2 anchoredPosition = m_rtProgressBg.anchoredPosition;
 		Vector2 sizeDelta = m_rtProgressBg.sizeDelta;
 		for (int k = 0; k < dailyQuest.ActivityList.Count; k++)
