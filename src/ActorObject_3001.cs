@@ -194,7 +194,7 @@ public class ActorObject_3001 : MonoBehaviour
         {
                 StartCoroutine(StopAnim(false));
         }
-        else
+        else if (!this.isDead)
         {
             StartCoroutine("PlayLoopAnim");
         }
