@@ -147,8 +147,8 @@ namespace AssetBundles.Manager {
         }
 
         /// <summary>
-        /// Adds one reference to the bundle. On a first load, or a revival from willUnloadBundles,
-        /// it also loads and references the dependencies. Except when loading the manifest itself,
+        /// Adds one reference to the bundle. When the bundle is loaded and has no recorded
+        /// dependencies yet, it also loads and references them. Except when loading the manifest itself,
         /// the named manifest must already be loaded in BundleManifestService.
         /// </summary>
         protected void LoadAssetBundle (string assetBundleName, bool isLoadingAssetBundleManifest = false, bool sync = false, string manifestName = "System") {
@@ -162,7 +162,7 @@ namespace AssetBundles.Manager {
             var isAlreadyProcessed = LoadAssetBundleInternal (assetBundleName, isLoadingAssetBundleManifest, sync, manifestName);
 
             // Load dependencies.
-            if (!isAlreadyProcessed && !isLoadingAssetBundleManifest)
+            if (!isLoadingAssetBundleManifest && LoadedAssetBundles.ContainsKey (assetBundleName) && !Dependencies.ContainsKey (assetBundleName))
                 LoadDependencies (assetBundleName, sync, manifestName);
         }
 
@@ -177,9 +177,8 @@ namespace AssetBundles.Manager {
         private bool LoadAssetBundleInternal (string assetBundleName, bool isLoadingAssetBundleManifest, bool sync, string manifestName = "System") {
             // Already loaded.
             LoadedAssetBundle bundle = null;
-            // Returns true only when the bundle was already in LoadedAssetBundles. False means the
-            // caller still has to load dependencies: for a fresh load, a revived bundle, or a
-            // failed load.
+            // Returns true only when the bundle was already in LoadedAssetBundles. False means a
+            // fresh load, a revived bundle, or a failed load.
             bool bundleNeedCanceel = false;
 
             lock (willUnloadBundles) {
