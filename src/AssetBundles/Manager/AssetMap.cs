@@ -78,7 +78,7 @@ namespace AssetBundles.Manager {
         /// </summary>
         private string GetFileName (string path) {
             var startIdx = path.LastIndexOf ('/') + 1;
-            var endIdx = path.IndexOf ('.');
+            var endIdx = path.IndexOf ('.', startIdx);
             if (endIdx < 0) endIdx = path.Length - 1;
             var name = path.Substring (startIdx, endIdx - startIdx);
             return name;
