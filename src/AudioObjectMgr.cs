@@ -1,5 +1,6 @@
 using AssetBundles.Manager;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 // 音频对象管理器
@@ -106,8 +107,9 @@ public class AudioObjectMgr : Singleton<AudioObjectMgr>
         // 需要卸载资源
         if (bundleReferenceList.Count > maxAudioCount)
         {
-            // At most one bundle is released per call, taken from the top of the stack.
-            BundleReference pickupBundleReference = assetStack.Pop();
+            // At most one bundle is released per call, taken from the bottom of the stack (the oldest).
+            BundleReference pickupBundleReference = bundleReferenceList[0];
+            assetStack = new Stack<BundleReference>(assetStack.Where(r => r != pickupBundleReference).Reverse());
             UnloadBundleInternal(pickupBundleReference.bundle, pickupBundleReference.manifestName, pickupBundleReference.referenceCount);
             bundleReferenceList.Remove(pickupBundleReference);
         }
