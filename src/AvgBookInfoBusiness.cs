@@ -64,7 +64,11 @@ public class AvgBookInfoBusiness
         m_bookInfoReturnCallback = callback;
         PB.BookInfo proto = new PB.BookInfo();
         proto.BookId = bookId;
-        NetworkMgr.Instance.Request((int)PB.AvgBusiness.BookInfoC, proto, OnRequestBookInfoFinish);
+        NetworkMgr.Instance.Request((int)PB.AvgBusiness.BookInfoC, proto, (result) =>
+        {
+            m_bookInfoReturnCallback = callback;
+            OnRequestBookInfoFinish(result);
+        });
     }
     private void OnRequestBookInfoFinish(MsgResponse result)
     {
