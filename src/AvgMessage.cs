@@ -247,11 +247,11 @@ public static class PBAvgStoryData_Extend
             return false;
         }
         PB.SubOptionData option = storyData.OptionList.Options[optionIndex];
-        if (option.OptionShowConditionId < 0)
+        if (option.RecursionFinishConditionId < 0)
         {
             return true;
         }
-        PB.ChoiceCondition condition = storyData.ConditionLibrary.GetConditionWithId(option.OptionShowConditionId);
+        PB.ChoiceCondition condition = storyData.ConditionLibrary.GetConditionWithId(option.RecursionFinishConditionId);
         return condition.GetResult(storyData.ConditionLibrary);
     }
 
