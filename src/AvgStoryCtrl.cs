@@ -394,7 +394,7 @@ public class AvgStoryCtrl : Singleton<AvgStoryCtrl> {
     /// </summary>
     /// <returns></returns>
     private float GetAutoPlayTime() {
-        AvgStoryData avgStoryData = mStoryView.currentStoryData;
+        AvgStoryData avgStoryData = null != mStoryView ? mStoryView.currentStoryData : null;
         int delayInt = 0;
         //规则为，如果Story数据中有设置自动播放时间，则优先用Story的，再次用章的
         if (avgStoryData == null)
