@@ -135,7 +135,7 @@ public class ChipsPrefab : MonoBehaviour
         if (isPlayAnim)
         {
             if (unlockCoroutine != null) StopCoroutine(unlockCoroutine);
-            StartCoroutine(_SkipUnlockChips());
+            unlockCoroutine = StartCoroutine(_SkipUnlockChips());
         }
     }
 
