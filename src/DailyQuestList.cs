@@ -35,6 +35,7 @@ public class DailyQuestList : MonoBehaviour
             // loop runs.
             Destroy(m_grid.GetChild(i).gameObject);
         }
+        m_listDailyQuests.Clear();
 
         // Each item appears m_animTime seconds after the previous one, so with the default 0.1 and
         // 5 tasks the last item shows after 0.5 seconds.
