@@ -91,7 +91,7 @@ public class DialogSelfWithDraw : MonoBehaviour
             {
                 if (null != obj)
                 {
-                    dicExpressions.Add(expression, obj as Sprite);
+                    dicExpressions[expression] = obj as Sprite;
                     clothes.SetExpression(obj as Sprite);
                 }
             });
