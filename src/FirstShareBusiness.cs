@@ -9,6 +9,7 @@ using PB;
 public class FirstShareBusiness
 {
     Callback<IsFirstShareRet> m_isFirstShareCallBack;
+    Dictionary<KeyValuePair<FirstShareType, int>, List<Callback<IsFirstShareRet>>> m_dicIsFirstShareCallBacks = new Dictionary<KeyValuePair<FirstShareType, int>, List<Callback<IsFirstShareRet>>>();
     Callback<FirstShareDoneRet> m_firstShareDoneCallback;
 
     Dictionary<FirstShareType, Dictionary<int, IsFirstShareRet>> m_dicIsFirstShareData = new Dictionary<FirstShareType, Dictionary<int, IsFirstShareRet>>();
@@ -29,8 +30,8 @@ public class FirstShareBusiness
 
     public void RequstIsFirstShare(FirstShareType shareType, int shareId, Callback<IsFirstShareRet> callback)
     {
-        // Only one callback is held. A second request made before the first reply arrives replaces
-        // it, and both replies then go to the newer callback.
+        // Pending callbacks are held per share type and share id, so each reply reaches the
+        // callbacks that asked for that share.
         m_isFirstShareCallBack = callback;
 
         IsFirstShareRet data = GetIsFirstShareData(shareType, shareId);
@@ -46,6 +47,15 @@ public class FirstShareBusiness
 
             return;
         }
+
+        KeyValuePair<FirstShareType, int> key = new KeyValuePair<FirstShareType, int>(shareType, shareId);
+        List<Callback<IsFirstShareRet>> pending = null;
+        if (!m_dicIsFirstShareCallBacks.TryGetValue(key, out pending))
+        {
+            pending = new List<Callback<IsFirstShareRet>>();
+            m_dicIsFirstShareCallBacks[key] = pending;
+        }
+        pending.Add(callback);
 
         IsFirstShare isFirstShare = new IsFirstShare();
         isFirstShare.Type = shareType;
@@ -87,9 +97,18 @@ public class FirstShareBusiness
         // requests for the same id are both sent before either reply is cached.
         dic.Add(data.ShareId, data);
 
-        if (m_isFirstShareCallBack != null)
+        KeyValuePair<FirstShareType, int> key = new KeyValuePair<FirstShareType, int>(data.Type, data.ShareId);
+        List<Callback<IsFirstShareRet>> pending = null;
+        if (m_dicIsFirstShareCallBacks.TryGetValue(key, out pending))
         {
-            m_isFirstShareCallBack(data);
+            m_dicIsFirstShareCallBacks.Remove(key);
+            foreach (Callback<IsFirstShareRet> cb in pending)
+            {
+                if (cb != null)
+                {
+                    cb(data);
+                }
+            }
         }
     }
 
