@@ -81,8 +81,8 @@ public class FriendBusiness
     }
 
     /// <summary>
-    /// Reads HeadFrameItem.Template without a null check, unlike GetRefreshVO, so it relies on the
-    /// server always sending a head frame.
+    /// Like GetRefreshVO, a missing head frame or template leaves the series and frame icon as
+    /// empty strings.
     /// </summary>
     private FriendItemVO GetFriendItemVO(PB.Friend item, List<FriendItemVO> dataList)
     {
@@ -91,8 +91,8 @@ public class FriendBusiness
             id = item.Id,
             name = item.Name,
             headIcon = item.HeadIcon,
-            bookSeries = item.HeadFrameItem.Template.Series,
-            headIconFrame = item.HeadFrameItem.Template.Icon,
+            bookSeries = item.HeadFrameItem != null && item.HeadFrameItem.Template != null ? item.HeadFrameItem.Template.Series : string.Empty,
+            headIconFrame = item.HeadFrameItem != null && item.HeadFrameItem.Template != null ? item.HeadFrameItem.Template.Icon : string.Empty,
             rank = dataList.Count + 1,
             readCount = item.ReadCount,
             selfFlag = item.Id == Singleton<GameDataMgr>.Instance.globalId,
