@@ -40,6 +40,7 @@ public class HeadFrameItem : MonoBehaviour
 			curData = data;
 			spriteCache.SetImageValue(imgFrame, curData.Template.Series, curData.Template.Icon);
 		}
+		curData = data;
 		// Status flags are refreshed on every call because wear, lock and new state can change
 		// without the id changing.
 		objUsed.SetActive(curData.HeadFrame.WearStatus == WearStatus.WearOn);
