@@ -37,9 +37,9 @@ public class HeadImageItem : MonoBehaviour
 		// time.
 		if (curData == null || curData.Template.Id != data.Template.Id)
 		{
-			curData = data;
-			spriteCache.SetImageValue(imgPlayer, curData.Template.Series, curData.Template.Icon);
+			spriteCache.SetImageValue(imgPlayer, data.Template.Series, data.Template.Icon);
 		}
+		curData = data;
 		objUsed.SetActive(curData.HeadImg.WearStatus == WearStatus.WearOn);
 		objLocked.SetActive(curData.HeadImg.Status != CollectionStatus.Obtain);
         bool hasNew = curData.HeadImg.NewStatus == NewStatus.NewOn;
