@@ -30,6 +30,7 @@ public class ImageNumber : MonoBehaviour
         {
             numLst.Add(num);
         }
+        numLst.Reverse();
 
         for(int i = 0; i < numLst.Count; i++)
         {
