@@ -133,6 +133,7 @@ class UIShare : MonoBehaviour
         // Touch effects are turned back on only after the merge and the share action have
         // finished.
         yield return AppLove.Instance.StartCoroutine(GetMergeTexture2D(bgTexture));
+        Destroy(bgTexture);
         TouchEffect.Enable = true;
     }
 
@@ -190,9 +191,10 @@ class UIShare : MonoBehaviour
         var withQrCodeTexture = ShareUtility.MergeSharePng(bottomBgTexture, qrCodeTexture, qrCodeX, qrCodeY);
         var withLogoTexture = ShareUtility.MergeSharePng(withQrCodeTexture, logoTexture, logoX, logoY);
         Texture2D withBottomBgTexture = null;
+        Texture2D withBookNameTexture = null;
         if (showNameFlag)
         {
-            var withBookNameTexture = ShareUtility.MergeSharePng(withLogoTexture, bookNameTexture, bookNameX, bookNameY);
+            withBookNameTexture = ShareUtility.MergeSharePng(withLogoTexture, bookNameTexture, bookNameX, bookNameY);
             withBottomBgTexture = ShareUtility.MergeSharePng(bgTexture, withBookNameTexture, 0, 0);
         }
         else
@@ -213,6 +215,19 @@ class UIShare : MonoBehaviour
         Destroy(bgTexture);
 
         metaVO.imgData = withWhiteBg.EncodeToJPG(80);
+        Destroy(bottomBgTexture);
+        Destroy(qrCodeTexture);
+        Destroy(logoTexture);
+        Destroy(withQrCodeTexture);
+        Destroy(withLogoTexture);
+        Destroy(withBottomBgTexture);
+        Destroy(whiteBg);
+        Destroy(withWhiteBg);
+        if (showNameFlag)
+        {
+            Destroy(bookNameTexture);
+            Destroy(withBookNameTexture);
+        }
 
         if (metaVO.shareAction != null)
             metaVO.shareAction();
