@@ -113,6 +113,19 @@ public class LargeObjectManager : UnitySingleton<LargeObjectManager>
         if (response.errorCode != 0)
         {
             LoveLog.ErrorFormat(LoveLogTag.BookObjectMgr, "[LargeObjectManager] Download Error,{0} {1}", response.respParam, response.errorStr);
+            List<string> failedIds = new List<string>();
+            foreach (KeyValuePair<string, LargeObjRequestParam> pair in dicObjectRequest)
+            {
+                string failedManifest;
+                if (BundleManifestService.Instance.GetBookBundleName(pair.Value.bookSeries, pair.Value.assetName, out failedManifest) == response.respParam)
+                {
+                    failedIds.Add(pair.Key);
+                }
+            }
+            foreach (string failedId in failedIds)
+            {
+                dicObjectRequest.Remove(failedId);
+            }
             return;
         }
 
@@ -124,13 +137,17 @@ public class LargeObjectManager : UnitySingleton<LargeObjectManager>
     }
 
     /// <summary>
-    /// Polls once per frame until the bundle is downloaded; on a failed download it waits until
-    /// CleanAll stops it.
+    /// Polls once per frame until the bundle is downloaded; on a failed download the pending
+    /// request is removed and it stops.
     /// </summary>
     IEnumerator LoadAssset(LargeObjRequestParam requestParam, string manifestName, string bundleName)
     {
         while (!hasDownlowdedBundle.Contains(bundleName))
         {
+            if (!dicObjectRequest.ContainsKey(requestParam.objId))
+            {
+                yield break;
+            }
             yield return null;
         }
         var assetRequest = AssetBundleManager.Instance.LoadAsset(requestParam.assetName, typeof(GameObject), false, manifestName);
