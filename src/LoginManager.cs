@@ -186,6 +186,7 @@ internal class LoginManager : Singleton<LoginManager> {
 
         lastAccountURL = null;
         lastRequestObj = null;
+        TokenTimer = null;
         SaveAccountInfo(null);
         QuickLogout(callback);
     }
