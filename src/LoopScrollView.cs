@@ -166,7 +166,11 @@ public class LoopScrollView : MonoBehaviour, IBeginDragHandler, IEndDragHandler,
                     disB = disIndexB * BannerWidth + curObject.transform.localPosition.x;
                     // Routes within 5 units are treated as equal, and the direction set by
                     // ShowNext or ShowPrev picks the positive or negative one.
-                    if (Mathf.Abs(Mathf.Abs(disA) - Mathf.Abs(disB)) < 5)
+                    if (!isLoop)
+                    {
+                        tarDistance = disA;
+                    }
+                    else if (Mathf.Abs(Mathf.Abs(disA) - Mathf.Abs(disB)) < 5)
                     {
                         if (priorityLeft)
                         {
@@ -438,8 +442,10 @@ public class LoopScrollView : MonoBehaviour, IBeginDragHandler, IEndDragHandler,
                 isCurInit = false;
                 if (!isLoop)
                 {
-                    btnProv.gameObject.SetActive(index > 0);
-                    btnNext.gameObject.SetActive(index < curCount - 1);
+                    if (btnProv != null)
+                        btnProv.gameObject.SetActive(index > 0);
+                    if (btnNext != null)
+                        btnNext.gameObject.SetActive(index < curCount - 1);
                 }
             }
 
