@@ -208,9 +208,9 @@ public static class LoveLog
     public static void BIFormat(LoveLogTag tag, string format, params object[] args)
     {
         var t = GetTag(tag);
-        // This goes through InfoFormat, not the BI channel, yet still bypasses the level and tag
+        // This goes through the BI channel and bypasses the level and tag
         // checks.
-        Log4Unity.InfoFormat(t, format, args);
+        Log4Unity.BI(t, string.Format(format, args));
     }
 
     /// <summary>
