@@ -152,6 +152,7 @@ public class MiniGameDialog : ComponentBase
         contentTxt.rectTransform.anchoredPosition = _vo.contentTxtPos.Vector2();
         contentTxt.rectTransform.sizeDelta = _vo.contentTxtSize.Vector2();
         contentTxt.text = GetRandomTxt(_vo,_effFLag);
+        canvasGroup.DOKill(false);
         canvasGroup.alpha = 1;
 
         // The scale is reset before punching, so repeated updates always punch from 1× and never
