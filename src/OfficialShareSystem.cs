@@ -184,7 +184,7 @@ public class OfficialShareSystem : IShare
         ShareContent content = new ShareContent();
         content.SetTitle(_metaVO.shareContent.title);
         content.SetText(_metaVO.shareContent.desc);
-        content.SetTitleUrl(_metaVO.shareContent.title);
+        content.SetTitleUrl(_metaVO.shareContent.qqUrl);
         // The site name shown in QZone is the app's product name.
         content.SetSite(Application.productName);
         content.SetSiteUrl(_metaVO.shareContent.qqUrl);
@@ -245,7 +245,7 @@ public class OfficialShareSystem : IShare
     {
         ShareContent content = new ShareContent();
         content.SetTitle(_metaVO.shareContent.title);
-        content.SetTitleUrl(_metaVO.shareContent.title);
+        content.SetTitleUrl(_metaVO.shareContent.qqUrl);
         content.SetSite(Application.productName);
         content.SetSiteUrl(_metaVO.shareContent.qqUrl);
         content.SetText(_metaVO.shareContent.desc);
