@@ -49,7 +49,7 @@ public class PageView : MonoBehaviour,IBeginDragHandler,IEndDragHandler
             m_listValues.Add(itemInterval * i);
         }
 
-        if (m_scrollRect.horizontalNormalizedPosition < 0)
+        if (m_scrollRect.horizontalNormalizedPosition <= 0)
         {
             m_targetIndex = 0;
         }
