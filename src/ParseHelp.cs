@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Globalization;
 using Newtonsoft.Json;
 using PB;
 using UnityEngine;
@@ -55,6 +56,11 @@ public static class ParseHelp
         }
         // Unlike TryGetInt, a non-numeric string throws here instead of falling back to the
         // default.
+        float value;
+        if (float.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+        {
+            return value;
+        }
         return float.Parse(str);
 
     }
@@ -212,10 +218,9 @@ public static class ParseHelp
         Hashtable delaySoundHs = new Hashtable();
 
         delaySoundHs.Add("ClipName", delaySound.ClipName);
-        // Delay is written with ToString and read with float.Parse, both culture-dependent, so a
-        // machine whose culture uses a comma decimal separator writes and expects a different
-        // format.
-        delaySoundHs.Add("Delay", delaySound.Delay.ToString());
+        // Delay is written with the invariant culture so every machine writes the same format;
+        // values written earlier in the local culture are still read by TryGetFloat.
+        delaySoundHs.Add("Delay", delaySound.Delay.ToString(CultureInfo.InvariantCulture));
 
         if (delaySound.Loop)
         {
