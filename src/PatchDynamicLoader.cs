@@ -28,6 +28,7 @@ public class PatchDynamicLoader : MonoBehaviour
     private List<PatchDynamicRequestVO> nextPatchList = new List<PatchDynamicRequestVO>();
     public void Patch(string _bundlePath, string _bundleDataFilePath, string _needToLoadName, Action<PatchResultVO> _callback = null, PatchPriority _priority = PatchPriority.Low)
     {
+        nextPatchVO = new PatchVO();
         nextPatchVO.bundlePath = _bundlePath;
         nextPatchVO.bundleDataFilePath = _bundleDataFilePath;
         nextPatchVO.needToLoadName = _needToLoadName;
@@ -45,15 +46,11 @@ public class PatchDynamicLoader : MonoBehaviour
     /// </summary>
     public void Patch(List<PatchDynamicRequestVO> _patchList)
     {
-        // This clears the list the previous call handed in, not the new one, since the field is
-        // reassigned right after.
-        nextPatchList.Clear();
         nextPatchList = _patchList;
         PatchDynamicHandler();
     }
     public void Patch(PatchListRequestVO _patchListRequestVO)
     {
-        nextPatchList.Clear();
         nextPatchList = _patchListRequestVO.patchList;
         requestCallBackList.Add(_patchListRequestVO);
         PatchDynamicHandler();
@@ -124,11 +121,17 @@ public class PatchDynamicLoader : MonoBehaviour
     /// </summary>
     private IEnumerator Patching()
     {
+        PatchVO headVO = patchList[0];
         yield return GetAssetBundleManifest();
         // GetAssetBundleManifest removes the head on failure, so the queue may now be empty.
         if (patchList.Count < 1)
         {
             StopPatcher();
+            yield break;
+        }
+        if (patchList[0] != headVO)
+        {
+            patchingCor = StartCoroutine(Patching());
             yield break;
         }
         string manifestKey = PatchUtilily.GetManifestKeyFromPath(patchList[0].bundleDataFilePath);
