@@ -103,6 +103,12 @@ public class PatchLoader : MonoBehaviour
         {
             if (patchingCor != null)
                 StopCoroutine(patchingCor);
+            if (currWebRequest != null)
+            {
+                currWebRequest.Abort();
+                currWebRequest.Dispose();
+                currWebRequest = null;
+            }
             //record status
             SetPatchStatus(PatchStatus.Interrupted);
         }
@@ -117,11 +123,17 @@ public class PatchLoader : MonoBehaviour
     /// </summary>
     private IEnumerator Patching()
     {
+        PatchVO headVO = patchList[0];
         yield return GetAssetBundleManifest();
         // The manifest step drops the head on failure, which can leave the queue empty.
         if (patchList.Count < 1)
         {
             StopPatcher();
+            yield break;
+        }
+        if (patchList[0] != headVO)
+        {
+            patchingCor = StartCoroutine(Patching());
             yield break;
         }
         string manifestKey = PatchUtilily.GetManifestKeyFromPath(patchList[0].bundleDataFilePath);
@@ -216,6 +228,7 @@ public class PatchLoader : MonoBehaviour
                     OnPatchError("Patching:response code error [{0}]", currWebRequest.responseCode);
                 }
                 asyncOp.allowSceneActivation = true;
+                currWebRequest = null;
             }
         }
         PatchEnd();
@@ -229,13 +242,15 @@ public class PatchLoader : MonoBehaviour
         // The callback runs before the head is removed, because CallBackHandler reads
         // patchList[0].
         SetPatchStatus(PatchStatus.PatchComplete);
+        PatchVO doneVO = patchList.Count > 0 ? patchList[0] : null;
+        Coroutine doneCor = patchingCor;
         CallBackHandler();
-        if (patchList.Count > 0)
+        if (doneVO != null)
         {
-            patchList.Remove(patchList[0]);
+            patchList.Remove(doneVO);
         }
         ResetPatch();
-        if (patchList.Count > 0)
+        if (patchList.Count > 0 && patchingCor == doneCor)
         {
             // A fresh coroutine is started for the next entry.
             patchingCor = StartCoroutine(Patching());//recursion

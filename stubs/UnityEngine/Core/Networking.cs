@@ -134,6 +134,7 @@ namespace UnityEngine.Networking
             return m_op;
         }
 
+        public void Abort() { if (!isDone) m_abort.Cancel(); }
         public void Dispose() { m_disposed = true; if (!isDone) m_abort.Cancel(); }
 
         public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri, kHttpVerbGET) { downloadHandler = new DownloadHandlerBuffer() }; }
