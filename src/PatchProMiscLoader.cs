@@ -50,6 +50,12 @@ public class PatchProMiscLoader : PatchProBase
         // This callback can run once per batch of fragments, so the file is reopened in Append
         // mode each time; an existing file at LocalPath is extended, not replaced.
         BestHTTP.HTTPRequest request = new BestHTTP.HTTPRequest(_vo.Uri, (req, resp) => {
+            if (resp == null)
+            {
+                this.StateHandler(req, resp);
+                return;
+            }
+
             this.CheckDir(_vo);
 
             List<byte[]> fragments = resp.GetStreamedFragments();
