@@ -209,6 +209,7 @@ public class PatchProSystem
     {
         this.patchAssetBundleLoader.Abort();
         this.patchBinaryLoader.Abort();
+        this.patchConfigLoader.Abort();
         this.patchTextureLoader.Abort();
         this.patchTextLoader.Abort();
         this.patchMiscLoader.Abort();
