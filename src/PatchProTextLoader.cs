@@ -45,7 +45,7 @@ public class PatchProTextLoader : PatchProBase
         if (_vo.Uri == null)
         { return; }
 
-        using (BestHTTP.HTTPRequest request = new BestHTTP.HTTPRequest(_vo.Uri, this.StateHandler))
+        BestHTTP.HTTPRequest request = new BestHTTP.HTTPRequest(_vo.Uri, this.StateHandler);
         {
             request.Tag = _vo;
 
