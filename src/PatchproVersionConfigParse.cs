@@ -132,6 +132,11 @@ public class PatchproVersionConfigParse
             // Packaged entries replace those in _dict. Cached local hashes are then copied back so
             // bundles already downloaded are judged by what is really on disk.
             string _configJson = PatchProUtilily.ReadJsonFileFromStreamingToJsonStr (_configPath);
+            if (string.IsNullOrEmpty (_configJson))
+            {
+                LoveLog.ErrorFormat(LoveLogTag.Patch, "Read File Error: {0}", _configPath);
+                return;
+            }
             
             List<ResItemVerVO> list = JsonConvert.DeserializeObject<List<ResItemVerVO>> (_configJson);
 
