@@ -533,10 +533,13 @@ public static class PlotFragmentUtil
         listFragment[index] = newNode;
 
         // 是否关联前后
-        if (opeType == FragmentOpeType.Editor && index > 0)
+        if (opeType == FragmentOpeType.Editor)
         {
-            PlotFragmentNode lastNode = listFragment[index - 1];
-            lastNode.nextFragmentId = newNode.fragmentId;
+            if (index > 0)
+            {
+                PlotFragmentNode lastNode = listFragment[index - 1];
+                lastNode.nextFragmentId = newNode.fragmentId;
+            }
 
             if (index + 1 < listFragment.Count)
             {
