@@ -91,8 +91,9 @@ public class PopupStoryHistory : WindowBase
     {
         // Always stops the current voice first; tapping the line that is playing therefore acts as
         // a toggle off.
+        bool isSameItem = playHistoryAudio == historyItem;
         OnStopPlotAudio();
-        if (playHistoryAudio != historyItem)
+        if (!isSameItem)
         {
             playHistoryAudio = historyItem;
             // Started by name so StopCoroutine("PlayVoice") can cancel it.
