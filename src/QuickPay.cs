@@ -170,7 +170,11 @@ public class QuickPay : MonoBehaviour
     private void StartBuyTimer()
     {
         // Any earlier timer is removed first, so only one timeout is pending.
-        RemoveBuyTimer();
+        if (buyTimerId > 0)
+        {
+            XMonoSingleton<XTime>.Instance.RemoveTimer(buyTimerId);
+            buyTimerId = 0;
+        }
         buyTimerId = XMonoSingleton<XTime>.Instance.AddTimer(120, 1, BuyTimerCallback, null);
     }
 
