@@ -342,6 +342,8 @@ public class RichText : Text
     #region Draw Texture
     private void DrawSprite() {
         if (mSpriteList == null || mSpriteList.Count == 0) {
+            ClearSprite();
+            mCanvasRenderer.SetMesh(m_spriteMesh);
             return;
         }
         var listVertices = new List<Vector3>();
@@ -362,6 +364,7 @@ public class RichText : Text
                 listTriangle.Add(tmpInfo.triangles[j] + 4 * i);
             }
         }
+        m_spriteMesh.Clear();
         m_spriteMesh.vertices = listVertices.ToArray();
         m_spriteMesh.uv = listUvs.ToArray();
         m_spriteMesh.triangles = listTriangle.ToArray();
