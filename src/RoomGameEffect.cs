@@ -67,6 +67,10 @@ public class RoomGameEffect : MonoBehaviour
 	{
 		// Cancels any fade in progress, so a show during a fade or the zero-alpha wait keeps the
 		// effect visible.
+		if (this.effectExit != RoomGameEffect.FullScreenEffectExit.ExitFinish || this.lastFullScreenAlpha <= 0f)
+		{
+			this.SetFullScreenEffectAlpha(1f);
+		}
 		this.effectExit = RoomGameEffect.FullScreenEffectExit.ExitFinish;
 		this.SetFullScreenEffectVisible(true);
 	}
