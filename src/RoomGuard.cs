@@ -260,7 +260,7 @@ public class RoomGuard : MonoBehaviour, IUIClickInfo
 	}
     private void OnShopClosed()
     {
-        RequestGuardItems(curCharacterId, null, sendFinishCallback, false);
+        RequestGuardItems(curCharacterId, beginSendGiftCallback, sendFinishCallback, false);
     }
 
 	private void BuyGiftResponse(BuyGuardItemRet _data)
