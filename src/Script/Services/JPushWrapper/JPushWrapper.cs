@@ -223,9 +223,8 @@ namespace Script.Services.JPushWrapper
                 Debug.LogFormat("JPushWrapper DispatchRequest failed, Current Pending Request: {0}", this._currentRequest);
                 return;
             }
-            // Takes the first key as the oldest request. This relies on the Dictionary returning
-            // keys in insertion order, which holds only while no removed slot has been reused.
-            int sequence = this._requests.Keys.First();
+            // Takes the smallest key as the oldest request, since sequences only increase.
+            int sequence = this._requests.Keys.Min();
             JPushRequest request = this._requests[sequence];
             switch (request.Type)
             {
