@@ -92,7 +92,17 @@ namespace Script.Services
                 };
                 // Create a buffer of 32 bytes of data to be transmitted.
                 byte[] buffer = Encoding.ASCII.GetBytes("Create a buffer of 32 bytes of d");
-                PingReply reply = ping.Send(address, 12000, buffer, options);
+                PingReply reply;
+                try
+                {
+                    reply = ping.Send(address, 12000, buffer, options);
+                }
+                catch (Exception e)
+                {
+                    Debug.LogErrorFormat("Ping {0} Exception: {1}", address, e);
+                    callback(0);
+                    return;
+                }
                 if (reply == null || reply.Status != IPStatus.Success)
                 {
                     Debug.LogFormat("Success: {0}", reply.Status);
@@ -124,14 +134,23 @@ namespace Script.Services
             // on that thread.
             var t = new Thread(() =>
             {
-                var result = GetTraceRoute(hostNameOrAddress, 1);
+                IEnumerable<IPAddress> result;
+                try
+                {
+                    result = GetTraceRoute(hostNameOrAddress, 1);
+                }
+                catch (Exception e)
+                {
+                    Debug.LogErrorFormat("GetTraceRoute {0} Exception: {1}", hostNameOrAddress, e);
+                    result = new List<IPAddress>();
+                }
                 callback(result);
             });
             t.Start();
         }
 
         /// <summary>
-        /// This recurses one TTL deeper on each TtlExpired or TimedOut reply, with no upper bound,
+        /// This recurses one TTL deeper on each TtlExpired or TimedOut reply, up to 30 hops,
         /// until success or another status ends it.
         /// </summary>
         private static IEnumerable<IPAddress> GetTraceRoute(string hostNameOrAddress, int ttl)
@@ -150,7 +169,7 @@ namespace Script.Services
                 Debug.LogFormat("GetTraceRoute Success: {0}, {1}", reply.Address, reply.Options.Ttl);
                 listResult.Add(reply.Address);
             }
-            else if ((int)reply.Status == 11013 || (int)reply.Status == 11010)
+            else if (((int)reply.Status == 11013 || (int)reply.Status == 11010) && ttl < 30)
             {
                 if ((int)reply.Status == 11013)
                 {
@@ -346,8 +365,13 @@ namespace Script.Services
         public new Dictionary<string, string> GetBuildInfo()
         {
             var json = LoveSdkUtility.CallStatic<string>("cn.midavik.dev.lovesdk.Network", "getBuildInfo");
-            // A failed Java call gives null here; Json.NET is expected to return null for it as
-            // well, while malformed JSON throws.
+            // A failed Java call gives null here, and null is returned for it, while malformed
+            // JSON throws.
+            if (json == null)
+            {
+                return null;
+            }
+
             return JsonConvert.DeserializeObject<Dictionary<string, string>>(json);
         }
     }
