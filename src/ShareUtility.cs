@@ -336,7 +336,7 @@ public static class ShareUtility
 
         float fRatioW = (float)(oldWidth) / (float)(ResetW);
         float fRatioH = (float)(oldHeight) / (float)(ResetH);
-        if (fRatioW > fRatioH)
+        if (fRatioW >= fRatioH)
         {
             if (fRatioW == 1f)
             {
