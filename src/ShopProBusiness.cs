@@ -75,7 +75,11 @@ public class ShopProBusiness
     /// </summary>
     public void ShopListResponse(MsgResponse response)
     {
-        if (!Result(response)) return;
+        if (!Result(response))
+        {
+            UINetLoading.ForceClose();
+            return;
+        }
         ShopExchangeRequestRet ret = ShopExchangeRequestRet.Parser.ParseFrom(response.bodyData);
         ShopProData.shopProVO.refreshTimeLeft = ret.RefreshTimeLeft;
         ShopProData.shopProVO.shopTagDict.Clear();
