@@ -168,7 +168,7 @@ public class ShowTextCtrl : MonoBehaviour
                 // At speed 20 and rate 1 this gives 0.05 s per unit. A rate of 2 halves it to
                 // 0.025 s.
                 delay = 1.0f / playSpeed / speedRate;
-                playText = sourceContent.Substring(lastToIndex, playLength);
+                playText = sourceContent.Substring(lastToIndex + totalTagLength, playLength);
                 lastToIndex += playLength;
                 if (isChinese)
                 {
@@ -285,7 +285,7 @@ public class ShowTextCtrl : MonoBehaviour
         // This is the tail of plain text after the last tag. For a line with no tags, it is the
         // whole string.
         playLength = sourceContent.Length - totalTagLength - lastToIndex;
-        playText = sourceContent.Substring(lastToIndex, playLength);
+        playText = sourceContent.Substring(lastToIndex + totalTagLength, playLength);
         if (isChinese)
         {
             for (int i = 0; i < playLength; i++)
