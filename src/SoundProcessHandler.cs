@@ -211,7 +211,8 @@ public class SoundProcessHandler
 
     public void PlayWithTempo(AudioClip _clip,double _tempo)
     {
-        if (GameObject.Find(AUDIO_PROCESSOR) == null)
+        var t_existing = GameObject.Find(AUDIO_PROCESSOR);
+        if (t_existing == null)
         {
             var t_go = new GameObject()
             {
@@ -219,6 +220,10 @@ public class SoundProcessHandler
             };
 
             audioSource = t_go.AddComponent<AudioSource>();
+        }
+        else if (audioSource == null)
+        {
+            audioSource = t_existing.GetComponent<AudioSource>();
         }
 
 
