@@ -38,9 +38,9 @@ public class SpineModelToImageCtrller : MonoBehaviour
                 // owns the actors it is given.
                 GameObject.Destroy(m_playerActor.gameObject);
             }
-            m_cameraModel.SetChildModel(actor.transform);
             if (null != actor)
             {
+                m_cameraModel.SetChildModel(actor.transform);
                 gameObject.SetActive(true);
                 m_cameraImage.name = actor.name;
                 m_playerActor = actor;
@@ -58,7 +58,7 @@ public class SpineModelToImageCtrller : MonoBehaviour
             else
             {
                 gameObject.SetActive(false);
-                gameObject.name = actor.name;
+                m_playerActor = null;
             }
         }
     }
