@@ -23,7 +23,7 @@ public class StartAnim_2 : StartAnimBase
     public override void Init(ComponentVO componentVO, BookObjectMgr spriteCache, System.Func<string, MiniGameResVO> loadAssetFun)
     {
         base.Init(componentVO, spriteCache, loadAssetFun);
-        // Particles are optional, but PlayAnim uses particleContrller without a check.
+        // Particles are optional; PlayAnim skips particleContrller when it is not assigned.
         if (startAnimVO.particle != null)
         {
             MiniGameResVO resVO = loadAssetFun(startAnimVO.particle);
@@ -64,13 +64,19 @@ public class StartAnim_2 : StartAnimBase
             XTime.Instance.AddTimer(startAnimVO.audioList[i].delay, 1, PlaySound, audioList[i]);
         }
 
-        particleContrller.gameObject.SetActive(true);
-        particleContrller.Play();
+        if (particleContrller != null)
+        {
+            particleContrller.gameObject.SetActive(true);
+            particleContrller.Play();
+        }
 
         // The particle stays visible for the configured duration and is then hidden.
         yield return new WaitForSeconds(startAnimVO.duration);
 
-        particleContrller.gameObject.SetActive(false);
+        if (particleContrller != null)
+        {
+            particleContrller.gameObject.SetActive(false);
+        }
     }
 
     private void PlaySound(params object[] arg)
