@@ -22,6 +22,7 @@ public class StopAnimBase : ComponentBase
     protected Text topDiamondTxt;
     private Callback continueFun;
     private Callback restartFun;
+    private bool retryEnabled;
 
     public override void Init(MiniGame.ComponentVO componentVO, BookObjectMgr spriteCache, System.Func<string, MiniGameResVO> loadAssetFun)
     {
@@ -54,7 +55,8 @@ public class StopAnimBase : ComponentBase
         bottomBtnDiamondTxt = btnRestart.transform.Find("BtnChild/DiamondCount").GetComponent<Text>();
 
         // restart button
-        btnRestart.gameObject.SetActive(stopAnimVO.retryFlag == 1);
+        retryEnabled = stopAnimVO.retryFlag == 1;
+        btnRestart.gameObject.SetActive(retryEnabled);
 
         btnContinue.onClick.AddListener(OnClickContinue);
         btnRestart.onClick.AddListener(OnClickRestart);
@@ -111,7 +113,7 @@ public class StopAnimBase : ComponentBase
                         resultTxt.gameObject.SetActive(true);
                         if (ruleTipsTxt != null) ruleTipsTxt.gameObject.SetActive(true);
                         btnContinue.gameObject.SetActive(true);
-                        btnRestart.gameObject.SetActive(true);
+                        btnRestart.gameObject.SetActive(retryEnabled);
                         // 渐变
                         Sequence seq = DOTween.Sequence();
                         seq.Append(resultTxt.DOFade(1f, 0.3f));
