@@ -142,6 +142,7 @@ public class StoryActionSelectUnit : AvgModuleBase, IStoryUnitTranslate
 		curSelectNpcNode = null;
 		curSelectPropNode = null;
 		curStyle = null;
+		curSelIndex = 1;
 
 		if (curStoryData.ActionSelectData == null)
 		{
@@ -260,9 +261,11 @@ public class StoryActionSelectUnit : AvgModuleBase, IStoryUnitTranslate
 		if (AvgStoryCtrl.Instance.IsOptionPurchased(curStoryData.StoryId, curSelIndex))
 		{
 			hasBuyEffect.SetActive(true);
+			myDiamondText.gameObject.SetActive(false);
 		}
 		else
 		{
+			hasBuyEffect.SetActive(false);
 			// The price shows only when there is a positive cost and the option is not bought.
 			myDiamondText.gameObject.SetActive(costDiamond > 0);
 			if (costDiamond > 0)
