@@ -834,9 +834,8 @@ public class StoryActorCtrl : MonoBehaviour
         {
             var cam = camList[i];
             var actor = GetActorWith(cam);
-            // GetActorWith can return null for an empty slot, and here it is dereferenced without
-            // a check.
-            if (null == actor.bodyList)
+            // GetActorWith can return null for an empty slot, so such a slot is skipped.
+            if (null == actor || null == actor.bodyList)
             {
                 continue;
             }
