@@ -584,6 +584,7 @@ public class StoryDialogUnit : AvgModuleBase, IStoryUnitTranslate
         }
         else
         {
+            isExitFinish = false;
             playerUnit.OutAnim(data);
         }
 
