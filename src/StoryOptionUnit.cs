@@ -199,10 +199,13 @@ public class StoryOptionUnit : AvgModuleBase, IUIClickInfo {
             IsCountdownTimeOut = true,
             UseFriendUnlock = false
         };
-        // A null result leaves both flags set, so this step takes no further clicks or timeouts.
+        // A null result clears both flags, so the player can still choose an option.
         Singleton<BusinessMgr>.Instance.avgPlayBusiness.RequestAvgPlay(curData,request, delegate(AvgPlayBusinessRet result) {
             if (result != null) {
                 StartCoroutine(ICountDownFinish(result.StoryPlay.NextStoryId));
+            } else {
+                isTrigger = false;
+                isTriggerByCounDown = false;
             }
         });
     }
@@ -224,11 +227,11 @@ public class StoryOptionUnit : AvgModuleBase, IUIClickInfo {
             return;
         }
 
-        // The chosen button and index are stored before the guard; the server reply reads them to
+        // The chosen button and index are stored after the guard; the server reply reads them to
         // log the choice and animate it.
+        if (isTrigger || isTriggerByCounDown) return;
         selOption = option;
         selIndex = index;
-        if (isTrigger || isTriggerByCounDown) return;
         isTrigger = true;
         // The countdown is cancelled as soon as a click is taken, so a timeout cannot follow.
         if (mTimeEventWrap != null) {
