@@ -11,6 +11,8 @@ public class TakePhotoImage : MonoBehaviour
 
     System.Action m_callback;
 
+    Texture2D m_screenShot;
+
     void Start()
     {
         m_rtPhoto = m_imgPhoto.transform as RectTransform;
@@ -51,6 +53,11 @@ public class TakePhotoImage : MonoBehaviour
         screenShot.ReadPixels(new Rect(startPosX, startPosY, width, height), 0, 0);
         screenShot.Apply();
 
+        if (m_screenShot != null)
+        {
+            Destroy(m_screenShot);
+        }
+        m_screenShot = screenShot;
         m_imgPhoto.texture = screenShot;
         m_imgPhoto.gameObject.SetActive(true);
         if(m_callback != null)
