@@ -39,8 +39,7 @@ public class UIBookDescription : MonoBehaviour
     public void InitWith(PB.BookInfoRet bookInfo )
     {
         this.bookInfo = bookInfo;
-        // Introduction is split on '#'; UpdateDesp reads parts 0 and 1, so an introduction without
-        // a '#' leaves one part and expanding throws.
+        // Introduction is split on '#'; UpdateDesp reads part 0, and part 1 when it exists.
         strDesps = bookInfo.Introduction.Split('#');
         ChgBookSaveIndex(bookInfo.CurrentSaveIndex);
         UpdateShareInfo(bookInfo.Book.HotNum, bookInfo.Book.ReadNum, bookInfo.Book.ShareNum);
@@ -62,7 +61,7 @@ public class UIBookDescription : MonoBehaviour
         {
             // Expanded text joins the first two '#' parts; any text after a second '#' is never
             // shown.
-            txtDesp.text = strDesps[0] + strDesps[1];
+            txtDesp.text = strDesps[0] + (strDesps.Length > 1 ? strDesps[1] : "");
             btnMore.GetComponentInChildren<Text>().text = "收  起";
         }
         else
