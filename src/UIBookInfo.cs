@@ -213,7 +213,8 @@ public class UIBookInfo : WindowBase, IUIClickInfo, IShare4BI
 
     void RefreshBookInfo()
     {
-        Singleton<BusinessMgr>.Instance.avgBookInfoBusiness.RefreshBookInfo(m_bookInfo.Book.BookId);
+        if (m_bookInfo != null && m_bookInfo.Book != null)
+            Singleton<BusinessMgr>.Instance.avgBookInfoBusiness.RefreshBookInfo(m_bookInfo.Book.BookId);
     }
 
     void RefreshNow()
