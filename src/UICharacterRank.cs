@@ -126,7 +126,8 @@ public class UICharacterRank : WindowBase, IScrollView
 	}
 	void OnDestroy()
 	{
-		characterSpriteCatche.Destroy();
+		if (characterSpriteCatche != null)
+			characterSpriteCatche.Destroy();
 		GameEventMgr.Instance.RemoveListener<int, int>((int)GameEventID.eGameEvent_Character_GuardChange, OnCharacterGuardChange);
 	}
 	private void OnCharacterGuardChange(int characterId, int chgValue)
