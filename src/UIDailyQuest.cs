@@ -74,6 +74,15 @@ public class UIDailyQuest : WindowAnimator
 
     void GetDailyQuestRewardSuc(PB.GetTaskAwardRet getTaskAwardRet)
     {
+        // The reply can come back after the window has closed, and then only the coins and the
+        // red flag are refreshed.
+        if (IsDestroy)
+        {
+            Singleton<GameDataMgr>.Instance.coinItemMgr.RefreshItemCoins(getTaskAwardRet.CoinList);
+            CheckHasReward(getTaskAwardRet.TaskList);
+            return;
+        }
+
         // The counter, both lists, the coins and the red flag are all refreshed from the task list
         // in the claim reply, so no further list request is needed.
         m_txtActivityCnt.text = getTaskAwardRet.TaskList.DailyActivityCount.ToString();
