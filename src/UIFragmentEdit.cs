@@ -192,7 +192,7 @@ public class UIFragmentEdit : WindowBase {
 				CharacterId = selectPlayer.characterId,
 				PlayerId = selectPlayer.id,
 			};
-		}, "NULL");
+		}, UIFragmentEdit.AssetName);
 	}
 
 	private void OnColorButtonClick()
