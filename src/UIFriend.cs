@@ -809,6 +809,7 @@ class UIFriend : WindowBase, ILazyScrollView
     {
         // The player's own row is not given the view-profile action, so it does not open their own
         // info with a delete option.
+        _item.GetComponent<Button>().onClick.RemoveAllListeners();
         if(_vo.id != Singleton<GameDataMgr>.Instance.globalId)
         {
             ViewFriendInfo(_item, _vo);
@@ -1210,8 +1211,10 @@ class UIFriend : WindowBase, ILazyScrollView
     /// </summary>
     private void DeleteFriendResponse(ulong _id)
     {
-        // After a delete, the game list is emptied and the current tab reloaded from offset 0.
+        // After a delete, the friend lists are emptied and the current tab reloaded from offset 0.
+        FriendData.snsList.Clear();
         FriendData.gameList.Clear();
+        FriendData.helpFriendList.Clear();
         FriendRequest(GetCurrentType());
     }
 
