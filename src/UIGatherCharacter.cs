@@ -238,6 +238,12 @@ public class UIGatherCharacter : WindowBase, TabOptionDelegate, guide.GuideBase,
         UnitySingleton<LargeObjectManager>.Instance.CleanAll();
 
         GameEventMgr.Instance.RemoveListener<PB.ItemType>(29004, OnSetCollectionNewTips);
+
+        if (reqVOList != null)
+        {
+            AppLove.Instance.patchSystem.RemoveCallback(reqVOList);
+            reqVOList = null;
+        }
     }
 
     void Start()
