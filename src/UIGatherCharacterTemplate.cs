@@ -66,6 +66,7 @@ public class UIGatherCharacterTemplate : MonoBehaviour, ILoopScrollItem
         if (curData != charData)
         {
             curData = charData;
+            StopCoroutine("ILoadAsset");
             renderActor.InitCameraImage(960, 1280);
             tipsLoading = string.Format("{0}正在赶来的路上…", charData.CharacterName);
             StartCoroutine("ILoadAsset");
