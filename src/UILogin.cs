@@ -482,10 +482,11 @@ public class UILogin : WindowBase
         {
             return;
         }
+        isJumpingToMain = true;
         BundleManifestService.Instance.RequestManifest(BundleUtil.PublicManifestName, (retObj) =>
             {
-                // The flag is set only after the manifest returns, so taps made while the request
-                // is pending can send more requests.
+                // The flag is set before the request is sent, so taps made while the request
+                // is pending are ignored.
                 isJumpingToMain = true;
                 AppLove.Instance.StartHeartBeat();
                 Singleton<GameDataMgr>.Instance.bookPlayParam = null;
