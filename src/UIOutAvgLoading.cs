@@ -88,7 +88,8 @@ public class UIOutAvgLoading : WindowBase
                 }
                 else
                 {
-                    // Cancel closes the window without calling callBack.
+                    // Cancel reports failure through callBack and closes the window.
+                    callBack(false, null);
                     WindowMgr.Instance.DestroyWindow(AssetName);
                 }
             });

@@ -76,9 +76,9 @@ namespace Game.Tests
         [Fact]
         public void MissingBundleIsNotRetriedAndAsksWhetherToGoOn()
         {
-            bool called = false;
+            bool? ok = null;
             var map = new Dictionary<string, List<string>> { { "series1", new List<string> { "missing" } } };
-            UIOutAvgLoading.OpenWith(map, (r, msg) => called = true, "test");
+            UIOutAvgLoading.OpenWith(map, (r, msg) => ok = r, "test");
             Assert.True(WindowMgr.Instance.isOpen(UIOutAvgLoading.AssetName));
 
             Assert.True(Engine.RunUntil(() => WindowMgr.Instance.isOpen("UIPromp"), 300));
@@ -90,7 +90,7 @@ namespace Game.Tests
             GameRun.Tap(prompt.cancel2Button);
             Assert.True(Engine.RunUntil(() => !WindowMgr.Instance.isOpen("UIPromp"), 30));
             Assert.False(WindowMgr.Instance.isOpen(UIOutAvgLoading.AssetName));
-            Assert.False(called);
+            Assert.False(ok);
         }
     }
 }
