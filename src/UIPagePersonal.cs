@@ -168,7 +168,7 @@ public class UIPagePersonal : PageBehaviour
 
     void OnGameDataUserHeadImageChange(ItemInstance headImage)
     {
-        imageCache.SetImageValue(imgPlayer, headImage.Template.Series, Const.GetHeadFrameAsset(headImage.Template.Icon));
+        imageCache.SetImageValue(imgPlayer, headImage.Template.Series, headImage.Template.Icon);
     }
 
     void OnGameDataUserHeadFrameChange(ItemInstance headFrame)
