@@ -133,6 +133,7 @@ public class UIPromptMessage : WindowBase
             }
             textMsg.text = curMsg; //显示内容
             // Reset before the tween, so an item reused mid-flight starts from its origin again.
+            trans.DOKill();
             trans.localPosition = source;
             // Rises 200 local units over 1 s, then hides. Hidden items no longer count as showing
             // their message.
