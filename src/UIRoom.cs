@@ -1056,6 +1056,10 @@ public class UIRoom : MonoBehaviour,IUIClickInfo
     {
         for (int i = 0; i < this.roomData.ClothesList.Count; i++)
         {
+            if (this.roomData.ClothesList[i].Clothes == null)
+            {
+                continue;
+            }
             this.roomData.ClothesList[i].Clothes.WearStatus = WearStatus.WearOff;
 
             // The list item is looked up by the chosen outfit's template id, because
