@@ -255,13 +255,13 @@ public class UIStoryMake : WindowBase,  IScrollView
 
 	void DeleteScene(UgcBookScene scene)
 	{
-		// Deleting the last scene empties the list and clears the selection, and this branch does
-		// not call RefreshUi.
+		// Deleting the last scene empties the list and clears the selection, then refreshes the UI.
 		if (curMakeUgcBook.sceneList.Count == 1)
 		{
 			curMakeUgcBook.sceneList.Clear();
 			curSelectScene = null;
 			curSelectFragment = null;
+			RefreshUi();
 		}
 		else
 		{
