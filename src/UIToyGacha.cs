@@ -92,6 +92,10 @@ public class UIToyGacha : WindowAnimator
             UpdateBookSelect(m_bookSelectData.CurrBookId);
             m_guideRoot.SetActive(m_bookSelectData.IsShowGuide && (!UnitySingleton<GlobalConfigMgr>.Instance.HasForbid("guide")));
         }
+        else if (m_bookSelectData != null && m_bookSelectData.Books != null)
+        {
+            UpdateBookSelect(m_bookSelectData.CurrBookId);
+        }
     }
 
     /// <summary>
