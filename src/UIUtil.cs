@@ -360,9 +360,16 @@ public class UIUtil
                     image.gameObject.GetComponent<UniGifImage>().enabled = false;
                 }
                 // LoadImage replaces the 0x0 size with the image's own size.
+                // Textures made here are tagged by name so the previous one can be released.
+                Texture2D oldTexture = image.texture as Texture2D;
                 Texture2D texture2D = new Texture2D(0, 0, TextureFormat.ARGB32, false);
+                texture2D.name = "UIUtil_RawImageTexture";
                 texture2D.LoadImage(data);
                 image.texture = texture2D;
+                if (oldTexture != null && oldTexture != texture2D && oldTexture.name == "UIUtil_RawImageTexture")
+                {
+                    UnityEngine.Object.Destroy(oldTexture);
+                }
             }
         }
     }
