@@ -23,11 +23,16 @@ public class UgcMakerBusiness
         BusinessResult result = new BusinessResult();
         result.isSuccess = true;
 		 
-		 // Saving always assigns the same BookId, so every saved book ends up with an identical id
-		 // in the list.
+		 // Saving assigns a BookId higher than any id already in the list, so each saved book
+		 // gets its own id.
 		 if(operate == BookOperateType.Save)
 		 {
 		 	book.BookId = 123;
+		 	foreach(PbUgcBookData saved in Singleton<GameDataMgr>.Instance.ugcMakerDataMgr.ugcBookList)
+		 	{
+		 		if(saved.BookId >= book.BookId)
+		 			book.BookId = saved.BookId + 1;
+		 	}
 		 	result.data = book;
 		 	Singleton<GameDataMgr>.Instance.ugcMakerDataMgr.ugcBookList.Add(book);
 		 }
