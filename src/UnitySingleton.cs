@@ -41,9 +41,9 @@ public class UnitySingleton<T> : MonoBehaviour where T:Component
 
     public virtual void Awake()
     {
-        // A component that awakes after the instance is already set keeps the earlier one and
-        // skips OnInit.
-        if (_instance != null)
+        // A component that awakes after the instance is already set to another component keeps
+        // the earlier one and skips OnInit.
+        if (_instance != null && _instance != this)
         {
             return;
         }
