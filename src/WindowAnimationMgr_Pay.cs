@@ -357,6 +357,7 @@ public class PopupShopPackage : WindowAnimator {
             }
 
             btnCannotBuy.gameObject.SetActive(false);
+            btnBuy.interactable = true;
             // A VIP card bundle can be bought only while a card is active (leftTime > 0).
             // Otherwise the overlay button explains why the purchase is blocked.
             if (vo.isVipCard) {
@@ -394,6 +395,7 @@ public class PopupShopPackage : WindowAnimator {
             yield return new WaitForSeconds(mAnimTime);
 
             Transform item = Instantiate(templatePackageItem);
+            itemList.Add(item);
             item.name = itemVO.shopId.ToString();
 
             Image icon = item.Find("Icon").GetComponent<Image>();
