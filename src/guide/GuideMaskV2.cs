@@ -11,6 +11,8 @@ namespace guide
     {
         public Image maskImage;
 
+        private Texture2D lastMaskTex;
+
         public List<MaskTexture> masks;
 
         public void DisableMask()
@@ -32,7 +34,12 @@ namespace guide
             Vector2 screenSize = WindowMgr.Instance.curRealResolution;
             int screenW = (int)screenSize.x;
             int screenH = (int)screenSize.y;
+            if (null != lastMaskTex)
+            {
+                Destroy(lastMaskTex);
+            }
             Texture2D final = new Texture2D(screenW, screenH, TextureFormat.RGBA32, false);
+            lastMaskTex = final;
             int txWidth = tx.width;
             int txHeight = tx.height;
             //应该让导图片图片时使用左下是图片中心，现在不能改，只能用代码适配一下
@@ -61,6 +68,15 @@ namespace guide
             final.Apply(false);
             maskImage.material.SetTexture("_MaskTex", final);
             maskImage.SetMaterialDirty();
+        }
+
+        private void OnDestroy()
+        {
+            if (null != lastMaskTex)
+            {
+                Destroy(lastMaskTex);
+                lastMaskTex = null;
+            }
         }
 
         /// <summary>
