@@ -106,7 +106,7 @@ namespace guide
             }
             else
             {
-                delayShow = 0;
+                this.delayShow = 0;
             }
             StartCoroutine(RefreshUi());
         }
