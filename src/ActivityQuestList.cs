@@ -84,6 +84,12 @@ public class ActivityQuestList : MonoBehaviour
 	private void GetRewardSuccess(GetTaskAwardRet getTaskAwardRet)
 	{
 		Singleton<GameDataMgr>.Instance.coinItemMgr.RefreshItemCoins(getTaskAwardRet.CoinList);
+		// The reply can come back after the window has closed, and then only the red flag is refreshed.
+		if (this == null)
+		{
+			UIDailyQuest.CheckHasReward(getTaskAwardRet.TaskList);
+			return;
+		}
 		UIGetRewards.OpenWith(getTaskAwardRet.AwardList, AssetName, "恭喜获得", null, string.Empty, isChange: true);
 		UpdateUI(getTaskAwardRet.TaskList);
 		UIDailyQuest.CheckHasReward(getTaskAwardRet.TaskList);
