@@ -107,6 +107,12 @@ public class PatchDynamicLoader : MonoBehaviour
         {
             if (patchingCor != null)
                 StopCoroutine(patchingCor);
+            if (currWebRequest != null)
+            {
+                currWebRequest.Abort();
+                currWebRequest.Dispose();
+                currWebRequest = null;
+            }
             SetPatchStatus(PatchStatus.Interrupted);
         }
         catch (Exception e)
@@ -236,6 +242,7 @@ public class PatchDynamicLoader : MonoBehaviour
                     OnPatchError("Patching:response code error [{0}]", currWebRequest.responseCode);
                 }
                 asyncOp.allowSceneActivation = true;
+                currWebRequest = null;
             }
         }
         PatchEnd();
@@ -247,15 +254,17 @@ public class PatchDynamicLoader : MonoBehaviour
     private void PatchEnd()
     {
         SetPatchStatus(PatchStatus.PatchComplete);
+        PatchVO doneVO = patchList.Count > 0 ? patchList[0] : null;
+        Coroutine doneCor = patchingCor;
         CallBackHandler();
         RequestListCallbackHandler();
-        if (patchList.Count > 0)
+        if (doneVO != null)
         {
-            patchList.Remove(patchList[0]);
+            patchList.Remove(doneVO);
         }
         nextPriority = PatchPriority.Low;
         currPatchingVO = null;
-        if (patchList.Count > 0)
+        if (patchList.Count > 0 && patchingCor == doneCor)
         {
             patchingCor = StartCoroutine(Patching());
         }
