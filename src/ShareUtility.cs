@@ -47,6 +47,7 @@ public static class ShareUtility
         Texture2D t = new Texture2D(w, h);
         t.SetPixels(c);
         t.Apply();
+        Object.Destroy(readableTexture);
 
         if (_resizeW > 0 && _resizeH > 0)
             TextureScale.Bilinear(t, _resizeW, _resizeH);
@@ -291,6 +292,9 @@ public static class ShareUtility
         Texture2D mergedTexture = new Texture2D(bgReadableTexture.width, bgReadableTexture.height);
         mergedTexture.SetPixels(mergedColors);
         mergedTexture.Apply();
+        Object.Destroy(bgReadableTexture);
+        Object.Destroy(frontTexture);
+        Object.Destroy(empty);
         return mergedTexture;
     }
 
