@@ -250,6 +250,27 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LogOutBeforeTheSessionIsRenewedRenewsItNoMore()
+        {
+            using (var run = Launch())
+            {
+                Account(run, "auth/quick", "{\"code\":0,\"accessToken\":\"a1\",\"refreshToken\":\"r1\",\"expirationSeconds\":4}");
+                run.StartToHome();
+                GameRun.Tap(run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons.Single(t => t.pageType == PageType.PagePersonal).itemButton);
+                run.Reply(PB.AvgBusiness.RequestUserInfoC, new PB.RequestUserInfoRet { GlobalId = 10001, CgList = new PB.UserCollectionList(),
+                    VoiceList = new PB.UserCollectionList(), StoryList = new PB.UserCollectionList() });
+                GameRun.Tap(run.Page<UIPagePersonal>().btnUserInfo);
+                GameRun.Tap(Open<PopupUserInfo>(run, "PopupUserInfo").btnLogOut);
+                Assert.True(AtLoginList(run));
+                // well past half the token's lifetime
+                run.Until(() => { System.Threading.Thread.Sleep(10); return run.Server.AccountReceived.Any(r => r.Path == "auth/token"); }, 400);
+                Assert.DoesNotContain(run.Server.AccountReceived, r => r.Path == "auth/token");
+                Assert.False(PlayerPrefs.HasKey("account_info"));
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
         public void SwitchAccountOnTheLoginWindowSignsOutThenInAgain()
         {
             using (var run = Launch(enterGame: false))
