@@ -100,5 +100,30 @@ namespace Game.Tests
             Assert.False(over.readNextButton.gameObject.activeSelf);
             Assert.Equal(0, Engine.ExceptionCount);
         }
+
+        [Fact]
+        public void AChoiceWhoseTimeoutTheServerRefusesCanStillBeMade()
+        {
+            string reply = System.IO.Path.Combine(run.Dir, "server", "game", (int)PB.AvgBusiness.ReadBookC + ".bin");
+            PB.ReadBookRet book = PB.ReadBookRet.Parser.ParseFrom(System.IO.File.ReadAllBytes(reply));
+            book.StoryPlay.StoryList.First(d => d.StoryId == 102).OptionList.Countdown = 2f;
+            run.Reply(PB.AvgBusiness.ReadBookC, book);
+            run.Fail(PB.AvgBusiness.AvgPlayBusinessC, PB.ErrorCode.AvgSelectIndexError);
+            Read(run, 1);
+            WaitForLine(101);
+            Tap();
+
+            WaitForLine(102);
+            Assert.True(Engine.RunUntil(() => run.Window<UIPromptMessage>(UIPromptMessage.AssetName) != null, MaxFrames), "the timeout's refusal is not shown");
+            Assert.True(StoryMoreTests.Sent(run, 102).IsCountdownTimeOut);
+            System.IO.File.Delete(System.IO.Path.Combine(run.Dir, "server", "game", (int)PB.AvgBusiness.AvgPlayBusinessC + ".err"));
+            Choose(1);
+
+            WaitForLine(103);
+            PB.AvgPlayBusiness sent = StoryMoreTests.Sent(run, 102);
+            Assert.False(sent.IsCountdownTimeOut);
+            Assert.Equal(1, sent.SelectIndex);
+            Assert.Equal(0, Engine.ExceptionCount);
+        }
     }
 }
