@@ -227,6 +227,18 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AFriendWearingNoHeadFrameIsListed()
+        {
+            using (var run = Home())
+            {
+                var panel = FriendsWindow(run, Friend(20002, "Lin"), new Friend { Id = 20003, Name = "Kai", ReadCount = 3 });
+                Assert.True(run.Until(() => Row(panel, 20003) != null, 60));
+                Assert.Equal(new[] { "2", "Kai" }, new[] { "Rank", "Name" }.Select(p => TextAt(Row(panel, 20003), p)).ToArray());
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
         public void FriendSearchAndAddChecksAndServerRefusalsReachThePlayer()
         {
             using (var run = Home())
