@@ -364,6 +364,29 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void CapsuleToyOfAOneBookCharacterDrawsForTheServersBook()
+        {
+            using (var run = Launch())
+            {
+                var login = Login(Coin(211, ItemType.Gold, 150));
+                login.GachaOneNeed = 100;
+                StartWith(run, login);
+                var books = new GetToyGachaBooksRet { CurrBookId = 1002 };
+                books.Books.Add(new BookInfoSelect { BookId = 1002, BookName = "Snow" });
+                run.Reply(AvgBusiness.GetToyGachaBooksC, books);
+
+                var toy = ToyFromRoom(run);
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.GetToyGachaBooksC).Length == 1 && !WindowMgr.Instance.isOpen(UINetLoading.AssetName)));
+                Assert.False(toy.m_selectBookRoot.activeSelf); // one book: nothing to choose
+                GameRun.Tap(toy.m_btnGacha);
+
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.ToyGaChaC).Length == 1));
+                Assert.Equal(1002, run.Sent<ToyGaCha>(AvgBusiness.ToyGaChaC).BookId);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
         public void ShopListsItsPagesAndBuysGoldWithDiamonds()
         {
             using (var run = Launch())
