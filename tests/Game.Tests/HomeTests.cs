@@ -172,6 +172,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void DescriptionWithoutAHiddenPartStillExpands()
+        {
+            var book = Book(9103, "Tea");
+            book.Introduction = "Rain.";
+            using (var run = Home(r => { HotBook(r, 9103); r.Reply(AvgBusiness.BookInfoC, book); }))
+            {
+                var desc = TapBook(run, 9103).m_bookDescription;
+                Assert.True(run.Until(() => desc.txtDesp.text == "Rain.…"));
+                GameRun.Tap(desc.btnMore);
+                Assert.Equal("Rain.", desc.txtDesp.text);
+                Assert.Equal(0, Engine.ExceptionCount);
+            }
+        }
+
+        [Fact]
         public void BookPageErrorReachesThePlayer()
         {
             using (var run = Home(r => { HotBook(r, 9102); r.Fail(AvgBusiness.BookInfoC, ErrorCode.AvgIllegalBookId); }))
