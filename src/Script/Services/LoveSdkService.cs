@@ -169,9 +169,9 @@ namespace Script.Services
                 Debug.LogFormat("GetTraceRoute Success: {0}, {1}", reply.Address, reply.Options.Ttl);
                 listResult.Add(reply.Address);
             }
-            else if (((int)reply.Status == 11013 || (int)reply.Status == 11010) && ttl < 30)
+            else if ((reply.Status == IPStatus.TtlExpired || reply.Status == IPStatus.TimedOut) && ttl < 30)
             {
-                if ((int)reply.Status == 11013)
+                if (reply.Status == IPStatus.TtlExpired)
                 {
                     // Timeouts add nothing to the list; only hops that answered contribute an
                     // address.
@@ -205,11 +205,11 @@ namespace Script.Services
                 var options = new PingOptions(ttl, true);
                 var reply = pinger.Send(hostname, 10 * 1000, buffer, options);
                 // we've found a route at this ttl
-                if ((int)reply.Status == 11013) // "TtlExpired" https://msdn.microsoft.com/en-us/library/windows/desktop/aa366050(v=vs.85).aspx
+                if (reply.Status == IPStatus.TtlExpired) // "TtlExpired" https://msdn.microsoft.com/en-us/library/windows/desktop/aa366050(v=vs.85).aspx
                 {
                     yield return reply.Address;
                 }
-                else if ((int)reply.Status == 11010) // "TimeOut"
+                else if (reply.Status == IPStatus.TimedOut) // "TimeOut"
                 {
                     // A hop that times out is skipped, and the trace continues with the next TTL.
                     continue;
