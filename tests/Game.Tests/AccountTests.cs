@@ -50,6 +50,17 @@ namespace Game.Tests
             return run.Until(() => Login() != null && Login().loginThird.gameObject.activeInHierarchy, 300) && !run.Until(() => false, 2);
         }
 
+        /// The log-out button of the profile, reached from the personal page; the run ends at the login list.
+        static void LogOut(GameRun run)
+        {
+            GameRun.Tap(run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons.Single(t => t.pageType == PageType.PagePersonal).itemButton);
+            run.Reply(PB.AvgBusiness.RequestUserInfoC, new PB.RequestUserInfoRet { GlobalId = 10001, CgList = new PB.UserCollectionList(),
+                VoiceList = new PB.UserCollectionList(), StoryList = new PB.UserCollectionList() });
+            GameRun.Tap(run.Page<UIPagePersonal>().btnUserInfo);
+            GameRun.Tap(Open<PopupUserInfo>(run, "PopupUserInfo").btnLogOut);
+            Assert.True(AtLoginList(run));
+        }
+
         static bool Home(GameRun run) { return run.Until(() => run.Page<UIPageHome>() != null, 600); }
 
         static string Toast(GameRun run) { return run.Window<UIPromptMessage>(UIPromptMessage.AssetName).GetWindowValue(); }
@@ -234,12 +245,7 @@ namespace Game.Tests
                 Assert.True(run.Until(() => run.Server.AccountReceived.Count(r => r.Path == "auth/token") == 2, 60));
                 Assert.Equal(("a2", "r2"), (Sent<PB.VerifyRequest>(run, "query/grant").Token, Sent<PB.RefreshTokenRequest>(run, "auth/token").RefreshToken));
 
-                GameRun.Tap(run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons.Single(t => t.pageType == PageType.PagePersonal).itemButton);
-                run.Reply(PB.AvgBusiness.RequestUserInfoC, new PB.RequestUserInfoRet { GlobalId = 10001, CgList = new PB.UserCollectionList(),
-                    VoiceList = new PB.UserCollectionList(), StoryList = new PB.UserCollectionList() });
-                GameRun.Tap(run.Page<UIPagePersonal>().btnUserInfo);
-                GameRun.Tap(Open<PopupUserInfo>(run, "PopupUserInfo").btnLogOut);
-                Assert.True(AtLoginList(run));
+                LogOut(run);
                 Assert.Equal("a2", run.Requests(PB.AvgBusiness.RequestUserInfoC).Last().Token);
                 Assert.False(PlayerPrefs.HasKey("account_info"));
                 GameRun.Tap(Login().loginThird);
@@ -256,12 +262,7 @@ namespace Game.Tests
             {
                 Account(run, "auth/quick", "{\"code\":0,\"accessToken\":\"a1\",\"refreshToken\":\"r1\",\"expirationSeconds\":4}");
                 run.StartToHome();
-                GameRun.Tap(run.Window<UIManagePage>(UIManagePage.AssetName).tabButtons.Single(t => t.pageType == PageType.PagePersonal).itemButton);
-                run.Reply(PB.AvgBusiness.RequestUserInfoC, new PB.RequestUserInfoRet { GlobalId = 10001, CgList = new PB.UserCollectionList(),
-                    VoiceList = new PB.UserCollectionList(), StoryList = new PB.UserCollectionList() });
-                GameRun.Tap(run.Page<UIPagePersonal>().btnUserInfo);
-                GameRun.Tap(Open<PopupUserInfo>(run, "PopupUserInfo").btnLogOut);
-                Assert.True(AtLoginList(run));
+                LogOut(run);
                 // well past half the token's lifetime
                 run.Until(() => { System.Threading.Thread.Sleep(10); return run.Server.AccountReceived.Any(r => r.Path == "auth/token"); }, 400);
                 Assert.DoesNotContain(run.Server.AccountReceived, r => r.Path == "auth/token");
