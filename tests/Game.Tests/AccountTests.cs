@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 2-6: pre-login config (server list, forced update, maintenance notice), phone-code/device/invitation
+    // Pre-login config (server list, forced update, maintenance notice), phone-code/device/invitation
     // sign-in, keeping and ending the session, the patch at login, announcements.
     [Collection("Engine")]
     public class AccountTests

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 7-10 and 36-38: the home page (tabs, banner, books), the personal page's history, the book page, save slots
+    // The home page (tabs, banner, books), the personal page's history, the book page, save slots
     // and reread, the new-book preview, the newbie sign-in and login advert, redeeming a CD-key.
     [Collection("Engine")]
     public class HomeTests

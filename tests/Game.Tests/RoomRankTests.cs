@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 31-35: the room, guarding a character, the character ranking, daily quests and the operations page.
+    // The room, guarding a character, the character ranking, daily quests and the operations page.
     [Collection("Engine")]
     public class RoomRankTests
     {

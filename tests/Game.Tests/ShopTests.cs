@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 19-24: the character collection (artwork, voices), romance and extra stories, the outfit gacha, the
+    // The character collection (artwork, voices), romance and extra stories, the outfit gacha, the
     // capsule-toy gacha, the shop (gold, diamonds, VIP card) and real-money purchase with its order query and repair.
     [Collection("Engine")]
     public class ShopTests

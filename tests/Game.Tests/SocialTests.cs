@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 25-30: mail, friends, a player's profile, nickname/head/frame, real-name verification, share.
+    // Mail, friends, a player's profile, nickname/head/frame, real-name verification, share.
     [Collection("Engine")]
     public class SocialTests
     {

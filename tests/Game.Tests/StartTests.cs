@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 1-3: the game starts, signs in on the account server, logs in on the game server and shows the home page;
+    // The game starts, signs in on the account server, logs in on the game server and shows the home page;
     // the screens it leads to open filled with the stand-in server's shipped replies.
     [Collection("Engine")]
     public class StartTests

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 13-16 and 18: an action select, a body option, text input and naming, interactive option scenes, the mole and memory mini-games and the in-story menu, each
+    // An action select, a body option, text input and naming, interactive option scenes, the mole and memory mini-games and the in-story menu, each
     // in a chapter of the demo book (data/Books/demo/chapter_p<n>) reached from the home page by tapping the book and its read button.
     [Collection("Engine")]
     public class StoryMoreTests

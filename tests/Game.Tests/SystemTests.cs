@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // Jobs 39-43: settings, push, new-player guide, UGC maker, GM console (the exit prompt, job 44: InputTests).
+    // Settings, push, new-player guide, UGC maker, GM console (the exit prompt: InputTests).
     [Collection("Engine")]
     public class SystemTests
     {
