@@ -37,8 +37,7 @@ public class HeadFrameItem : MonoBehaviour
 		// skips the load.
 		if (curData == null || curData.Template.Id != data.Template.Id)
 		{
-			curData = data;
-			spriteCache.SetImageValue(imgFrame, curData.Template.Series, curData.Template.Icon);
+			spriteCache.SetImageValue(imgFrame, data.Template.Series, data.Template.Icon);
 		}
 		curData = data;
 		// Status flags are refreshed on every call because wear, lock and new state can change
