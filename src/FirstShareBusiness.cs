@@ -8,7 +8,6 @@ using PB;
 /// </summary>
 public class FirstShareBusiness
 {
-    Callback<IsFirstShareRet> m_isFirstShareCallBack;
     Dictionary<KeyValuePair<FirstShareType, int>, List<Callback<IsFirstShareRet>>> m_dicIsFirstShareCallBacks = new Dictionary<KeyValuePair<FirstShareType, int>, List<Callback<IsFirstShareRet>>>();
     Callback<FirstShareDoneRet> m_firstShareDoneCallback;
 
@@ -30,24 +29,22 @@ public class FirstShareBusiness
 
     public void RequstIsFirstShare(FirstShareType shareType, int shareId, Callback<IsFirstShareRet> callback)
     {
-        // Pending callbacks are held per share type and share id, so each reply reaches the
-        // callbacks that asked for that share.
-        m_isFirstShareCallBack = callback;
-
         IsFirstShareRet data = GetIsFirstShareData(shareType, shareId);
 
         // A cached reply is answered synchronously, with no network round trip, so the callback
         // can run before this method returns.
         if (data != null)
         {
-            if (m_isFirstShareCallBack != null)
+            if (callback != null)
             {
-                m_isFirstShareCallBack(data);
+                callback(data);
             }
 
             return;
         }
 
+        // Pending callbacks are held per share type and share id, so each reply reaches the
+        // callbacks that asked for that share.
         KeyValuePair<FirstShareType, int> key = new KeyValuePair<FirstShareType, int>(shareType, shareId);
         List<Callback<IsFirstShareRet>> pending = null;
         if (!m_dicIsFirstShareCallBacks.TryGetValue(key, out pending))
