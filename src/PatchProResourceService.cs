@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System;
 using System.IO;
+using System.Linq;
 using Newtonsoft.Json;
 using UnityEngine;
 /// <summary>
@@ -55,16 +56,15 @@ public class PatchProResourceService
         this.patchCheckCallback = _callback;
         ReqVOList reqVOList = new ReqVOList();
         manifestCurrent = 0;
-        // Starts at the entry count and loses one for each entry without a manifest path, so it
-        // matches how often CheckAllManifestLoaded will run. If every entry is skipped, nothing
-        // calls it and the callback is never invoked.
-        manifestTotal = PatchProData.verDirItemConfigDict.Count;
+        // Counts the entries with a manifest path before any is loaded, so it matches how often
+        // CheckAllManifestLoaded will run, wherever the others stand. If every entry is skipped,
+        // nothing calls it and the callback is never invoked.
+        manifestTotal = PatchProData.verDirItemConfigDict.Count(item => !string.IsNullOrEmpty(item.Value.manifestPath));
         int QuietlyLoadedItem = 0;
         foreach (KeyValuePair<string, ConfigFileVerVO> item in PatchProData.verDirItemConfigDict)
         {
             if(string.IsNullOrEmpty(item.Value.manifestPath))
             {
-                manifestTotal--;
                 continue;
             }
             if (!PatchProData.manifestDict.ContainsKey (item.Value.manifestDataFileName)) {
@@ -208,9 +208,9 @@ public class PatchProResourceService
     public void PatchAssetBundleWithoutDenpendencies(ReqVOList _reqList, PatchProAssetBundleLoader _loader)
     {
         ReqVOList reqVOList = PrepareReqVOList(_reqList);
-        // Refuses the patch when the total download size is at least free internal space plus 200
-        // MiB. For example, with 1024 MiB free the limit is 1224 MiB.
-        if(reqVOList.totalSize >= AppLove.Instance.platformUtility.GetInternalFreeSpace() + 200L * 1024L * 1024L)
+        // Refuses the patch when the total download size would leave less than 200 MiB of free
+        // internal space. For example, with 1024 MiB free the limit is 824 MiB.
+        if(reqVOList.totalSize + 200L * 1024L * 1024L >= AppLove.Instance.platformUtility.GetInternalFreeSpace())
         {
             PatchProUtilily.IOErrorMessage(reqVOList.fullDiskCallbackFun);
             return;
@@ -225,7 +225,7 @@ public class PatchProResourceService
     public void PatchBinaryWithoutDenpendencies(ReqVOList _reqList, PatchProBinaryLoader _loader)
     {
         ReqVOList reqVOList = PrepareReqVOList(_reqList);
-        if(reqVOList.totalSize >= AppLove.Instance.platformUtility.GetInternalFreeSpace() + 200L * 1024L * 1024L)
+        if(reqVOList.totalSize + 200L * 1024L * 1024L >= AppLove.Instance.platformUtility.GetInternalFreeSpace())
         {
             PatchProUtilily.IOErrorMessage(reqVOList.fullDiskCallbackFun);
             return;
@@ -559,7 +559,8 @@ public class PatchProResourceService
 
     /// <summary>
     /// Builds one request per entry returned by the manifest's GetAllDependencies for this bundle,
-    /// all sharing _callback.
+    /// each at that dependency's own path, all sharing _callback. An unknown bundle or a manifest
+    /// not yet loaded gives an empty list.
     /// </summary>
     public List<ReqVO> GetDependenciesList(ReqVO _reqVO, System.Action<RespVO> _callback)
     {
@@ -570,15 +571,17 @@ public class PatchProResourceService
         if(!flag)
         {
             LoveLog.ErrorFormat(LoveLogTag.Patch,"Can not found ResItemVerVO with bundle: {0}",  _reqVO.FileName);
+            return _list;
         }
 
         string manifestDataFileName = item.manifestDataFileName;
 
         AssetBundleManifest _outmanifest;
         bool _flag = PatchProData.manifestDict.TryGetValue(manifestDataFileName, out _outmanifest);
-        if(!_flag)
+        if(!_flag || _outmanifest == null)
         {
             LoveLog.ErrorFormat(LoveLogTag.Patch,"Can not found manifest data file : {0}", item.manifestDataFileName);
+            return _list;
         }
 
         string[] dependencies = _outmanifest.GetAllDependencies(_reqVO.FileName);
@@ -587,7 +590,7 @@ public class PatchProResourceService
         {
             ReqVO _vo   = new ReqVO{
                 ResourcesType = PatchProResourcesType.AssetBundle,
-                FilePathWithoutType = item.filePath,
+                FilePathWithoutType = PatchProData.allResItemConfigDict[dependencies[i]].filePath,
                 callbackFun = _callback
             };
             _list.Add(_vo);
