@@ -11,6 +11,7 @@ class UIShare : MonoBehaviour
 {
     private ShareMetaVO metaVO = new ShareMetaVO();
     private string imgName = string.Empty;
+    private string screenshotPath;
     // timer
     private int shareLoadingTimerId;
     // ui
@@ -40,9 +41,13 @@ class UIShare : MonoBehaviour
         // 特定场景需要直接截图
         if (shareBI.GetCurrentType4BI() == ShareType4BI.DeviceScreenshot)
         {
-            // A device screenshot ignores _img and resizeFlag. It captures the screen as it is,
-            // with no logo, QR code or title added.
-            AppLove.Instance.StartCoroutine(ScreenshotDirectly());
+            // A device screenshot ignores _img and resizeFlag. It shares the device's screenshot
+            // file when one was given, else captures the screen as it is, with no logo, QR code
+            // or title added.
+            if (string.IsNullOrEmpty(screenshotPath))
+                AppLove.Instance.StartCoroutine(ScreenshotDirectly());
+            else
+                PrepareImgDataByPath(screenshotPath);
             return;
         }
 
@@ -98,6 +103,11 @@ class UIShare : MonoBehaviour
         texture.LoadImage(GetImgData(_path));
         var textureWith640W960H = ShareUtility.GetResizeTextureWith640W960H(texture);
         metaVO.imgData = textureWith640W960H.EncodeToJPG(80);
+        Destroy(texture);
+        Destroy(textureWith640W960H);
+
+        if (metaVO.shareAction != null)
+            metaVO.shareAction();
     }
 
     // share------------------------------------------------------------------
@@ -362,6 +372,7 @@ class UIShare : MonoBehaviour
 
     public void ShareScreenshot(string _path)
     {
+        screenshotPath = _path;
         shareBI.SetShareType4BI(ShareType4BI.DeviceScreenshot);
         metaVO.iconFlag = false;
         metaVO.shareType = ShareType.Screenshot;
@@ -371,6 +382,7 @@ class UIShare : MonoBehaviour
 
     public void ShareScreenshot()
     {
+        screenshotPath = null;
         shareBI.SetShareType4BI(ShareType4BI.DeviceScreenshot);
         metaVO.iconFlag = false;
         metaVO.shareType = ShareType.Screenshot;

@@ -540,7 +540,9 @@ namespace Game.Tests
                     Assert.False(ShareButton("momentsBtn").gameObject.activeInHierarchy);
 
                     ShareSDK.ClientsInstalledForTests = true; // the app answers Fail
-                    listener.SendMessage("CallbackHandler", "/sdcard/Pictures/Screenshots/s2.png");
+                    string shot = System.IO.Path.Combine(Application.persistentDataPath, "s2.png"); // a landscape screenshot
+                    System.IO.File.WriteAllBytes(shot, new Texture2D(1280, 720).EncodeToPNG());
+                    listener.SendMessage("CallbackHandler", shot);
                     Assert.True(run.Until(() => ShareButton("momentsBtn").gameObject.activeInHierarchy, 60));
                     GameRun.Tap(ShareButton("momentsBtn"));
                     Assert.True(Toasted(run, "分享失败"));
@@ -549,8 +551,8 @@ namespace Game.Tests
                     Assert.Contains("to WeChatMoments (", sent);
                     Assert.Contains("type=2", sent); // an image
                     byte[] png = System.IO.File.ReadAllBytes(System.Text.RegularExpressions.Regex.Match(sent, "imagePath=([^,]+)").Groups[1].Value);
-                    // the 1080x1920 screen, fitted into 640x960
-                    Assert.Equal(new[] { 540, 960 }, new[] { png[16] << 24 | png[17] << 16 | png[18] << 8 | png[19], png[20] << 24 | png[21] << 16 | png[22] << 8 | png[23] });
+                    // the screenshot file, not the 1080x1920 screen, fitted into 640x960
+                    Assert.Equal(new[] { 640, 360 }, new[] { png[16] << 24 | png[17] << 16 | png[18] << 8 | png[19], png[20] << 24 | png[21] << 16 | png[22] << 8 | png[23] });
                     Assert.Equal(0, Engine.ExceptionCount);
                 }
             }
