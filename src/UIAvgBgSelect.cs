@@ -138,7 +138,7 @@ public class UIAvgBgSelect : WindowBase, IScrollView
 		List<SAUgcBgType> bgFirstTypeList = UnitySingleton<StaticDataMgr>.Instance.GetUgcBgFirstTypeList();
 		int itemCount = bgFirstTypeList.Count;
 
-		GameObject itemPrefab = null;
+		GameObject itemPrefab = AssetBundles.Manager.AssetBundleManager.Instance.LoadAsset(UgcBgTypeButton.AssetForFirstType, typeof(GameObject), true, "System").GetAsset<GameObject>();
 		for (int i = 0; i < itemCount; i++)
 		{
 			GameObject go = Instantiate(itemPrefab);
@@ -212,7 +212,7 @@ public class UIAvgBgSelect : WindowBase, IScrollView
 		int newItemCount = listSecondBgType.Count - secondTypeObjList.Count;
 		if (newItemCount > 0)
 		{
-			GameObject itemPrefab = null;
+			GameObject itemPrefab = AssetBundles.Manager.AssetBundleManager.Instance.LoadAsset(UgcBgTypeButton.AssetForSecondType, typeof(GameObject), true, "System").GetAsset<GameObject>();
 			for (int i = 0; i < newItemCount; i++)
 			{
 				GameObject go = Instantiate(itemPrefab);
@@ -342,7 +342,7 @@ public class UIAvgBgSelect : WindowBase, IScrollView
 
 	void IScrollView.IScrollViewCreateItem(FixCountScrollView scrollView, Transform parent, int count, ref List<Transform> ownerList)
 	{
-		GameObject itemPrefabGo = null;
+		GameObject itemPrefabGo = AssetBundles.Manager.AssetBundleManager.Instance.LoadAsset(UIAvgBgItem.AssetName, typeof(GameObject), true, "System").GetAsset<GameObject>();
 		if (itemPrefabGo != null)
 		{
 			for (int i = 0; i < count; i++)

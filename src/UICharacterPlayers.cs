@@ -38,7 +38,7 @@ public class UICharacterPlayers :  MonoBehaviour
         int createCount = playerList.Count - allPlayerItemList.Count;
         if (createCount > 0)
         {
-            GameObject prefabItem = null;
+            GameObject prefabItem = AssetBundles.Manager.AssetBundleManager.Instance.LoadAsset(UIPlayerItem.AssetName, typeof(GameObject), true, "System").GetAsset<GameObject>();
             for (int i = 0; i < createCount; i++)
             {
                 GameObject playerItemObj = GameObject.Instantiate(prefabItem);

@@ -54,7 +54,7 @@ public class UIColorSelect : WindowBase
 		// 左右文字显示颜色
 		List<SAColor> colorList = UnitySingleton<StaticDataMgr>.Instance.GetColorList();
 
-		GameObject itemObj = null;
+		GameObject itemObj = AssetBundles.Manager.AssetBundleManager.Instance.LoadAsset(UIColorItem.AssetName, typeof(GameObject), true, "System").GetAsset<GameObject>();
 
 		// Adds one swatch per color from the static color table under the scroll content. The list
 		// is not cleared first, so calling this again adds duplicates.
