@@ -85,14 +85,10 @@ namespace GameMaster
             });
         }
 
-        /// <summary>
-        /// This command string differs from the alias; the server receives exactly the literal
-        /// below.
-        /// </summary>
         [RTC.Base.Command(Alias = "book.reset.all", Description = "Reset all book progress", Usage = "book.reset.all")]
         public static void ResetAllBook()
         {
-            string cmd = $"book.reset.book";
+            string cmd = $"book.reset.all";
             BusinessMgr.Instance.gmBusiness.RequestGMCommand(cmd, result =>
             {
                 RTC.Core.Extension.ConsoleExtensions.Log(RTC.Core.RtConsole.Instance, "重置全部书籍阅读进度成功");

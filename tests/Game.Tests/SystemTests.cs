@@ -217,6 +217,9 @@ namespace Game.Tests
                 run.Fail(AvgBusiness.GmC, ErrorCode.Failed, "no such item");
                 RTC.Core.RtConsole.Instance.Execute("item.add 9 1");
                 Assert.True(Toast(run, "no such item"));
+                RTC.Core.RtConsole.Instance.Execute("book.reset.all"); // the server gets the command as typed
+                Assert.True(run.Until(() => run.Requests(AvgBusiness.GmC).Length == 3));
+                Assert.Equal("book.reset.all", GMCommand.Parser.ParseFrom(run.Requests(AvgBusiness.GmC)[2].Payload).Command);
                 Assert.Equal(0, Engine.ExceptionCount);
             }
         }
