@@ -146,10 +146,11 @@ public class ImageBrush : MonoBehaviour
     // 检查当前涂抹进度是否已达到目标    
     private void CheckProgress()
     {
+        // The brush sound stops wherever the finger is lifted; progress counts only inside the
+        // image.
+        AudioSystemMgr.Instance.StopSound(true, false);
         if (RectTransformUtility.RectangleContainsScreenPoint(m_rtTarget, Input.mousePosition, WindowMgr.Instance.uiCamera))
         {
-            AudioSystemMgr.Instance.StopSound(true, false);
-
             float p = GetProgress();
             // m_maxPercent is a fraction from 0 to 1, compared directly with the erased fraction.
             if (p >= m_maxPercent)
