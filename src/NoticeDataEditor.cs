@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using UnityEngine;
@@ -70,7 +71,9 @@ public class NoticeDataEditor : MonoBehaviour
         var model = new AppAnnouncement()
         {
             timeStr = strTime,
-            timeStamp = timeStamp
+            timeStamp = timeStamp,
+            // "0" is the entry UINotice shows on any channel without its own.
+            announcement = new Dictionary<string, Announcement> { { "0", new Announcement { title = title, content = content } } }
         };
         
         var json = Unicode2String(JsonConvert.SerializeObject(model));
