@@ -114,6 +114,11 @@ public class PushNotification : MonoBehaviour
 
     public void StartNotice()
     {
+        // PushSystem.PushOff stores 1 when local push is turned off.
+        if (PlayerPrefs.GetInt(PushConst.LOCAL_PUSH_FLAG, 0) == 1)
+        {
+            return;
+        }
         StartReturnNotification();
     }
 }
