@@ -32,8 +32,7 @@ public static class ShopProUtility
 
     /// <summary>
     /// Returns "d天h时m分" when at least one day remains, otherwise "h时m分s秒"; e.g. 90061 gives 1天1时1分,
-    /// 3661 gives 1时1分1秒. When under a day and the seconds part is zero (e.g. exactly 3600) the
-    /// result is the empty string.
+    /// 3661 gives 1时1分1秒, 3600 gives 1时0分0秒. Zero or less gives the empty string.
     /// </summary>
     public static string SecondsToDHMS(int _seconds)
     {
@@ -50,7 +49,7 @@ public static class ShopProUtility
         {
             result = string.Format(days_hours_minutes, days, hours, minutes);
         }
-        else if (days == 0 && senconds > 0)
+        else if (days == 0 && _seconds > 0)
         {
             result = string.Format(hours_minutes_seconds, hours, minutes, senconds);
         }
