@@ -245,7 +245,7 @@ public class PopupUserInfo : WindowAnimator, TabOptionDelegate
     {
         if (type == OpenType.UserInfo)
         {
-            imageCache.SetImageValue(imgPlayer, headImage.Template.Series, Const.GetHeadFrameAsset(headImage.Template.Icon));
+            imageCache.SetImageValue(imgPlayer, headImage.Template.Series, headImage.Template.Icon);
         }
     }
 
