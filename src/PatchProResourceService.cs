@@ -210,7 +210,7 @@ public class PatchProResourceService
         ReqVOList reqVOList = PrepareReqVOList(_reqList);
         // Refuses the patch when the total download size would leave less than 200 MiB of free
         // internal space. For example, with 1024 MiB free the limit is 824 MiB.
-        if(reqVOList.totalSize + 200L * 1024L * 1024L >= AppLove.Instance.platformUtility.GetInternalFreeSpace())
+        if(reqVOList.totalSize + PatchProConst.RESERVE_SIZE >= AppLove.Instance.platformUtility.GetInternalFreeSpace())
         {
             PatchProUtilily.IOErrorMessage(reqVOList.fullDiskCallbackFun);
             return;
@@ -225,7 +225,7 @@ public class PatchProResourceService
     public void PatchBinaryWithoutDenpendencies(ReqVOList _reqList, PatchProBinaryLoader _loader)
     {
         ReqVOList reqVOList = PrepareReqVOList(_reqList);
-        if(reqVOList.totalSize + 200L * 1024L * 1024L >= AppLove.Instance.platformUtility.GetInternalFreeSpace())
+        if(reqVOList.totalSize + PatchProConst.RESERVE_SIZE >= AppLove.Instance.platformUtility.GetInternalFreeSpace())
         {
             PatchProUtilily.IOErrorMessage(reqVOList.fullDiskCallbackFun);
             return;
